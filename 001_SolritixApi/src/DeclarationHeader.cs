@@ -1,0 +1,421 @@
+using System.Diagnostics;
+
+namespace Solritix.Api
+{
+	/// <summary>
+	/// Holds one small taxpayer's tax relief entry as plain text fields. No property parses or
+	/// checks its value, so codes, dates, ratios and amounts stay exactly as given. Any conversion
+	/// to numbers or dates has to happen in the code that reads them.
+	/// </summary>
+	public class DeclarationHeader
+	{
+		/// <summary>
+		/// The backing fields are hidden from the debugger so each value shows once, under its
+		/// property, rather than twice.
+		/// </summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string voucherUuid;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string registrationNumber;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reliefItemCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string taxItemCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string taxSubItemCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reliefCategoryCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reliefSubcategoryCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reliefDocumentCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reliefTypeCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reliefMethodCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reliefMaterialCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reliefStartDate;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reliefEndDate;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string taxReliefNatureCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string taxReliefCategoryCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string taxReliefSubcategoryCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reductionRatio;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reductionRate;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reductionAmount;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string reductionDate;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string landExemptionFlag;
+
+		public string VoucherUuid
+		{
+			get
+			{
+				return this.voucherUuid;
+			}
+			set
+			{
+				// The string inequality operator compares by value and accepts null on either
+				// side. Setting null, an empty string, or the same text again never throws.
+				bool flag = this.voucherUuid != value;
+				// With no change notification or side effect, skipping an equal value leaves the
+				// same state a plain assignment would. Adding an event here later would fire only
+				// on real changes.
+				if (flag)
+				{
+					this.voucherUuid = value;
+				}
+			}
+		}
+
+		public string RegistrationNumber
+		{
+			get
+			{
+				return this.registrationNumber;
+			}
+			set
+			{
+				bool flag = this.registrationNumber != value;
+				if (flag)
+				{
+					this.registrationNumber = value;
+				}
+			}
+		}
+
+		public string ReliefItemCode
+		{
+			get
+			{
+				return this.reliefItemCode;
+			}
+			set
+			{
+				bool flag = this.reliefItemCode != value;
+				if (flag)
+				{
+					this.reliefItemCode = value;
+				}
+			}
+		}
+
+		public string TaxItemCode
+		{
+			get
+			{
+				return this.taxItemCode;
+			}
+			set
+			{
+				bool flag = this.taxItemCode != value;
+				if (flag)
+				{
+					this.taxItemCode = value;
+				}
+			}
+		}
+
+		public string TaxSubItemCode
+		{
+			get
+			{
+				return this.taxSubItemCode;
+			}
+			set
+			{
+				bool flag = this.taxSubItemCode != value;
+				if (flag)
+				{
+					this.taxSubItemCode = value;
+				}
+			}
+		}
+
+		public string ReliefCategoryCode
+		{
+			get
+			{
+				return this.reliefCategoryCode;
+			}
+			set
+			{
+				bool flag = this.reliefCategoryCode != value;
+				if (flag)
+				{
+					this.reliefCategoryCode = value;
+				}
+			}
+		}
+
+		public string ReliefSubcategoryCode
+		{
+			get
+			{
+				return this.reliefSubcategoryCode;
+			}
+			set
+			{
+				bool flag = this.reliefSubcategoryCode != value;
+				if (flag)
+				{
+					this.reliefSubcategoryCode = value;
+				}
+			}
+		}
+
+		public string ReliefDocumentCode
+		{
+			get
+			{
+				return this.reliefDocumentCode;
+			}
+			set
+			{
+				bool flag = this.reliefDocumentCode != value;
+				if (flag)
+				{
+					this.reliefDocumentCode = value;
+				}
+			}
+		}
+
+		public string ReliefTypeCode
+		{
+			get
+			{
+				return this.reliefTypeCode;
+			}
+			set
+			{
+				bool flag = this.reliefTypeCode != value;
+				if (flag)
+				{
+					this.reliefTypeCode = value;
+				}
+			}
+		}
+
+		public string ReliefMethodCode
+		{
+			get
+			{
+				return this.reliefMethodCode;
+			}
+			set
+			{
+				bool flag = this.reliefMethodCode != value;
+				if (flag)
+				{
+					this.reliefMethodCode = value;
+				}
+			}
+		}
+
+		public string ReliefMaterialCode
+		{
+			get
+			{
+				return this.reliefMaterialCode;
+			}
+			set
+			{
+				bool flag = this.reliefMaterialCode != value;
+				if (flag)
+				{
+					this.reliefMaterialCode = value;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The start and end dates are independent strings. Nothing requires the start to come
+		/// before the end, or either to be set.
+		/// </summary>
+		public string ReliefStartDate
+		{
+			get
+			{
+				return this.reliefStartDate;
+			}
+			set
+			{
+				bool flag = this.reliefStartDate != value;
+				if (flag)
+				{
+					this.reliefStartDate = value;
+				}
+			}
+		}
+
+		public string ReliefEndDate
+		{
+			get
+			{
+				return this.reliefEndDate;
+			}
+			set
+			{
+				bool flag = this.reliefEndDate != value;
+				if (flag)
+				{
+					this.reliefEndDate = value;
+				}
+			}
+		}
+
+		public string TaxReliefNatureCode
+		{
+			get
+			{
+				return this.taxReliefNatureCode;
+			}
+			set
+			{
+				bool flag = this.taxReliefNatureCode != value;
+				if (flag)
+				{
+					this.taxReliefNatureCode = value;
+				}
+			}
+		}
+
+		public string TaxReliefCategoryCode
+		{
+			get
+			{
+				return this.taxReliefCategoryCode;
+			}
+			set
+			{
+				bool flag = this.taxReliefCategoryCode != value;
+				if (flag)
+				{
+					this.taxReliefCategoryCode = value;
+				}
+			}
+		}
+
+		public string TaxReliefSubcategoryCode
+		{
+			get
+			{
+				return this.taxReliefSubcategoryCode;
+			}
+			set
+			{
+				bool flag = this.taxReliefSubcategoryCode != value;
+				if (flag)
+				{
+					this.taxReliefSubcategoryCode = value;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Ratio, rate and amount are each stored separately as given. None is derived from the
+		/// others, so they can disagree.
+		/// </summary>
+		public string ReductionRatio
+		{
+			get
+			{
+				return this.reductionRatio;
+			}
+			set
+			{
+				bool flag = this.reductionRatio != value;
+				if (flag)
+				{
+					this.reductionRatio = value;
+				}
+			}
+		}
+
+		public string ReductionRate
+		{
+			get
+			{
+				return this.reductionRate;
+			}
+			set
+			{
+				bool flag = this.reductionRate != value;
+				if (flag)
+				{
+					this.reductionRate = value;
+				}
+			}
+		}
+
+		public string ReductionAmount
+		{
+			get
+			{
+				return this.reductionAmount;
+			}
+			set
+			{
+				bool flag = this.reductionAmount != value;
+				if (flag)
+				{
+					this.reductionAmount = value;
+				}
+			}
+		}
+
+		public string ReductionDate
+		{
+			get
+			{
+				return this.reductionDate;
+			}
+			set
+			{
+				bool flag = this.reductionDate != value;
+				if (flag)
+				{
+					this.reductionDate = value;
+				}
+			}
+		}
+
+		/// <summary>
+		/// This is a string, not a bool. Whatever text represents yes or no passes through
+		/// unchanged, and null means unset.
+		/// </summary>
+		public string LandExemptionFlag
+		{
+			get
+			{
+				return this.landExemptionFlag;
+			}
+			set
+			{
+				bool flag = this.landExemptionFlag != value;
+				if (flag)
+				{
+					this.landExemptionFlag = value;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Every field starts as null, not as an empty string, until a setter runs. The
+		/// parameterless public constructor and public setters let a serializer fill the object
+		/// property by property.
+		/// </summary>
+		public DeclarationHeader()
+		{
+		}
+	}
+}

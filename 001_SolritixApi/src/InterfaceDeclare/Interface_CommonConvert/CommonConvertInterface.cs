@@ -1,0 +1,30 @@
+using System.CodeDom.Compiler;
+using System.Security.Cryptography;
+using System.Xml.Serialization;
+using System.Runtime.CompilerServices;
+namespace Solritix.Api.InterfaceDeclare.Interface_CommonConvert
+{
+    /// <summary>
+    /// Has only static conversions plus a parameterless constructor, so instances hold no state.
+    /// </summary>
+    public class CommonConvertInterface
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string ConvertToYzppzlDm(TaxCategoryCode yzpzzldm)
+        {
+            return null;
+        }
+        /// <summary>
+        /// Counterpart that takes the category code as a string instead of a TaxCategoryCode value.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string ToYzppzlDm(string _yzpzzldm)
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public CommonConvertInterface()
+        {
+        }
+    }
+}

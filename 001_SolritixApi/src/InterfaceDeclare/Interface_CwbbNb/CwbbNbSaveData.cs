@@ -1,0 +1,84 @@
+using System.Collections.Generic;
+
+namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
+{
+    /// <summary>
+    /// Root of the XML saved by saveDeclareDataByXml, holding one report for each statement.
+    /// </summary>
+    public class CwbbNbSaveData
+    {
+        public BalanceSheetReport BalanceSheet { get; set; }
+        public IncomeStatementReport IncomeStatement { get; set; }
+        public CashFlowStatementReport CashFlowStatement { get; set; }
+    }
+
+    public class BalanceSheetReport
+    {
+        public nsrxxForm1 nsrxxForm1 { get; set; }
+        public List<BalanceSheetGridRow> GridRows { get; set; }
+    }
+
+    public class nsrxxForm1
+    {
+        public string TaxpayerId { get; set; }
+        public string TaxpayerName { get; set; }
+        public string DeclarationDate { get; set; }
+        public string TaxPeriodStart { get; set; }
+        public string TaxPeriodEnd { get; set; }
+        public string IdentityNumber { get; set; }
+        public string RegistrationNumber { get; set; }
+    }
+
+    /// <summary>
+    /// Each row pairs an asset line with an equity line; all amounts are kept as strings just as
+    /// they were entered.
+    /// </summary>
+    public class BalanceSheetGridRow
+    {
+        public string RowSequence { get; set; }
+        public string AssetItemName { get; set; }
+        public string AssetClosingBalance { get; set; }
+        public string AssetOpeningBalance { get; set; }
+        public string EquityItemName { get; set; }
+        public string EquityClosingBalance { get; set; }
+        /// <summary>
+        /// The opening equity balance, which is either s4ncye or the asset opening balance.
+        /// </summary>
+        public string ncyeQy { get; set; }
+    }
+
+    public class IncomeStatementReport
+    {
+        public nsrxxForm4 nsrxxForm4 { get; set; }
+        public List<IncomeStatementGridRow> GridRows { get; set; }
+    }
+
+    /// <summary>
+    /// Unlike nsrxxForm1, this header has no identity or registration number.
+    /// </summary>
+    public class nsrxxForm4
+    {
+        public string TaxpayerId { get; set; }
+        public string TaxpayerName { get; set; }
+        public string DeclarationDate { get; set; }
+        public string TaxPeriodStart { get; set; }
+        public string TaxPeriodEnd { get; set; }
+    }
+
+    public class IncomeStatementGridRow
+    {
+        public string RowSequence { get; set; }
+        public string ItemName { get; set; }
+        public string CurrentYearAccumulated { get; set; }
+        public string PriorYearAmount { get; set; }
+    }
+
+    /// <summary>
+    /// Its header form names the date SubmissionDate, not DeclarationDate.
+    /// </summary>
+    public class CashFlowStatementReport
+    {
+        public nsrxxForm5 nsrxxForm5 { get; set; }
+        public List<ReportItemGrid> GridRows { get; set; }
+    }
+}

@@ -1,0 +1,162 @@
+using System.Runtime.CompilerServices;
+
+namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
+{
+    /// <summary>
+    /// Holds the agent and handler details sent with a return; every field is a free string with no
+    /// format or presence check.
+    /// </summary>
+    public class BackDeclareYhInfo
+    {
+        /// <summary>
+        /// 是否代理申报
+        /// </summary>
+        public string IsAgentDeclaration
+        {
+            // A string rather than a bool, so whatever flag text the caller sets is passed on
+            // unchanged and is not restricted to two values.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        /// <summary>
+        /// 经办人名称
+        /// </summary>
+        public string HandlerName
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        /// <summary>
+        /// 经办人身份证件类型
+        /// </summary>
+        public string HandlerIdType
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        /// <summary>
+        /// 经办人身份证件号码
+        /// </summary>
+        public string HandlerIdNumber
+        {
+            // Stored as plain text, so this personal ID number goes wherever the object is
+            // serialised or logged.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        /// <summary>
+        /// 经办人地址
+        /// </summary>
+        public string HandlerAddress
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        /// <summary>
+        /// 代理人名称
+        /// </summary>
+        public string AgentName
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        /// <summary>
+        /// 代理人识别号
+        /// </summary>
+        public string AgentTaxNumber
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        /// <summary>
+        /// No summary is given for this member; keep the name as it is, because a serialiser
+        /// matches on the property name.
+        /// </summary>
+        public string MSHY
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        /// <summary>
+        /// 免税性质代码
+        /// </summary>
+        public string ExemptionTypeCode
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        /// <summary>
+        /// 税务事项代码
+        /// </summary>
+        public string TaxMatterCode
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+    }
+
+    /// <summary>
+    /// Adds the taxpayer number and a prompt on top of the inherited fields, so one instance
+    /// carries the full set of handler and agent values back to the caller.
+    /// </summary>
+    public class ReceiveYhInfo : BackDeclareYhInfo
+    {
+        /// <summary>
+        /// 纳税人识别号
+        /// </summary>
+        public string TaxpayerIdNumber
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        /// <summary>
+        /// 提示信息
+        /// </summary>
+        public string PROMPT
+        {
+            // Upper-case name kept so that it maps directly to the matching key when serialised by
+            // name.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ReceiveYhInfo()
+        {
+        }
+    }
+}

@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace Solritix.Api.InterfaceDeclare.Interface_Hdzs
+{
+    public class AgentHdzsInfoSend
+    {
+        [JsonProperty("nsrsbh")]
+        public string TaxpayerId
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// DateTime is written in Newtonsoft.Json's default ISO form, so a date-only period still
+        /// carries a time of day.
+        /// </summary>
+        [JsonProperty("ssrqqq")]
+        public DateTime PeriodStart
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("ssrqqz")]
+        public DateTime PeriodEnd
+        {
+            get;
+            set;
+        }
+    }
+
+    /// <summary>
+    /// Status, amounts and rate are strings, so an empty or malformed value reaches the caller
+    /// unchanged and any parsing happens there.
+    /// </summary>
+    public class AgentHdzsInfoBack
+    {
+        [JsonProperty("sfdqdeh")]
+        public string Status
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("hdxse")]
+        public string TransferSalesAmount
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("hdse")]
+        public string TransferTaxAmount
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("sl")]
+        public string TaxRate
+        {
+            get;
+            set;
+        }
+    }
+    public class AgentHdzsSend
+    {
+        [JsonProperty("zjhm")]
+        public string IdCardNumber
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("djxh")]
+        public string RegistrationNo
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("nsrsbh")]
+        public string TaxpayerId
+        {
+            get;
+            set;
+        }
+    }
+
+    public class AgentHdzsBack
+    {
+        /// <summary>
+        /// Has no attribute, so its wire key is the property name itself, "rtnCode".
+        /// </summary>
+        public string rtnCode
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("msg")]
+        public string Message
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("sfdqdeh")]
+        public string Status
+        {
+            get;
+            set;
+        }
+        /// <summary>
+        /// The rows sit one level down, under dqdehdxxGridlb, so a missing grid leaves Details null
+        /// and its absence has to be checked before Items.
+        /// </summary>
+        [JsonProperty("dqdehdxxGrid")]
+        public DetailGrid Details
+        {
+            get;
+            set;
+        }
+    }
+
+    public class DetailGrid
+    {
+        [JsonProperty("dqdehdxxGridlb")]
+        public List<DetailItem>  Items
+        {
+            get;
+            set;
+        }
+    }
+
+    public class DetailItem
+    {
+        [JsonProperty("zsxmmc")]
+        public string ItemName
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("zspmmc")]
+        public string GoodsName
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Unlike AgentHdzsInfoSend, these period dates are strings, so their format is whatever
+        /// the service sends.
+        /// </summary>
+        [JsonProperty("hdzxqq")]
+        public string PeriodStart
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("hdzxqz")]
+        public string PeriodEnd
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("sjzxqz")]
+        public string ActualPeriodEnd
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("hdxse")]
+        public string TransferSalesAmount
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("hdse")]
+        public string TransferTaxAmount
+        {
+            get;
+            set;
+        }
+
+        [JsonProperty("sl")]
+        public string TaxRate
+        {
+            get;
+            set;
+        }
+    }
+}

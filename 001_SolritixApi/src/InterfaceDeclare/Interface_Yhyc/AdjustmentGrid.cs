@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
+{
+	/// <summary>
+	/// Wraps the adjustment item rows.
+	/// </summary>
+	public class AdjustmentGrid
+	{
+		/// <summary>
+		/// This list stays null until it is assigned.
+		/// </summary>
+		public List<AdjustmentItem> AdjustmentRows { get; set; }
+
+		public AdjustmentGrid()
+		{
+		}
+	}
+}

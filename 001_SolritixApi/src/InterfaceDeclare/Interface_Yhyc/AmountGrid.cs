@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
+{
+	/// <summary>
+	/// Wraps the investor share rows.
+	/// </summary>
+	public class AmountGrid
+	{
+		/// <summary>
+		/// This list stays null until it is assigned.
+		/// </summary>
+		public List<AmountEntry> AmountRows { get; set; }
+
+		public AmountGrid()
+		{
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
+{
+	/// <summary>
+	/// Wraps the labelled report content rows.
+	/// </summary>
+	public class ReportGrid
+	{
+		/// <summary>
+		/// This list stays null until it is assigned.
+		/// </summary>
+		public List<ReportRow> ReportRows { get; set; }
+
+		public ReportGrid()
+		{
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
+{
+	/// <summary>
+	/// Wraps the related taxpayer rows.
+	/// </summary>
+	public class TaxpayerGrid
+	{
+		/// <summary>
+		/// This list stays null until it is assigned.
+		/// </summary>
+		public List<TaxpayerRow> TaxpayerRows { get; set; }
+
+		public TaxpayerGrid()
+		{
+		}
+	}
+}

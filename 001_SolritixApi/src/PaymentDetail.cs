@@ -1,0 +1,247 @@
+using System.Diagnostics;
+
+namespace Solritix.Api
+{
+	/// <summary>
+	/// Holds one prepaid tax entry: tax item, period, amounts, collecting bureau and industry, all
+	/// kept as text. Nothing is validated or parsed here.
+	/// </summary>
+	public class PaymentDetail
+	{
+		/// <summary>
+		/// Hidden from the debugger so only the property view lists each value.
+		/// </summary>
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string paymentUuid;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string taxItemCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string taxSubItemCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string registrationNumber;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string taxPeriodStart;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string taxPeriodEnd;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string payableAmount;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string payableBalance;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string collectionMethodCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string taxBureauCode;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string declarationDate;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string industryCode;
+
+		public string PaymentUuid
+		{
+			get
+			{
+				return this.paymentUuid;
+			}
+			set
+			{
+				// The value comparison handles null on either side, so clearing a field with null
+				// works like any other change.
+				bool flag = this.paymentUuid != value;
+				if (flag)
+				{
+					this.paymentUuid = value;
+				}
+			}
+		}
+
+		public string TaxItemCode
+		{
+			get
+			{
+				return this.taxItemCode;
+			}
+			set
+			{
+				bool flag = this.taxItemCode != value;
+				if (flag)
+				{
+					this.taxItemCode = value;
+				}
+			}
+		}
+
+		public string TaxSubItemCode
+		{
+			get
+			{
+				return this.taxSubItemCode;
+			}
+			set
+			{
+				bool flag = this.taxSubItemCode != value;
+				if (flag)
+				{
+					this.taxSubItemCode = value;
+				}
+			}
+		}
+
+		public string RegistrationNumber
+		{
+			get
+			{
+				return this.registrationNumber;
+			}
+			set
+			{
+				bool flag = this.registrationNumber != value;
+				if (flag)
+				{
+					this.registrationNumber = value;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The period bounds are unrelated strings. Their order and format are not enforced.
+		/// </summary>
+		public string TaxPeriodStart
+		{
+			get
+			{
+				return this.taxPeriodStart;
+			}
+			set
+			{
+				bool flag = this.taxPeriodStart != value;
+				if (flag)
+				{
+					this.taxPeriodStart = value;
+				}
+			}
+		}
+
+		public string TaxPeriodEnd
+		{
+			get
+			{
+				return this.taxPeriodEnd;
+			}
+			set
+			{
+				bool flag = this.taxPeriodEnd != value;
+				if (flag)
+				{
+					this.taxPeriodEnd = value;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The amount and the balance are stored independently. The balance is never computed from
+		/// the amount, so callers must keep them consistent.
+		/// </summary>
+		public string PayableAmount
+		{
+			get
+			{
+				return this.payableAmount;
+			}
+			set
+			{
+				bool flag = this.payableAmount != value;
+				if (flag)
+				{
+					this.payableAmount = value;
+				}
+			}
+		}
+
+		public string PayableBalance
+		{
+			get
+			{
+				return this.payableBalance;
+			}
+			set
+			{
+				bool flag = this.payableBalance != value;
+				if (flag)
+				{
+					this.payableBalance = value;
+				}
+			}
+		}
+
+		public string CollectionMethodCode
+		{
+			get
+			{
+				return this.collectionMethodCode;
+			}
+			set
+			{
+				bool flag = this.collectionMethodCode != value;
+				if (flag)
+				{
+					this.collectionMethodCode = value;
+				}
+			}
+		}
+
+		public string TaxBureauCode
+		{
+			get
+			{
+				return this.taxBureauCode;
+			}
+			set
+			{
+				bool flag = this.taxBureauCode != value;
+				if (flag)
+				{
+					this.taxBureauCode = value;
+				}
+			}
+		}
+
+		public string DeclarationDate
+		{
+			get
+			{
+				return this.declarationDate;
+			}
+			set
+			{
+				bool flag = this.declarationDate != value;
+				if (flag)
+				{
+					this.declarationDate = value;
+				}
+			}
+		}
+
+		public string IndustryCode
+		{
+			get
+			{
+				return this.industryCode;
+			}
+			set
+			{
+				bool flag = this.industryCode != value;
+				if (flag)
+				{
+					this.industryCode = value;
+				}
+			}
+		}
+
+		/// <summary>
+		/// All fields begin as null until assigned.
+		/// </summary>
+		public PaymentDetail()
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Solritix.Api
+{
+    /// <summary>
+    /// Holds one VAT retained-credit report. Rows may be null until assigned.
+    /// </summary>
+    public class ReportGrid3
+    {
+        public System.Collections.Generic.List<ReportGridRow> Rows { get; set; }
+    }
+}

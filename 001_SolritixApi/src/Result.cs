@@ -1,0 +1,153 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace Solritix.Api
+{ 
+	/// <summary>
+	/// 返回值
+	/// </summary>
+	public class Result
+	{
+		/// <summary>
+		/// 代码
+		/// </summary>
+		public string Code { get; set; }
+		/// <summary>
+		/// 消息
+		/// </summary>
+		public string Msg { get; set; }
+		/// <summary>
+		/// 返回对象
+		/// </summary>
+		public object obj { get; set; }
+	}
+    /// <summary>
+    /// 返回值
+    /// </summary>
+    public class TResult
+    {
+        /// <summary>
+        /// 代码
+        /// </summary>
+        public string code { get; set; }
+        /// <summary>
+        /// 消息
+        /// </summary>
+        public string msg { get; set; }
+        /// <summary>
+        /// 返回对象
+        /// </summary>
+        public object Obj { get; set; }
+    }
+    /// <summary>
+    /// 返回值
+    /// </summary>
+    public class RtnObject
+    {
+        /// <summary>
+        /// 代码
+        /// </summary>
+        public string msg { get; set; }
+        /// <summary>
+        /// JSON keys are matched to these properties by name, so declaring msg before code has no
+        /// effect on parsing.
+        /// </summary>
+        public string code { get; set; }
+        /// <summary>
+		/// 返回对象
+		/// </summary>
+        public string data { get; set; }
+    }
+	
+    /// <summary>
+    /// 代征通用接口对象，不带具体返回内容 - 状态和提示
+    /// </summary>
+    public class AgentChannelBaseResult
+    {
+        /// <summary>
+        /// 结果状态码，成功1，失败2
+        /// </summary>
+        public string rtnCode { get; set; }
+        /// <summary>
+        /// 提示
+        /// </summary>
+        public string msg { get; set; }
+    }
+    /// <summary>
+    /// 代征通用接口结果
+    /// </summary>
+    public class AgentChannelResult
+    {
+        /// <summary>
+        /// 结果状态码，成功1，失败2
+        /// </summary>
+        public string rtnCode { get; set; }
+        /// <summary>
+        /// 提示
+        /// </summary>
+        public string msg { get; set; }
+        /// <summary>
+        /// 缴款成功时的申报状态
+        /// 01申报待上传、02申报待受理、03申报待征收、04征收成功
+        /// </summary>
+        [JsonProperty("sbzt")]
+        public string FilingStatus { get; set; }
+        /// <summary>
+        /// 缴款成功时的扣款状态
+        /// 01扣款待上传、022扣款待回传、03不扣款（该项走申报获得）、030扣款成功、04扣款失败、08税库银查询中
+        /// </summary>
+        [JsonProperty("kkzt")]
+        public string DebitStatus { get; set; }
+    }
+    /// <summary>
+    /// 二代社保代征通用接口结果
+    /// </summary>
+    public class AgentChannelResult2 : AgentChannelResult
+    {
+        /// <summary>
+        /// 扣款方式代码 
+        /// 1网银扣款，2银行柜台，3三方协议，4其他
+        /// </summary>
+        [JsonProperty("kkfs")]
+        public string DebitMethod { get; set; }
+    }
+    /// <summary>
+    /// 查询社保更多费种付款结果接口附件结果
+    /// </summary>
+    public class AgentChannelResult3 : AgentChannelResult
+    {
+        /// <summary>
+        /// 是否走批扣（综合征收）
+        /// A走批扣，B协议扣款，C不走批扣未处理，D不走批扣处理完成
+        /// </summary>
+        [JsonProperty("sfzgpb")]
+        public string PurchaseFlag { get; set; }
+    }
+    /// <summary>
+    /// 临时缴款通用返回结果，使用字典
+    /// </summary>
+    public class AgentChannelResult4 : AgentChannelBaseResult
+    {
+        /// <summary>
+        /// 根据实际结果返回数据，如有LYCode
+        /// </summary>
+        public Dictionary<string, string> data { get; set; } 
+    }
+
+    /// <summary>
+    /// 临时缴款通用返回结果，使用字典
+    /// </summary>
+    public class TempChannelResult
+    {
+        /// <summary>
+        /// 结果状态码，成功1，失败2
+        /// </summary>
+        public string rtnCode { get; set; }
+        /// <summary>
+        /// 根据实际结果返回数据，如有LYCode
+        /// </summary>
+        public Dictionary<string, string> msg { get; set; } 
+    }
+
+
+}

@@ -1,0 +1,64 @@
+#nullable disable
+namespace Solritix.Api;
+
+public class zlbsGrid
+{
+    /// <summary>
+    /// Newtonsoft leaves this list null when the key is absent, so callers must check for null as
+    /// well as empty.
+    /// </summary>
+    public System.Collections.Generic.List<TaxItemRecord> TaxItems { get; set; }
+}
+
+public class DeclaredTaxRecord
+{
+    public string TaxItemCode { get; set; }
+    public string TaxItemName { get; set; }
+    public string CategoryCode { get; set; }
+    public string CategoryName { get; set; }
+    /// <summary>
+    /// Period bounds stay text, so comparing them as strings gives date order only if every value
+    /// uses one fixed, zero-padded format.
+    /// </summary>
+    public string TaxPeriodStart { get; set; }
+    public string TaxPeriodEnd { get; set; }
+    public string DeclarationPeriod { get; set; }
+    public string RegionCode { get; set; }
+    public string RegionName { get; set; }
+    public string VoucherTypeCode { get; set; }
+    public string FilingDate { get; set; }
+    public string FilingStatus { get; set; }
+    public string VoucherSerialNo { get; set; }
+    public string FilingId { get; set; }
+    /// <summary>
+    /// The amount stays a string like every other field, so nothing parses it here; callers must
+    /// convert it before doing arithmetic.
+    /// </summary>
+    public string TaxPayable { get; set; }
+    public string PaymentStatus { get; set; }
+}
+
+public class TaxItemRecord
+{
+    public string SubjectCode { get; set; }
+    public string SubjectName { get; set; }
+    public string TaxPeriodStart { get; set; }
+    public string TaxPeriodEnd { get; set; }
+    public string DeclarationPeriod { get; set; }
+    public string RegionCode { get; set; }
+    public string RegionName { get; set; }
+    public string FilingStatus { get; set; }
+}
+
+public class SfzrdBackInfo
+{
+    public ReturnInfoGrid ResultInfo { get; set; }
+}
+
+public class ReturnInfoGrid
+{
+    /// <summary>
+    /// Null when the response lacks this key.
+    /// </summary>
+    public System.Collections.Generic.List<DeclarationRecord> Records { get; set; }
+}

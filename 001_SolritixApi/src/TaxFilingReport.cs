@@ -1,0 +1,20 @@
+namespace Solritix.Api
+{
+	/// <summary>
+	/// Both parts start null; nothing here creates them, so callers assign each.
+	/// </summary>
+	public class TaxFilingReport
+	{
+		public TaxpayerInfoForm5 TaxpayerInfo
+		{
+			get;
+			set;
+		}
+
+		public BranchInfoGrid2 BranchInfo
+		{
+			get;
+			set;
+		}
+	}
+}

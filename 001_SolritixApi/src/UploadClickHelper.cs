@@ -1,0 +1,14 @@
+namespace Solritix.Api
+{
+    public class UploadClickHelper
+    {
+        /// <summary>
+        /// Forwards all arguments unchanged to UploadInfoHelper.UploadClick.
+        /// </summary>
+        public static void UploadClick(string userId, int productId, string btnCode, string btnName, string nsrsbh, NsrRecrodDto nsrRecrod)
+        {
+            UploadInfoHelper.UploadClick(userId, productId, btnCode, btnName, nsrsbh, nsrRecrod);
+        }
+    }
+
+}

@@ -1,0 +1,165 @@
+using System.Collections.Generic;
+
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Net.Security;
+using System.Web;
+using System.Net.Sockets;
+using System.Windows.Forms;
+
+
+
+namespace Solritix.Api
+{
+    #region ÊûÑÈÄ†ÂÆû‰Ωì.  ======================================================================================
+    public class InvoiceGridRow
+    {
+        /// <summary>
+        /// Properties are named by position only; the JSON key on each attribute decides which
+        /// reply field fills it, so reordering or renaming a property changes nothing on the wire,
+        /// but editing a key string does.
+        /// </summary>
+        [JsonProperty("hwzp3")]
+        public string Column1 { get; set; }
+        [JsonProperty("fwpp3")]
+        public string Column2 { get; set; }
+
+        [JsonProperty("hwzp1")]
+        public string Column3 { get; set; }
+        [JsonProperty("fwpp1")]
+        public string Column4 { get; set; }
+        [JsonProperty("fwpp5")]
+        public string Column5 { get; set; }
+
+        [JsonProperty("fwzp1")]
+        public string Column6 { get; set; }
+        [JsonProperty("hwpp3")]
+        public string Column7 { get; set; }
+        [JsonProperty("fwzp5")]
+        public string Column8 { get; set; }
+        [JsonProperty("hwpp1")]
+        public string Column9 { get; set; }
+        [JsonProperty("fwzp3")]
+        public string Column10 { get; set; }
+        [JsonProperty("hwpp0")]
+        public string Column11 { get; set; }
+        [JsonProperty("fwpp0")]
+        public string Column12 { get; set; }
+        [JsonProperty("fwzp0")]
+        public string Column13 { get; set; }
+        [JsonProperty("hwzp0")]
+        public string Column14 { get; set; }
+    }
+
+    public class InvoiceInfoBackDto
+    {
+        /// <summary>
+        /// Without a JsonProperty attribute, this and msg bind by property name, so renaming them
+        /// stops them being filled from the reply.
+        /// </summary>
+        public string rtnCode { get; set; }
+        /// <summary>
+        /// ‰ø°ÊÅØ
+        /// </summary>
+        public string msg { get; set; }
+        /// <summary>
+        /// If the reply lacks this grid or sends it as null, SpecialGrid stays null, so readers
+        /// must check it before reaching Items.
+        /// </summary>
+        [JsonProperty("zkfpxxGrid")]
+        public SpecialInvoiceGrid SpecialGrid { get; set; }
+        [JsonProperty("dkfpxxGrid")]
+        public dkfpxxRealGrid RealGrid { get; set; }
+    }
+
+    public class dkfpxxRealGrid
+    {
+        /// <summary>
+        /// Items stays null, not empty, when the key is absent; summing code must allow for that.
+        /// </summary>
+        [JsonProperty("dkfpxxGridlb")]
+        public List<RealInvoiceItem> Items { get; set; }
+    }
+
+    public class SpecialInvoiceGrid
+    {
+        [JsonProperty("zkfpxxGridlb")]
+        public List<SpecialInvoiceItem> Items { get; set; }
+
+    }
+
+    public class SpecialInvoiceItem
+    {
+        [JsonProperty("kpyf")]
+        public string IssuePeriod { get; set; }
+        /// <summary>
+        /// The amount arrives as text, so it must be parsed before it can be added to a total.
+        /// </summary>
+        [JsonProperty("je")]
+        public string Amount { get; set; }
+
+    }
+
+
+    public class RealInvoiceItem
+    {
+        [JsonProperty("kprq")]
+        public string IssueDate { get; set; }
+        [JsonProperty("dkfpje")]
+        public string InvoiceAmount { get; set; }
+    }
+    #endregion
+
+    public class InvoicesDto
+    {
+        /// <summary>
+        /// Totals are kept as strings, so they must be formatted after summing.
+        /// </summary>
+        public string ZkfpAmount { get; set; }
+        public string DkfpAmount { get; set; }
+    }
+
+
+    public class InvoiceInfoBackDto2 : CommonRes
+    {
+        public ResultGRID resultGRID { get; set; }
+    }
+    public class ResultGRID
+    {
+        public List<ResultVO> resultVO { get; set; }
+    }
+
+    public class ResultVO
+    {
+        /// <summary>
+        /// Keys here are upper case; Newtonsoft.Json matches a differently cased key only when no
+        /// exact match exists.
+        /// </summary>
+        [JsonProperty("KPRQ")]
+        public string IssueDate { get; set; }
+
+        [JsonProperty("DKFPJE")]
+        public string InvoiceAmount { get; set; }
+
+    }
+
+
+
+    public class ResultZK : CommonRes
+    {
+        [JsonProperty("KPYF")]
+        public string IssuePeriod { get; set; }
+
+        [JsonProperty("KPJE")]
+        public string IssueAmount { get; set; }
+    }
+
+    public class CommonRes
+    {
+        public string rtnCode { get; set; }
+
+        public string msg { get; set; }
+    }
+}
