@@ -1,0 +1,7 @@
+namespace EVROVEL.Application
+{
+    /// <summary>Base of the data holders that the program collects and sends.</summary>
+    public class DataContent
+    {
+    }
+}
