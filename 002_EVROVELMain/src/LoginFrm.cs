@@ -77,6 +77,7 @@ namespace EVROVEL.Main
                 this.password = platFormUser == null ? null : platFormUser.PASSWORD;
                 this.RemberePwdCheckBox.Checked = Convert.ToBoolean((platFormUser == null || platFormUser.ISMEMORIZED == null) ? "False" : platFormUser.ISMEMORIZED);
                 this.autoLoginCheckBox.Checked = Convert.ToBoolean((platFormUser == null || platFormUser.AUTOLOGIN == null) ? "False" : platFormUser.AUTOLOGIN);
+                if (this.autoLoginCheckBox.Checked) this.BeginInvoke(new Action(this.loginBtn.PerformClick));
             }
             catch (Exception ex)
             {
@@ -107,7 +108,7 @@ namespace EVROVEL.Main
         private void registerBtn_Click(object sender, EventArgs e)
         {
             this.Hide();
-            var frm = new RegisteUserFrm();
+            var frm = new RegisterFrm();
             frm.ShowDialog();
             Close();
         }
@@ -138,7 +139,7 @@ namespace EVROVEL.Main
         {
             string phoneNum = Convert.ToString(ddlUserLst.SelectedValue).Trim();
 
-            string pwd = this.password;
+            string pwd = this.pwdTxt.Text != "" ? this.pwdTxt.Text : this.password;
 
             var loading = BGMsgBoxExt.LoadWaitShowDialog("ログイン中...", "システムログイン");
 
@@ -351,6 +352,7 @@ namespace EVROVEL.Main
 
                         this.Visible = false;
 
+                        new MainFrm().Show();
                         frm.Activate();
                         frm.Show();
 
