@@ -18,6 +18,10 @@ namespace EVROVEL.Main
             InitializeComponent();
             Current = this;
             AddEntry("使い方", () => new GuideMapFrm().Show());
+            AddEntry("お知らせ", ShowNotices);
+            AddEntry("権限の有効期限", () => new EndDateFrm().Show());
+            AddEntry("地域設定", () => new LoginForm.AreaSetFrm().Show());
+            AddEntry("地区定位", () => new LoginForm.InvitedCodeAreaSetFrm(RegionList()).Show());
         }
 
         /// <summary>Adds a menu entry that runs the action when picked.</summary>

@@ -43,6 +43,16 @@ namespace BroadGoalComponents.BGControls.Buttons
 
         public int Radius { get; set; }
 
+        /// <summary>The caller's own id for the button.</summary>
+        public string ButtonId { get; set; }
+
+        /// <summary>Colour of the frame around the button.</summary>
+        public Color RectColor
+        {
+            get { return FlatAppearance.BorderColor; }
+            set { FlatAppearance.BorderColor = value; FlatAppearance.BorderSize = value == Color.Transparent ? 0 : 1; }
+        }
+
         /// <summary>Shows the image on the button beside its text.</summary>
         public void SetImg(Image img)
         {

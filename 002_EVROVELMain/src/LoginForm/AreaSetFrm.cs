@@ -77,7 +77,7 @@ namespace EVROVEL.Main.LoginForm
         {
             this.components = new System.ComponentModel.Container();
             this.BodyPanel = new System.Windows.Forms.Panel();
-            this.AreaSelectionBtn = new EVROVEL.Main.LoginForm.Controls.BGAreaSelection();
+            this.AreaSelectionBtn = new EVROVEL.Main.LoginForm.Controls.BGChooseAddiaion();
             this.label2 = new System.Windows.Forms.Label();
             this.headerPanel = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
@@ -192,6 +192,6 @@ namespace EVROVEL.Main.LoginForm
         private BroadGoalComponents.BGControls.Buttons.BGCloseButton closeBtn;
         private BGButtonFirst confirmBtn;
         private PlatformAllAreaRepository repository;
-        private BGAreaSelection AreaSelectionBtn;
+        private BGChooseAddiaion AreaSelectionBtn;
     }
 }

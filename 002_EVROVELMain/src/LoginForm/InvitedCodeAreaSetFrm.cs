@@ -24,6 +24,7 @@ namespace EVROVEL.Main.LoginForm
     {
         private PlatformAllAreaRepository repository;
         private List<QhDataRet> qhDatas;
+        private string typedText = "";
         /// <summary>
         /// The list is stored before InitializeComponent. Load binds it, so it must be non-null by
         /// the time the form loads.
@@ -55,7 +56,7 @@ namespace EVROVEL.Main.LoginForm
                 .Replace("撒拉族","").Replace("达斡尔族", "").Replace("赫哲族", "").Replace("满族", "").Replace("鄂伦春族","")
 
                 .Replace("裕固族", "").Replace("门巴族", "").Replace("鄂温克族", "").Replace("基诺族","").Replace("塔吉克族","")
-                .Replace("塔塔尔族", "").Replace("普米族", "").Replace("保安族", "").Replace("哈萨克族", "").Replace("东乡族","").Replace("乡","").Replace("镇","").Replace("街道","").Contains(Text);
+                .Replace("塔塔尔族", "").Replace("普米族", "").Replace("保安族", "").Replace("哈萨克族", "").Replace("东乡族","").Replace("乡","").Replace("镇","").Replace("街道","").Contains(typedText);
         }
 
         private void InvitedCodeAreaSetFrm_Load(object sender, EventArgs e)
@@ -74,6 +75,7 @@ namespace EVROVEL.Main.LoginForm
         /// </summary>
         private ValidationInformationResult GetBGDropDownList_Validation(object value)
         {
+            typedText = Convert.ToString(value);
             List<QhDataRet> qhDataRets = qhDatas.FindAll(Replace);
             allAreaCombox.GetBGDropDownList.DataSource = qhDataRets;
             return new ValidationInformationResult() { ValidationResult = true };

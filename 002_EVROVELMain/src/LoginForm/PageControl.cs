@@ -57,7 +57,7 @@ namespace EVROVEL.Main.LoginForm
             //辅助参数
             BGButton[] tempBtns = new BGButton[btnPerGroup];
             Color[] tempColors = new Color[btnPerGroup];
-            // Designer buttons are found by ButtonId "#0" to "#n-1". If any one is missing, the
+            // Designer buttons are found by Name "#0" to "#n-1". If any one is missing, the
             // method returns with groups empty and groupNums already set.
             for (int i = 0; i < btnPerGroup; i++)
             {
@@ -80,10 +80,11 @@ namespace EVROVEL.Main.LoginForm
                 List<BGButton> tempGroup = new List<BGButton>();
                 for (int i = 0; i < btnPerGroup; i++)
                 {
-                    String idstring = (j * btnPerGroup + i).ToString();
+                    String idstring = (j * btnPerGroup + i + 1).ToString();
                     bool filled = false;
                     if (tempBtns[i] != null)
                     {
+                        tempBtns[i].Click -= PageButton_Click;
                         tempBtns[i].Click += PageButton_Click;
                         tempBtns[i].RectColor = Color.Transparent;
 
@@ -153,13 +154,15 @@ namespace EVROVEL.Main.LoginForm
                 //改变显示按钮
                 foreach (KeyValuePair<uint, List<BGButton>> pair in this.groups)
                 {
-                    // Only the selected group's buttons stay visible; all others are hidden.
+                    // Every group holds the same buttons: they take the selected group's page
+                    // numbers, and those past the last page are hidden.
                     if (pair.Key == this.SelectedPage)
-                        foreach (BGButton bgBtn in pair.Value)
-                            bgBtn.Visible = true;
-                    else
-                        foreach (BGButton bgBtn in pair.Value)
-                            bgBtn.Visible = false;
+                        for (int i = 0; i < pair.Value.Count; i++)
+                        {
+                            uint page = (pair.Key - 1) * this.BtnPerPage + (uint)i + 1;
+                            pair.Value[i].ButtonId = pair.Value[i].Text = page.ToString();
+                            pair.Value[i].Visible = page <= this.BtnNum;
+                        }
                 }
             }
             catch (Exception ex)
@@ -174,7 +177,7 @@ namespace EVROVEL.Main.LoginForm
                 if (ctrl is BGButton)
                 {
                     BGButton bgBtn = (BGButton)ctrl;
-                    if (bgBtn.ButtonId == btnId)
+                    if (bgBtn.Name == btnId)
                     {
                         return bgBtn;
                     }

@@ -55,7 +55,7 @@ namespace EVROVEL.Main
 
         public DataService GetDataService()
         {
-            return new DataService("http://127.0.0.1:8700/");
+            return new DataService(WebServiceClient.WebServiceType.BaseUrl);
         }
     }
 }

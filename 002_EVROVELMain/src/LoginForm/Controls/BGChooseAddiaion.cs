@@ -122,6 +122,23 @@ namespace EVROVEL.Main.LoginForm.Controls
         }
         string _provinceid, _cityid, _countyid;
 
+        /// <summary>Code of the most precise area picked: the county, else the city, else the province.</summary>
+        public string ADCode
+        {
+            get
+            {
+                if (ddlCounty.Text != "") return _countyid;
+                if (ddlCity.Text != "") return _cityid;
+                return _provinceid;
+            }
+        }
+
+        /// <summary>The picked province, city and county names, joined.</summary>
+        public string AreaName
+        {
+            get { return ddlProvince.Text + ddlCity.Text + ddlCounty.Text; }
+        }
+
         /// <summary>
         /// Order matters: provinces first, then cities of the stored province, then counties of the
         /// stored city. Ids assigned before Load restore an earlier selection, and null ids skip
