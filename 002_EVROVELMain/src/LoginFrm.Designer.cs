@@ -63,7 +63,7 @@ namespace EVROVEL.Main
             this.ddlUserLst.Size = new System.Drawing.Size(300, 28);
             this.ddlUserLst.TabIndex = 0;
             this.ddlUserLst.OnSelectedValueChanged += new System.EventHandler<BroadGoalComponents.BGControls.DropDown.BGDropDown.DropDownEventArgs>(this.ddlUserLst_OnSelectedValueChanged);
-            this.ddlUserLst.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.MainTxtBox_PreviewKeyDown);
+            this.ddlUserLst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainTxtBox_PreviewKeyDown);
             //
             // pwdTxt
             //
@@ -72,7 +72,7 @@ namespace EVROVEL.Main
             this.pwdTxt.Size = new System.Drawing.Size(300, 28);
             this.pwdTxt.TabIndex = 1;
             this.pwdTxt.UseSystemPasswordChar = true;
-            this.pwdTxt.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.MainTxtBox_PreviewKeyDown);
+            this.pwdTxt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainTxtBox_PreviewKeyDown);
             //
             // RemberePwdCheckBox
             //

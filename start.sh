@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Starts the program with its stand-ins: builds everything, starts stubs/EvrovelService on
+# 127.0.0.1:8701 (the ServiceBaseUrl in EVROVEL.Main.exe.config) with its sample data, then the
+# program, under xvfb-run when there is no DISPLAY. The stand-in ends when the program ends.
+set -eu
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build Enterprise.sln -nologo -v q
+svc=stubs/EvrovelService/bin/Debug/net48
+mono "$svc/EvrovelService.exe" 8701 "$svc/sample-data.json" &
+svc_pid=$!
+trap 'kill $svc_pid' EXIT
+sleep 1
+exe=002_EVROVELMain/bin/Debug/net48/EVROVEL.Main.exe
+if [ -z "${DISPLAY:-}" ]; then xvfb-run -a mono "$exe"; else mono "$exe"; fi
