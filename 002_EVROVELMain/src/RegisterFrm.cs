@@ -197,6 +197,7 @@ namespace EVROVEL.Main
             // The loading overlay covers the whole form until the registration outcome is handled
             // in ab, which disposes it.
             LoadingFrm loading = new LoadingFrm();
+            loading.TopLevel = false;
             loading.Location = new System.Drawing.Point(20, 78);
             loading.Dock = DockStyle.Fill;
             this.Controls.Add(loading);

@@ -123,8 +123,8 @@ namespace EVROVEL.Main
                                     // On success the label is updated first, then updateArea asks
                                     // the server for the customer info again so the area follows
                                     // the new code.
-                                    parent.updateChargeCode();
-                                    this.parent.updateArea();
+                                    parent?.updateChargeCode();
+                                    this.parent?.updateArea();
                                     this.Close();
                                 }
                                 else

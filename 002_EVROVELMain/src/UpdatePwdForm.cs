@@ -105,7 +105,7 @@ namespace EVROVEL.Main
                         {
                             // On success the parent's labels are refreshed, with the password
                             // shown as five asterisks, and this dialog closes.
-                            parent.updatePwd();
+                            parent?.updatePwd();
                             this.Close();
                         }
                         else

@@ -220,7 +220,7 @@ namespace EVROVEL.Main
                         DataProxy.GetIntance().SaveCusInfo(DataProxy.GetIntance().CusInfoLocal);
                         // updatePhone ignores a null or blank number, so the label keeps its old
                         // value in that case.
-                        this.parent.updatePhone();
+                        this.parent?.updatePhone();
                         MessageBoxEx.Show("更新手机啊号成功！");
                         this.Close();
                     }

@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using EVROVEL.Common;
+using EVROVEL.Main;
+using KG.Application.DTO;
+using KG.Infrastructure.Observer;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace KG.Application
+{
+    /// <summary>
+    /// Client of the KG server (the account side: SMS codes, registration, password, phone and invite
+    /// code), with the signed-in customer and the checks made before each request. Replies reach the
+    /// callbacks on a worker thread.
+    /// </summary>
+    public class DataProxy
+    {
+        private static readonly DataProxy instance = new DataProxy();
+        private readonly Dictionary<ExtraKeys, Delegate> formMsgHandles = new Dictionary<ExtraKeys, Delegate>();
+        private CusInfoEntity cusInfo;
+        private CusInfoEntity cusInfoLocal;
+
+        public static DataProxy GetIntance()
+        {
+            return instance;
+        }
+
+        /// <summary>The program's main window (the first one still open).</summary>
+        public Form MainForm
+        {
+            get { return System.Windows.Forms.Application.OpenForms.Count > 0 ? System.Windows.Forms.Application.OpenForms[0] : null; }
+        }
+
+        /// <summary>The signed-in customer, asked of the server for the current login on first use.</summary>
+        public CusInfoEntity CusInfo
+        {
+            get { return cusInfo ?? (cusInfo = QueryCusInfo(CurrentLoginName())); }
+            set { cusInfo = value; }
+        }
+
+        /// <summary>The customer as saved on this computer.</summary>
+        public CusInfoEntity CusInfoLocal
+        {
+            get
+            {
+                if (cusInfoLocal == null)
+                {
+                    cusInfoLocal = File.Exists(CusInfoPath)
+                        ? JsonConvert.DeserializeObject<CusInfoEntity>(File.ReadAllText(CusInfoPath))
+                        : JsonConvert.DeserializeObject<CusInfoEntity>(JsonConvert.SerializeObject(CusInfo));
+                }
+                return cusInfoLocal;
+            }
+        }
+
+        public void SaveCusInfo(CusInfoEntity info)
+        {
+            File.WriteAllText(CusInfoPath, JsonConvert.SerializeObject(info));
+        }
+
+        public void RemoveFormMsgHandle(ExtraKeys key)
+        {
+            formMsgHandles.Remove(key);
+        }
+
+        #region Checks before a request: Certify* give [ok, message], Update* give [blocked, message]
+
+        public dynamic[] CertifyPhoneProtocol(ReqLoginSendVerifyBody body)
+        {
+            if (!ValidateHelper.IsPhoneNumber(body.phone_num)) return new dynamic[] { false, "手机号码格式不正确" };
+            return new dynamic[] { true, string.Empty };
+        }
+
+        public dynamic[] CertifyIniviteCodeProtocol(ReqSubmitRegisterBody body)
+        {
+            if (!ValidateHelper.IsPhoneNumber(body.cus_login)) return new dynamic[] { false, "登录名须为有效的手机号码" };
+            return new dynamic[] { true, string.Empty };
+        }
+
+        public dynamic[] UpdateLocPasswordProtocol(ReqUpdateLocalPwd body)
+        {
+            if (body.newPwd != body.confirmPwd) return new dynamic[] { true, "两次输入的新密码不一致" };
+            if (body.newPwd.Length < 6) return new dynamic[] { true, "新密码不能少于六位" };
+            if (body.newPwd == body.oldPwd) return new dynamic[] { true, "新密码不能与原始密码相同" };
+            return new dynamic[] { false, string.Empty };
+        }
+
+        public dynamic[] UpdatePhoneNumProtocol(ReqUpdatePhoneNum body)
+        {
+            if (string.IsNullOrEmpty(body.oldPhoneNum)) return new dynamic[] { true, "请先登录" };
+            if (body.newPhoneNum == body.oldPhoneNum) return new dynamic[] { true, "新手机号不能与原手机号相同" };
+            return new dynamic[] { false, string.Empty };
+        }
+
+        public dynamic[] UpdateInviteCodeProtocol(ReqUpdateInviteCode body)
+        {
+            if (!Regex.IsMatch(body.target_code ?? string.Empty, body.CodeStrategy)) return new dynamic[] { true, "邀请码格式不正确" };
+            return new dynamic[] { false, string.Empty };
+        }
+
+        #endregion
+
+        #region Requests
+
+        /// <summary>Asks the server to send an SMS verification code to the phone.</summary>
+        public void LoginSendVerify(Action<TEventEntity> callBack, string phone)
+        {
+            Send("sms/send", new { phone }, (int)ExtraKeys.LOGIN_SEND_VERIFY, (e, ok, ex) => callBack(e), null);
+        }
+
+        /// <summary>Registers an account; the reply's Value is empty when it is accepted, else the reason.</summary>
+        public ReturnType<string> Registerd(string phone, string pwd, string code, string source, string inviteCode)
+        {
+            var reply = Post("register", new { phone, pwd, code, source, inviteCode });
+            string msg = Succeeded(reply) ? string.Empty : (string)reply["msg"];
+            return new ReturnType<string> { Value = msg, Exception = msg.Length == 0 ? null : new Exception(msg) };
+        }
+
+        public void UpdatePwd(Action<TEventEntity, bool, Exception> callBack, string oldPwd, string newPwd)
+        {
+            Send("password/update", new { loginName = CusInfo.LoginName, oldPwd, newPwd }, (int)TEvent.UPDATE_PWD, callBack, null);
+        }
+
+        public void UpdatePhone(Action<TEventEntity, bool, Exception> callBack, string oldPhone, string newPhone, string pwd, string code, string source)
+        {
+            Send("phone/update", new { oldPhone, newPhone, pwd, code, source }, (int)TEvent.UPDATE_PHONE, callBack,
+                () => CusInfo.PhoneNum = CusInfo.LoginName = newPhone);
+        }
+
+        public void UpdateInviteCode(Action<TEventEntity> callBack, string inviteCode, string pwd)
+        {
+            Send("invitecode/update", new { loginName = CusInfo.LoginName, inviteCode, pwd }, (int)TEvent.INVITED_CODE, (e, ok, ex) => callBack(e),
+                () => CusInfo.ChargeCode = inviteCode);
+        }
+
+        #endregion
+
+        /// <summary>The customer area directory: the areas by invite code.</summary>
+        internal List<QhDataRet> QueryAreaDir()
+        {
+            var reply = Post("areas", new { });
+            return reply["data"].ToObject<List<QhDataRet>>();
+        }
+
+        private CusInfoEntity QueryCusInfo(string loginName)
+        {
+            var reply = Post("cusinfo", new { loginName });
+            if (!Succeeded(reply)) throw new Exception((string)reply["msg"]);
+            return reply["data"].ToObject<CusInfoEntity>();
+        }
+
+        private string CurrentLoginName()
+        {
+            throw new NotImplementedException();
+        }
+
+        private static string CusInfoPath
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "cusinfo.json"); }
+        }
+
+        /// <summary>Posts on a worker thread; the callback gets the reply as a TEventEntity with a bool result.</summary>
+        private void Send(string route, object body, int id, Action<TEventEntity, bool, Exception> callBack, Action onSuccess)
+        {
+            ThreadPool.QueueUserWorkItem(o =>
+            {
+                bool ok = false;
+                Exception error;
+                try
+                {
+                    var reply = Post(route, body);
+                    ok = Succeeded(reply);
+                    error = ok ? null : new Exception((string)reply["msg"]);
+                    if (ok && onSuccess != null) onSuccess();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                callBack(new TEventEntity(id, ok, error), ok, error);
+            });
+        }
+
+        private static JObject Post(string route, object body)
+        {
+            using (var client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
+                string url = EVROVEL.Main.WebServiceClient.WebServiceType.BaseUrl.TrimEnd('/') + "/kg/" + route;
+                return JObject.Parse(client.UploadString(url, JsonConvert.SerializeObject(body)));
+            }
+        }
+
+        private static bool Succeeded(JObject reply)
+        {
+            return (string)reply["code"] == "0000";
+        }
+    }
+}
