@@ -31,14 +31,13 @@ namespace Stubs.EvrovelService
             if (Account(r.State, phone) != null) return Fail("该手机号已注册");
             string error = TakeCode(r.State, phone, r.Param("code"));
             if (error != null) return Fail(error);
-            var accounts = (JArray)(r.State["accounts"] ?? (r.State["accounts"] = new JArray()));
-            accounts.Add(new JObject
+            // A new user of the vendor API as well, so that the program's login accepts the account.
+            var users = (JArray)(r.State["users"] ?? (r.State["users"] = new JArray()));
+            users.Add(new JObject
             {
-                ["phone"] = phone,
-                ["password"] = r.Param("pwd"),
-                ["inviteCode"] = r.Param("inviteCode"),
-                ["userId"] = Guid.NewGuid().ToString("N"),
-                ["name"] = phone,
+                ["phone"] = phone, ["password"] = r.Param("pwd"), ["inviteCode"] = r.Param("inviteCode"),
+                ["userId"] = "U" + DateTime.UtcNow.Ticks, ["name"] = phone, ["chineseName"] = "",
+                ["roleIds"] = "R02", ["roleNames"] = "一般ユーザー", ["registrationTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
             });
             return Ok(null);
         }
@@ -91,7 +90,7 @@ namespace Stubs.EvrovelService
 
         private static JObject Account(JObject state, string phone)
         {
-            return (state["accounts"] as JArray ?? new JArray()).OfType<JObject>().FirstOrDefault(a => (string)a["phone"] == phone);
+            return (state["users"] as JArray ?? new JArray()).OfType<JObject>().FirstOrDefault(a => (string)a["phone"] == phone);
         }
 
         private static JObject Codes(JObject state)

@@ -7,7 +7,9 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using EVROVEL.Common;
+using EVROVEL.Infrastructure.Helper;
 using EVROVEL.Main;
+using EVROVEL.Main.LoginForm;
 using KG.Application.DTO;
 using KG.Infrastructure.Observer;
 using Newtonsoft.Json;
@@ -25,6 +27,7 @@ namespace KG.Application
         private static readonly DataProxy instance = new DataProxy();
         private readonly Dictionary<ExtraKeys, Delegate> formMsgHandles = new Dictionary<ExtraKeys, Delegate>();
         private CusInfoEntity cusInfo;
+        private string cusInfoToken;
         private CusInfoEntity cusInfoLocal;
 
         public static DataProxy GetIntance()
@@ -32,17 +35,29 @@ namespace KG.Application
             return instance;
         }
 
-        /// <summary>The program's main window (the first one still open).</summary>
+        /// <summary>The program's main window: MainFrm after login, else the first window still open (the login window).</summary>
         public Form MainForm
         {
-            get { return System.Windows.Forms.Application.OpenForms.Count > 0 ? System.Windows.Forms.Application.OpenForms[0] : null; }
+            get { return MainFrm.Current ?? (System.Windows.Forms.Application.OpenForms.Count > 0 ? System.Windows.Forms.Application.OpenForms[0] : null); }
         }
 
-        /// <summary>The signed-in customer, asked of the server for the current login on first use.</summary>
+        /// <summary>
+        /// The signed-in customer: the account of the last login on this computer, asked of the server
+        /// once per login.
+        /// </summary>
         public CusInfoEntity CusInfo
         {
-            get { return cusInfo ?? (cusInfo = QueryCusInfo(CurrentLoginName())); }
-            set { cusInfo = value; }
+            get
+            {
+                UserInfo login = UserInfoHelper.GetUserInfo();
+                if (login == null) throw new Exception("请先登录");
+                if (cusInfo == null || cusInfoToken != login.TOKEN)
+                {
+                    cusInfo = QueryCusInfo(login.TELEPHONE);
+                    cusInfoToken = login.TOKEN;
+                }
+                return cusInfo;
+            }
         }
 
         /// <summary>The customer as saved on this computer.</summary>
@@ -156,14 +171,9 @@ namespace KG.Application
             return reply["data"].ToObject<CusInfoEntity>();
         }
 
-        private string CurrentLoginName()
-        {
-            throw new NotImplementedException();
-        }
-
         private static string CusInfoPath
         {
-            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "cusinfo.json"); }
+            get { return Path.Combine(LocalFileDic.DataDir, "cusinfo.json"); }
         }
 
         /// <summary>Posts on a worker thread; the callback gets the reply as a TEventEntity with a bool result.</summary>

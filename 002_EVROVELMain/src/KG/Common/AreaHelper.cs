@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using EVROVEL.Main;
+using EVROVEL.Main.LoginForm;
 using KG.Application;
 
 namespace KG.Common

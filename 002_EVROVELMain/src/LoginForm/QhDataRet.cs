@@ -1,4 +1,4 @@
-namespace EVROVEL.Main
+namespace EVROVEL.Main.LoginForm
 {
     /// <summary>An area of the customer area directory, reached by its invite (charge) code.</summary>
     public class QhDataRet
