@@ -145,14 +145,16 @@ namespace KG.Application
 
         public void UpdatePhone(Action<TEventEntity, bool, Exception> callBack, string oldPhone, string newPhone, string pwd, string code, string source)
         {
+            var info = CusInfo;
             Send("phone/update", new { oldPhone, newPhone, pwd, code, source }, (int)TEvent.UPDATE_PHONE, callBack,
-                () => CusInfo.PhoneNum = CusInfo.LoginName = newPhone);
+                () => info.PhoneNum = info.LoginName = newPhone);
         }
 
         public void UpdateInviteCode(Action<TEventEntity> callBack, string inviteCode, string pwd)
         {
-            Send("invitecode/update", new { loginName = CusInfo.LoginName, inviteCode, pwd }, (int)TEvent.INVITED_CODE, (e, ok, ex) => callBack(e),
-                () => CusInfo.ChargeCode = inviteCode);
+            var info = CusInfo;
+            Send("invitecode/update", new { loginName = info.LoginName, inviteCode, pwd }, (int)TEvent.INVITED_CODE, (e, ok, ex) => callBack(e),
+                () => info.ChargeCode = inviteCode);
         }
 
         #endregion
