@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using EVROVEL.Application.AppUtility;
 using EVROVEL.Application.DTO;
 using EVROVEL.Main.LoginForm;
-using KG.Application;
-using KG.Application.Enties;
-using KG.Application.IBLL;
 
 namespace EVROVEL.Main
 {
-    /// <summary>The main window's notice list and the region list it hands to InvitedCodeAreaSetFrm.</summary>
+    /// <summary>The main window's notice list.</summary>
     public partial class MainFrm
     {
         private const int NoticesPerPage = 2;
@@ -58,23 +55,6 @@ namespace EVROVEL.Main
             {
                 MessageShow.ShowMessageOk(e.infoItem.Titile + "\r\n\r\n" + e.infoItem.Content);
             }
-        }
-
-        /// <summary>Every area of the region table, for the region dialog.</summary>
-        private static List<QhDataRet> RegionList()
-        {
-            var bll = AppFactory.Resolve<IPlATFORM_ALLAREABLL>();
-            var list = new List<QhDataRet>();
-            var parents = new Queue<string>(new[] { "0" });
-            while (parents.Count > 0)
-            {
-                foreach (PlATFORM_ALLAREA area in (List<PlATFORM_ALLAREA>)bll.getAreaByPidAndType(parents.Dequeue()).Extend)
-                {
-                    list.Add(new QhDataRet { iname = area.PLATFORM_ALLAREA_AREANAME, country = "中国" });
-                    parents.Enqueue(area.PLATFORM_ALLAREA_BHCODE_ID);
-                }
-            }
-            return list;
         }
     }
 }

@@ -21,7 +21,7 @@ namespace EVROVEL.Main
             AddEntry("お知らせ", ShowNotices);
             AddEntry("権限の有効期限", () => new EndDateFrm().Show());
             AddEntry("地域設定", () => new LoginForm.AreaSetFrm().Show());
-            AddEntry("地区定位", () => new LoginForm.InvitedCodeAreaSetFrm(RegionList()).Show());
+            AddEntry("地区定位", () => new LoginForm.InvitedCodeAreaSetFrm(KG.Common.AreaHelper.GetCusAreaDir()).Show());
         }
 
         /// <summary>Adds a menu entry that runs the action when picked.</summary>

@@ -29,7 +29,7 @@ namespace BroadGoalComponents.BGControls.Buttons
         public Color GlowColor
         {
             get { return glowColor; }
-            set { glowColor = value; BackColor = value; }
+            set { glowColor = value; BackColor = value; ForeColor = value.GetBrightness() > 0.6f ? Color.Black : Color.White; }
         }
 
         /// <summary>The face colour while the mouse is over the button.</summary>
@@ -46,11 +46,18 @@ namespace BroadGoalComponents.BGControls.Buttons
         /// <summary>The caller's own id for the button.</summary>
         public string ButtonId { get; set; }
 
-        /// <summary>Colour of the frame around the button.</summary>
+        private Color rectColor = Color.Transparent;
+
+        /// <summary>Colour of the frame around the button (none when transparent).</summary>
         public Color RectColor
         {
-            get { return FlatAppearance.BorderColor; }
-            set { FlatAppearance.BorderColor = value; FlatAppearance.BorderSize = value == Color.Transparent ? 0 : 1; }
+            get { return rectColor; }
+            set
+            {
+                rectColor = value;
+                FlatAppearance.BorderSize = value.A == 0 ? 0 : 1;
+                if (value.A != 0) FlatAppearance.BorderColor = value;
+            }
         }
 
         /// <summary>Shows the image on the button beside its text.</summary>

@@ -30,6 +30,17 @@ namespace BriveLinComponents.BGControls.DropDown
             DropDownStyle = ComboBoxStyle.DropDownList;
         }
 
+        /// <summary>Setting it picks the entry with that text; an empty text picks none.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (string.IsNullOrEmpty(value)) SelectedIndex = -1;
+                else base.Text = value;
+            }
+        }
+
         /// <summary>The entries' values, filled alongside Items.</summary>
         public new IList DataSource { get; } = new ArrayList();
     }
