@@ -153,6 +153,44 @@ namespace EVROVEL.Main.Tests
         }
 
         [Fact]
+        public void ProgramRunsUntilItsLastWindowCloses()
+        {
+            AppDomain program = AppDomain.CreateDomain("program", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                program.DoCallBack(RunTwoWindows);
+                Assert.Equal("first closed, second closed, ended", program.GetData("log"));
+            }
+            finally
+            {
+                AppDomain.Unload(program);
+            }
+        }
+
+        /// <summary>Starts the program's context on one window, opens a second, then closes both, one step a tick.</summary>
+        private static void RunTwoWindows()
+        {
+            var first = new GuideMapFrm();
+            var second = new GuideMapFrm();
+            var log = new List<string>();
+            var context = (ApplicationContext)Activator.CreateInstance(typeof(LoginFrm).Assembly.GetType("EVROVEL.Main.ProgramContext"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { first }, null);
+            var steps = new Queue<Action>(new Action[]
+            {
+                () => { second.Show(); first.Close(); log.Add("first closed"); },
+                () => { second.Close(); log.Add("second closed"); },
+                () => log.Add("still running")
+            });
+            using (var timer = new Timer { Interval = 500 })
+            {
+                timer.Tick += (s, e) => { if (steps.Count > 0) steps.Dequeue()(); else context.ExitThread(); };
+                timer.Start();
+                System.Windows.Forms.Application.Run(context);
+            }
+            log.Add("ended");
+            AppDomain.CurrentDomain.SetData("log", string.Join(", ", log));
+        }
+
+        [Fact]
         public void GuidePagesThroughItsTwelveImagesOnClick()
         {
             using (var guide = new GuideMapFrm())
