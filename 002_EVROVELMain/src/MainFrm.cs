@@ -18,6 +18,10 @@ namespace EVROVEL.Main
             InitializeComponent();
             Current = this;
             AddEntry("使い方", () => new GuideMapFrm().Show());
+            // The account dialogs, until the personal centre (PersonalCenterFrm) opens them.
+            AddEntry("更换手机号", () => { using (var form = new updatePhoneNumForm(null)) form.ShowDialog(this); });
+            AddEntry("修改密码", () => { using (var form = new UpdatePwdForm(null)) form.ShowDialog(this); });
+            AddEntry("变更邀请码", () => { using (var form = new UpdateInvitedCodeForm(null)) form.ShowDialog(this); });
         }
 
         /// <summary>Adds a menu entry that runs the action when picked.</summary>
