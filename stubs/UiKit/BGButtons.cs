@@ -16,6 +16,8 @@ namespace BroadGoalComponents.BGControls.Buttons
             BackColor = glowColor;
             ForeColor = Color.White;
             Cursor = Cursors.Hand;
+            // Font scaling must not shrink the button below the height its caption needs.
+            MinimumSize = new Size(0, 30);
         }
 
         /// <summary>The caption (same as Text).</summary>
