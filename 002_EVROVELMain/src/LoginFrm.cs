@@ -110,7 +110,7 @@ namespace EVROVEL.Main
             this.Hide();
             var frm = new RegisterFrm();
             frm.ShowDialog();
-            Close();
+            Show();
         }
 
         private void ddlUserLst_OnSelectedValueChanged(object sender, BroadGoalComponents.BGControls.DropDown.BGDropDown.DropDownEventArgs e)
