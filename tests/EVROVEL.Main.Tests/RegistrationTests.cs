@@ -1,22 +1,27 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using EVROVEL.Application;
 using EVROVEL.Infrastructure.Helper;
 using EVROVEL.Main.WebServiceClient;
-using KG.Application;
 using Newtonsoft.Json.Linq;
 using Stubs;
 using Xunit;
 
 namespace EVROVEL.Main.Tests
 {
-    /// <summary>Issue #9: registration and the account dialogs, through the KG layer and the stand-in.</summary>
+    /// <summary>Issue #9: registration and the account dialogs, through their forms against the stand-in.</summary>
     public class RegistrationTests : IDisposable
     {
         private readonly StubHost host;
+        private readonly List<string> messages = new List<string>();
 
         public RegistrationTests()
         {
@@ -27,20 +32,79 @@ namespace EVROVEL.Main.Tests
             host = new StubHost(typeof(Stubs.EvrovelService.Program).Assembly, port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-data.json"));
             WebServiceType.BaseUrl = host.BaseUrl;
             LocalFileDic.DataDir = Path.Combine(Path.GetTempPath(), "evrovel-kg-" + Guid.NewGuid().ToString("N"));
+            UserInfoHelper.ClearLoginInfo();
         }
 
         public void Dispose()
         {
+            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
             host.Dispose();
         }
 
-        private string SendCode(string phone)
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        /// <summary>Types into the named text box of the form (or of the form it derives from).</summary>
+        private static void Type(Form form, string box, string text)
         {
-            var done = new ManualResetEvent(false);
-            bool sent = false;
-            DataProxy.GetIntance().LoginSendVerify(e => { sent = e.ToResult<bool>(); done.Set(); }, phone);
-            Assert.True(done.WaitOne(10000) && sent);
+            var type = form.GetType();
+            while (type.GetField(box, Private) == null) type = type.BaseType;
+            ((TextBox)type.GetField(box, Private).GetValue(form)).Text = text;
+        }
+
+        private static void Press(Form form, string handler)
+        {
+            var type = form.GetType();
+            while (type.GetMethod(handler, Private) == null) type = type.BaseType;
+            type.GetMethod(handler, Private).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done() && clock.Elapsed.TotalSeconds < 10)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Runs the handler and pumps messages until the message box text shows up, answering each box with OK.</summary>
+        private void Click(Form form, string handler, string expected)
+        {
+            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Assembly == typeof(Form).Assembly).ToList())
+                    {
+                        messages.Add(string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                        box.Close();
+                    }
+                };
+                answer.Start();
+                Press(form, handler);
+                PumpUntil(() => messages.Any(m => m.Contains(expected)));
+            }
+            Assert.Contains(messages, m => m.Contains(expected));
+        }
+
+        private string IssuedCode(string phone)
+        {
             return (string)host.State["smsCodes"][phone]["code"];
+        }
+
+        /// <summary>Fills RegisterFrm and has the stand-in send its code.</summary>
+        private RegisterFrm StartRegistration(string phone)
+        {
+            var form = new RegisterFrm();
+            form.Show();
+            Type(form, "phoneNumTxt", phone);
+            Type(form, "pwdTxt", "secret1");
+            Type(form, "againPwdTxt", "secret1");
+            Type(form, "inviteCodeTxt", "1234");
+            Click(form, "sendBtn_Click", "验证码发送成功");
+            return form;
         }
 
         /// <summary>Makes the account the current login, as LoginFrm stores it.</summary>
@@ -52,61 +116,72 @@ namespace EVROVEL.Main.Tests
             UserInfoHelper.ClearLoginInfo();
         }
 
-        private static bool Await(Action<Action<EVROVEL.Main.TEventEntity, bool, Exception>> call)
-        {
-            var done = new ManualResetEvent(false);
-            bool ok = false;
-            call((e, result, ex) => { ok = result; done.Set(); });
-            Assert.True(done.WaitOne(10000));
-            return ok;
-        }
-
         [Fact]
-        public void RegisteredAccountLogsIn()
+        public void RegisteredAccountLogsInThroughLoginFrm()
         {
-            string code = SendCode("13900000011");
-            Assert.Equal("", DataProxy.GetIntance().Registerd("13900000011", "secret1", code, "2", "1234").Value);
-            Assert.Equal("0000", ApplicationFactory.consumer.UserLogin("13900000011", "secret1").Result.code);
+            var form = StartRegistration("13900000011");
+            Type(form, "VerificationTxt", IssuedCode("13900000011"));
+            Click(form, "confirmBtn_Click", "注册成功！");
+
+            var login = new LoginFrm();
+            login.Show();
+            ((ComboBox)typeof(LoginFrm).GetField("ddlUserLst", Private).GetValue(login)).Text = "13900000011";
+            Type(login, "pwdTxt", "secret1");
+            Click(login, "loginBtn_Click", "第三方账套同期");
+            Assert.Equal("13900000011", UserInfoHelper.GetUserInfo().TELEPHONE);
+            Assert.NotNull(MainFrm.Current);
         }
 
         [Fact]
         public void RegistrationRefusesWrongCodeAndMalformedPhone()
         {
-            string code = SendCode("13900000012");
-            var reply = DataProxy.GetIntance().Registerd("13900000012", "secret1", code == "000000" ? "111111" : "000000", "2", "1234");
-            Assert.Equal("验证码错误", reply.Value);
-            Assert.Equal("验证码错误", reply.Exception.Message);
-            Assert.False(EVROVEL.Common.ValidateHelper.IsPhoneNumber("23900000012"));
+            var form = StartRegistration("13900000012");
+            Type(form, "VerificationTxt", IssuedCode("13900000012") == "000000" ? "111111" : "000000");
+            Click(form, "confirmBtn_Click", "验证码错误");
+            Type(form, "phoneNumTxt", "23900000012");
+            Click(form, "sendBtn_Click", "请输入有效的手机号码");
+            Assert.DoesNotContain((JArray)host.State["users"], u => (string)u["phone"] == "13900000012");
         }
 
         [Fact]
-        public void ChangedPasswordReplacesTheOldOne()
+        public void LoginScreenPasswordChangeReplacesTheOldPassword()
         {
             LogIn("13800000001", "pass1234");
-            Assert.True(Await(cb => DataProxy.GetIntance().UpdatePwd(cb, "pass1234", "newpass99")));
+            var form = new EditPwdFrm();
+            form.Show();
+            Type(form, "oldPwdTxt", "pass1234");
+            Type(form, "newPwdTxt", "newpass99");
+            Type(form, "againNewPwdTxt", "newpass99");
+            Press(form, "confirmBtn_Click");
+            PumpUntil(() => form.IsDisposed);
+            Assert.True(form.IsDisposed);
             Assert.Equal("1001", ApplicationFactory.consumer.UserLogin("13800000001", "pass1234").Result.code);
             Assert.Equal("0000", ApplicationFactory.consumer.UserLogin("13800000001", "newpass99").Result.code);
         }
 
         [Fact]
-        public void ChangedPhoneLogsIn()
+        public void PhoneDialogChangesThePhone()
         {
             LogIn("13800000001", "pass1234");
-            string code = SendCode("13900000013");
-            string oldPhone = DataProxy.GetIntance().CusInfo.PhoneNum;
-            Assert.True(Await(cb => DataProxy.GetIntance().UpdatePhone(cb, oldPhone, "13900000013", "pass1234", code, "2")));
-            Assert.Equal("13900000013", DataProxy.GetIntance().CusInfo.PhoneNum);
+            var form = new updatePhoneNumForm(null);
+            form.Show();
+            Type(form, "newPhoneTxt", "13900000013");
+            Click(form, "sendBtn_Click", "验证码发送成功");
+            Type(form, "pwdTxt", "pass1234");
+            Type(form, "VerificationTxt", IssuedCode("13900000013"));
+            Click(form, "loginBtn_Click", "更新手机啊号成功！");
             Assert.Equal("0000", ApplicationFactory.consumer.UserLogin("13900000013", "pass1234").Result.code);
         }
 
         [Fact]
-        public void ChangedInviteCodeIsKeptOnTheServer()
+        public void InviteCodeDialogChangesTheCode()
         {
             LogIn("13800000001", "pass1234");
-            var done = new ManualResetEvent(false);
-            bool ok = false;
-            DataProxy.GetIntance().UpdateInviteCode(e => { ok = e.ToResult<bool>(); done.Set(); }, "4321", "pass1234");
-            Assert.True(done.WaitOne(10000) && ok);
+            var form = new UpdateInvitedCodeForm(null);
+            form.Show();
+            Type(form, "invitedCodeTxt", "4321");
+            Type(form, "txtPwd", "pass1234");
+            Click(form, "confirmBtn_Click", "变更邀请码成功");
             Assert.Equal("4321", (string)((JArray)host.State["users"])[0]["inviteCode"]);
         }
     }
