@@ -10,21 +10,21 @@ namespace Solritix.Api
         /// Inserting a property means renumbering the ones after it.
         /// </summary>
         [Column(0)]
-        public string Djxh { get; set; }
+        public string djxh { get; set; }
         [Column(1)]
-        public string Nsrmc { get; set; }
+        public string nsrmc { get; set; }
         [JsonProperty(PropertyName = "ZGSWSKFJ_DM")]
         [Column(2)]
-        public string ZgswskfjDm { get; set; }
+        public string skfjdm { get; set; }
         [JsonProperty(PropertyName = "ZGSWSKFJ_MC")]
         [Column(3)]
-        public string ZgswskfjMc { get; set; }
+        public string zgswjg_mc { get; set; }
         [JsonProperty(PropertyName = "HY_DM")]
         [Column(4)]
-        public string HyDm { get; set; }
+        public string uni_industry_dm { get; set; }
         [JsonProperty(PropertyName = "FDDBR")]
         [Column(5)]
-        public string Fddbr { get; set; }
+        public string frdbxm { get; set; }
         [JsonProperty(PropertyName = "SZSF")]
         [Column(6)]
         public string Szsf { get; set; }
@@ -45,7 +45,7 @@ namespace Solritix.Api
         public string YhSzqx { get; set; }
         [JsonProperty(PropertyName = "NSRSBH")]
         [Column(12)]
-        public string Nsrsbh { get; set; }
+        public string nsrsbh { get; set; }
         /// <summary>
         /// NSRLX_DM binds to an enum. Json.NET accepts either the numeric value or the member name,
         /// and a value that matches neither fails deserialization.
@@ -53,6 +53,23 @@ namespace Solritix.Api
         [JsonProperty(PropertyName = "NSRLX_DM")]
         [Column(13)]
         public CusType CusType { get; set; }
+
+        /// <summary>
+        /// 主管税务机关代码：备案信息只有主管税务所（科、分局）代码
+        /// </summary>
+        [JsonIgnore]
+        public string zgswj_dm { get { return skfjdm; } }
+        /// <summary>
+        /// 登记信息：证件号码、联系电话、生产经营地址及电话、财务负责人、法人身份证件号码、行业名称、政府代码
+        /// </summary>
+        public string zjhm { get; set; }
+        public string phone { get; set; }
+        public string scjydz { get; set; }
+        public string scjydh { get; set; }
+        public string cwfzr { get; set; }
+        public string frsfzjhm { get; set; }
+        public string uni_industry { get; set; }
+        public string zfdm { get; set; }
 
     }
 }

@@ -20,6 +20,56 @@ namespace Solritix.Api
 		/// 返回对象
 		/// </summary>
 		public object obj { get; set; }
+		/// <summary>
+		/// 是否成功
+		/// </summary>
+		public bool success { get; set; }
+		[JsonIgnore]
+		public bool Success { get { return success; } set { success = value; } }
+		/// <summary>
+		/// 状态：1 成功，0 失败（与 success 同值）
+		/// </summary>
+		[JsonIgnore]
+		public int Status { get { return success ? 1 : 0; } set { success = value == 1; } }
+		[JsonIgnore]
+		public Enu_Flag Flag { get { return success ? Enu_Flag.Success : Enu_Flag.Fail; } set { success = value == Enu_Flag.Success; } }
+		[JsonIgnore]
+		public string message { get { return Msg; } set { Msg = value; } }
+		[JsonIgnore]
+		public string Message { get { return Msg; } set { Msg = value; } }
+		[JsonIgnore]
+		public object data { get { return obj; } set { obj = value; } }
+		[JsonIgnore]
+		public object Data { get { return obj; } set { obj = value; } }
+		[JsonIgnore]
+		public object Content { get { return obj; } set { obj = value; } }
+		[JsonIgnore]
+		public object ResultBody { get { return obj; } set { obj = value; } }
+		private readonly Dictionary<string, object> bag = new Dictionary<string, object>();
+		/// <summary>
+		/// 按键存放附带的对象
+		/// </summary>
+		public Result Set(string key, object value)
+		{
+			bag[key] = value;
+			return this;
+		}
+		/// <summary>
+		/// 按键取出附带的对象，没有时为默认值
+		/// </summary>
+		public T Get<T>(string key)
+		{
+			object value;
+			return bag.TryGetValue(key, out value) ? (T)value : default(T);
+		}
+	}
+	/// <summary>
+	/// 结果标志
+	/// </summary>
+	public enum Enu_Flag
+	{
+		Fail,
+		Success
 	}
     /// <summary>
     /// 返回值

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using System.Security.Cryptography;
 using Solritix.Api;
-using Solritix.Api.Entity;
 
 namespace Solritix.Api
 {
@@ -21,6 +20,12 @@ namespace Solritix.Api
         public string skssqz { get; set; }
 
         public string nsqxdm { get; set; }
+
+        public string isReset { get; set; }
+
+        public string Nsrsbh { get { return nsrsbh; } set { nsrsbh = value; } }
+        public string Skssqq { get { return skssqq; } set { skssqq = value; } }
+        public string Skssqz { get { return skssqz; } set { skssqz = value; } }
     }
 
     /// <summary>
@@ -32,11 +37,28 @@ namespace Solritix.Api
         public CusType cusType { get; set; }
         public string nsrsbh { get; set; }
         public NsrRecrodDto nsrRecrod { get; set; }
-        public string localData { get; set; }
+        public string declareData { get; set; }
         public string qcData { get; set; }
         public string skssqq { get; set; }
         public string skssqz { get; set; }
         public string nsqxdm { get; set; }
+        public string djxh { get; set; }
+        /// <summary>
+        /// 登录身份信息、密码信息
+        /// </summary>
+        public string sfxx { get; set; }
+        public string mmxx { get; set; }
+        /// <summary>
+        /// 申报数据（declareData）的其他叫法
+        /// </summary>
+        public string showData { get { return declareData; } set { declareData = value; } }
+        public string HttpData { get { return declareData; } set { declareData = value; } }
+        public string Nsrsbh { get { return nsrsbh; } set { nsrsbh = value; } }
+        public string Djxh { get { return djxh; } set { djxh = value; } }
+        public string SkssqQ { get { return skssqq; } set { skssqq = value; } }
+        public string SkssqZ { get { return skssqz; } set { skssqz = value; } }
+        public string Nsrmc { get { return nsrRecrod == null ? null : nsrRecrod.nsrmc; } }
+        public string Uid { get; set; }
 
     }
 
@@ -109,7 +131,7 @@ namespace Solritix.Api
     /// <summary>
     /// 基础实体类，代替BaseReq
     /// </summary>
-    public class BaseDto
+    public class BaseDto : TBaseParameter
     {
         /// <summary>
         /// Defaults to "950100" through the backing field, so a BaseDto that never sets tran_id
