@@ -1,4 +1,3 @@
-using BaseCommon;
 
 namespace Solritix.Api
 {

@@ -79,7 +79,7 @@ namespace Solritix.Api
                 object value;
                 // Both branches read the value the same way; the element type does not change what
                 // is exported.
-                if (htmlTagName.TypeEnum == ElementTypeEnum.Input)
+                if (htmlTagName.TypeEnum == ElementTypeEnum.input)
                 {
                     value = property.GetValue(this, null);
              

@@ -3,16 +3,6 @@ using Newtonsoft.Json;
 namespace Solritix.Api
 {
     // 该类主要与税务网站交互
-    internal class EtaxLoginDto
-    {
-        /// <summary>
-        /// Only the taxpayer id and two strings of login data are held; entries go into
-        /// GlobalParameters.LoginTrueNsrinfos.
-        /// </summary>
-        public string Nsrsbh { get; set; }
-        public string Sfxx { get; set; }
-        public string Mmxx { get; set; }
-    }
     public class LoginUrlModel
     {
         /// <summary>

@@ -45,6 +45,22 @@ namespace Solritix.Api
         /// <summary>
         /// Default(ProductType) is 0, which no member uses.
         /// </summary>
-        YQYDSZ = 10
+        YQYDSZ = 10,
+        /// <summary>
+        /// 联合（LH 的另一叫法）
+        /// </summary>
+        brinebex_union = LH,
+        /// <summary>
+        /// 中小企业年度调查期初申报
+        /// </summary>
+        Ptzx_Job_Year_Yesz_Qcsb = 11,
+        /// <summary>
+        /// 年度财务报表（DES 报文）
+        /// </summary>
+        DES = 12,
+        /// <summary>
+        /// 年度财务报表（FEIYIN 报文）
+        /// </summary>
+        FEIYIN = 13
     }
 }

@@ -6,13 +6,13 @@ namespace Solritix.Api
     public class ServiceUrlModel
     {
         /// <summary>
-        /// Always returns null.
+        /// 服务地址：solritix.user.cfg 的 [Setting] ServiceUrl，未配置时为 null
         /// </summary>
         public static string ServDomain
         {
             get
             {
-                return null;
+                return INIHelper.ReadString("Setting", "ServiceUrl", null);
             }
         }
     }

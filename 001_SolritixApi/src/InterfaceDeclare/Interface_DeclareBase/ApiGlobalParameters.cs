@@ -1,4 +1,3 @@
-using Solritix.Core.Common;
 using System.Runtime.CompilerServices;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase
