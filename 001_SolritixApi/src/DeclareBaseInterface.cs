@@ -1,13 +1,7 @@
 using Newtonsoft.Json;
 using System.Windows.Forms;
 using Solritix.Api;
-using Solritix.Api.Entity;
-using Solritix.Api.Service;
 using System.Xml.Schema;
-using Solritix.Api.Entity.Sb;
-using Solritix.Api.Entity.CWBB.NB;
-using Solritix.Api.Untils;
-using Solritix.Api.Entity.Qc;
 
 namespace Solritix.Api
 {

@@ -591,6 +591,13 @@ namespace Solritix.Api
     /// </summary>
     public class GetPayTypeSend
     {
+        /// <summary>
+        /// 证件类型（"sfzh" 身份证）、密码、操作员代码
+        /// </summary>
+        public string zjlx { get; set; }
+        public string strpassword { get; set; }
+        public string czydm { get; set; }
+
         private string identityNumber;
 
         private string taxpayerId;

@@ -154,6 +154,13 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
             set;
         }
 
+        /// <summary>
+        /// 银行账号（yhzh）、银行名称（yhmc）、银行类型代码（yhlx_dm）及名称（yhlx_mc）
+        /// </summary>
+        public string ThirdBankNo { get; set; }
+        public string BankName { get; set; }
+        public string BankTypeCode { get; set; }
+        public string BankTypeName { get; set; }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ReceiveYhInfo()
         {
