@@ -6,9 +6,9 @@ namespace Solritix.Api
     public class LoginUrlModel
     {
         /// <summary>
-        /// Getter only with no initializer, so this always reads null in the shown code.
+        /// 电子税务局地址：solritix.user.cfg 的 [Setting] WebsitDomain，未配置时为 null
         /// </summary>
-        public static string WebsitDomain { get; }
+        public static string WebsitDomain { get; } = Solritix.Api.FrameWork.INI.INIHelper.ReadString("Setting", "WebsitDomain", null);
     }
     public class DzswjLoginInterface
     {
