@@ -30,18 +30,4 @@ namespace Solritix.Api
             return s.Substring(start, System.Math.Min(len, s.Length - start));
         }
     }
-
-    /// <summary>
-    /// 配置（solritix.user.cfg 的 [Setting] 节）
-    /// </summary>
-    public static class ConfigurationUtility
-    {
-        /// <summary>
-        /// 测试版只保存申报表，不确认申报（IsTestVersion=1）
-        /// </summary>
-        public static bool IsTestVersion()
-        {
-            return FrameWork.INI.INIHelper.ReadString("Setting", "IsTestVersion", CommonString.ZERO) == CommonString.ONE;
-        }
-    }
 }

@@ -334,7 +334,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
         /// </summary>
         public static Result GetOpeningReportData(string nsrsbh, string djxh, string skssqq, string skssqz)
         {
-            var result = new Result { Status = false };
+            var result = new Result { Status = 0 };
             // This fetches opening figures for all three statements in a single call, and each one
             // is then parsed from the same response.
             var httpData = HttpSevice.DataTransferHttpWebService(LxClient.CWBB_NB_YEAR_QC, nsrsbh, djxh, skssqq, skssqz);
@@ -349,7 +349,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
             var lrb = GetCwbbLrb(httpData);
             var xjllb = GetCwbbXjllb(httpData);
             result.Data = new CwbbNbPostData { zcfzb = zdzc, lrb = lrb, xjllb = xjllb };
-            result.Status = true;
+            result.Status = 1;
             return result;
         }
         #endregion
