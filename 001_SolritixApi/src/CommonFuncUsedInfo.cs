@@ -12,10 +12,9 @@ namespace Solritix.Api
         public List<UploadBtnInfo> data { get; set; }
 
         /// <summary>
-        /// This path already begins with "uploadify2.0/", and the upload root also ends with it, so
-        /// the joined URL repeats that segment.
+        /// Path under the upload root, which already ends with "uploadify2.0/".
         /// </summary>
-        public override string Method { get { return "uploadify2.0/queryAllUploadBtn.action"; } }
+        public override string Method { get { return "queryAllUploadBtn.action"; } }
 
         public override string signature
         {

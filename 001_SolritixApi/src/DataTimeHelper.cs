@@ -1,4 +1,5 @@
 using System;
+using Solritix.Api.FrameWork.Http;
 
 namespace Solritix.Api
 {

@@ -1,13 +1,12 @@
 using Newtonsoft.Json;
 using System.Windows.Forms;
 using Solritix.Api;
-using Solritix.Api.Entity;
-using Solritix.Api.Service;
 using System.Xml.Schema;
-using Solritix.Api.Entity.Sb;
-using Solritix.Api.Entity.CWBB.NB;
-using Solritix.Api.Untils;
-using Solritix.Api.Entity.Qc;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Xml;
+using System.Xml.Serialization;
 
 namespace Solritix.Api
 {
@@ -21,6 +20,16 @@ namespace Solritix.Api
         /// </summary>
         public DeclareProvince Province { get; set; }
 
+        private const string XmlDeclaration = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>";
+
+        /// <summary>
+        /// 去掉报文自带的xml声明，以便嵌入
+        /// </summary>
+        private static string WithoutDeclaration(string xml)
+        {
+            return Regex.Replace(xml ?? "", @"^\s*<\?xml[^>]*\?>", "");
+        }
+
         /// <summary>
         /// 发送xml加头部尾部的报文（国标税务申报系统使用）
         /// </summary>
@@ -28,9 +37,7 @@ namespace Solritix.Api
         /// <returns></returns>
         public static string SendXmlAddHeadBottom(string xml)
         {
-            // Callers get null back here, so any caller that builds a message from this result
-            // must handle a null string.
-            return null;
+            return XmlDeclaration + "<service><head></head><body>" + WithoutDeclaration(xml) + "</body></service>";
         }
 
         /// <summary>
@@ -42,7 +49,7 @@ namespace Solritix.Api
         {
             // This overload takes only the body XML; the two-argument overload below also carries
             // the extra arguments in the header.
-            return null;
+            return SendXsiXmlAddHeadBottom(xml, "");
         }
         /// <summary>
         /// 发送xmls加头部+委托信息的报文（xml 格式正确，国标税务申报金三系统使用）
@@ -51,9 +58,8 @@ namespace Solritix.Api
         /// <returns></returns>
         public static string SendXsiXmlAddHeadBottom(string xml, string otherArgs)
         {
-            // The result is null, so callers cannot tell a wrapped message from a failure by the
-            // return value alone.
-            return null;
+            return XmlDeclaration + "<service xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"><head>" + otherArgs
+                + "</head><body>" + WithoutDeclaration(xml) + "</body></service>";
         }
 
         /// <summary>
@@ -68,9 +74,8 @@ namespace Solritix.Api
         /// </summary>
         public static Result SaveDeclareDataToServ(string nsrsbh, string tranid, string sendXml)
         {
-            // A null Result comes back, so callers must check for null before reading any status
-            // from it.
-            return null;
+            AgentChannelResult reply = SendServiceHelper.SaveData(new BaseDto { nsrsbh = nsrsbh, tran_id = tranid }, sendXml);
+            return new Result { Code = reply.code, Msg = reply.message, obj = reply.data, success = reply.code == "0" };
         }
         /// <summary>
         /// The period bounds skssqq and skssqz are passed as strings in the same order as
@@ -79,6 +84,8 @@ namespace Solritix.Api
         public static void ConfirmDeclare(string nsrsbh, string nsrmc, string djxh, string yzpzzldm, 
             string skssqq, string skssqz)
         {
+            DeclareData(new BaseDto { nsrsbh = nsrsbh },
+                new DeclareSend { nsrsbh = nsrsbh, nsrmc = nsrmc, djxh = djxh, yzpzzldm = yzpzzldm, skssqq = skssqq, skssqz = skssqz });
         }
         #region 报表数据处理 新版
         /// <summary>
@@ -87,9 +94,7 @@ namespace Solritix.Api
         /// <param name="baseDto"></param>
         public static AgentChannelResult DeclareData(BaseDto baseDto, DeclareSend senddata)
         {
-            // A null AgentChannelResult is returned, so code that sends a return must guard
-            // against null before using the reply.
-            return null;
+            return SendServiceHelper.SaveData(baseDto, ModelToXml(senddata, null));
         }
 
         /// <summary>
@@ -99,9 +104,16 @@ namespace Solritix.Api
         /// <returns></returns>
         public static string ModelToXml<T>(T model, string reportType)
         {
-            // reportType is taken alongside the model but does not change the result, which is
-            // always null.
-            return null;
+            // reportType is taken alongside the model but does not change the result.
+            var names = new XmlSerializerNamespaces();
+            names.Add("", "");
+            using (var text = new StringWriter())
+            using (var writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
+            {
+                new XmlSerializer(typeof(T)).Serialize(writer, model, names);
+                writer.Flush();
+                return text.ToString();
+            }
         }
         /// <summary>
         /// 对{YZPZZLDM}赋值
@@ -111,9 +123,7 @@ namespace Solritix.Api
         /// <returns></returns>
         public static string XmlSet(string strXml, string oldstring)
         {
-            // XmlSet and XmlSetStandalone share the same signature and result; both return null
-            // for any input.
-            return null;
+            return strXml.Replace("{YZPZZLDM}", oldstring);
         }
         /// <summary>
         /// 对{YZPZZLDM}赋值
@@ -123,7 +133,7 @@ namespace Solritix.Api
         /// <returns></returns>
         public static string XmlSetStandalone(string strXml, string oldstring)
         {
-            return null;
+            return "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>" + WithoutDeclaration(XmlSet(strXml, oldstring));
         }
         /// <summary>
         /// 获取报文信息
@@ -132,9 +142,10 @@ namespace Solritix.Api
         /// <returns></returns>
         public static string XmlGetBodyXmlText(string strXml)
         {
-            // Any caller that extracts the body this way receives null, including for empty or
-            // malformed XML.
-            return null;
+            var doc = new XmlDocument();
+            doc.LoadXml(strXml);
+            XmlNode body = doc.GetElementsByTagName("body").Item(0);
+            return body == null ? null : body.InnerXml;
         }
 
         /// <summary>
@@ -145,7 +156,7 @@ namespace Solritix.Api
         /// <returns></returns>
         public static string CxsXmlSet(string strXml, string oldstring)
         {
-            return null;
+            return XmlSet(strXml, oldstring);
         }
         /// <summary>
         /// 资产负债
@@ -155,7 +166,7 @@ namespace Solritix.Api
         /// <returns></returns>
         public static string CwbbNbXmlSet(string strXml, string oldstring)
         {
-            return null;
+            return XmlSet(strXml, oldstring);
         }
         /// <summary>
         /// 替换XML文件
@@ -165,9 +176,7 @@ namespace Solritix.Api
         /// <param name="newinfo"></param>
         public static string XmlReplace(string bodyxml, string oldinfo, string newinfo)
         {
-            // Both XmlReplace overloads and XmlReplace2 return null rather than the input, so
-            // chaining them loses the original text.
-            return null;
+            return bodyxml.Replace(oldinfo, newinfo);
         }
         /// <summary>
         /// 标准处理方法
@@ -177,7 +186,12 @@ namespace Solritix.Api
         /// <returns></returns>
         public static string XmlReplace(string bodyxml, string param)
         {
-            return null;
+            // param holds <k>v</k> or k=v&... pairs; each {k} placeholder takes its value.
+            foreach (KeyValuePair<string, string> pair in HttpUtils.GetUrlParam(param))
+            {
+                bodyxml = bodyxml.Replace("{" + pair.Key + "}", pair.Value);
+            }
+            return bodyxml;
         }
 
         /// <summary>
@@ -189,7 +203,8 @@ namespace Solritix.Api
         /// <returns></returns>
         public static string XmlReplace2(string bodyxml, string oldparam, string newparam)
         {
-            return null;
+            // Renames the element oldparam to newparam.
+            return bodyxml.Replace("<" + oldparam + ">", "<" + newparam + ">").Replace("</" + oldparam + ">", "</" + newparam + ">");
         }
         #endregion
     }

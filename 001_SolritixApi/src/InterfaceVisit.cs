@@ -38,6 +38,14 @@ namespace Solritix.Api
                                                                 "<nsrsbh>" + baseInfo.YHSZSF + "</nsrsbh>");
             return value;
         }
+
+        /// <summary>
+        /// POST 表单内容到 url，返回应答文本
+        /// </summary>
+        public static string DoHttpRequest(string url, string body)
+        {
+            return Solritix.Api.FrameWork.Http.HttpHelper.Post(url, body, "application/x-www-form-urlencoded");
+        }
     }
 
 }

@@ -148,6 +148,31 @@ namespace Solritix.Api
         /// </summary>
         [JsonProperty("kkzt")]
         public string DebitStatus { get; set; }
+        /// <summary>
+        /// 代征通道申报接口的返回：code 为 "0" 时成功，data 为返回数据，否则 message 为提示
+        /// </summary>
+        public string code { get; set; }
+        public string data { get; set; }
+        public string message { get; set; }
+        /// <summary>
+        /// 代征通道申报接口的请求参数（按加入的顺序）
+        /// </summary>
+        [JsonIgnore]
+        public Dictionary<string, object> RequestParams { get; } = new Dictionary<string, object>();
+        /// <summary>
+        /// 加入一个文本参数
+        /// </summary>
+        public void combineKey(string key, string value)
+        {
+            RequestParams[key] = value;
+        }
+        /// <summary>
+        /// 加入一个保持原类型的参数（数值按数值发送）
+        /// </summary>
+        public void combineKeyDouble(string key, object value)
+        {
+            RequestParams[key] = value;
+        }
     }
     /// <summary>
     /// 二代社保代征通用接口结果

@@ -10,8 +10,6 @@ using Newtonsoft.Json.Serialization;
 using Newtonsoft.Json.Linq;
 using System.Net.NetworkInformation;
 using Solritix.Api.FrameWork.INI;
-using Solritix.Api.FrameWork.Attribute;
-using Solritix.Api.FrameWork.Encrypt;
 
 namespace Solritix.Api
 {

@@ -12,7 +12,15 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CommonConvert
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ConvertToYzppzlDm(TaxCategoryCode yzpzzldm)
         {
-            return null;
+            switch (yzpzzldm)
+            {
+                case TaxCategoryCode.ZzsXgm: return InvoiceVoucherTypeCodes.VatSpecialInvoiceCode;
+                case TaxCategoryCode.ZzsYbnsr: return InvoiceVoucherTypeCodes.VatGeneralTaxpayerCode;
+                case TaxCategoryCode.YhsMonth: return InvoiceVoucherTypeCodes.YhsMonth;
+                case TaxCategoryCode.YhsQuarter: return InvoiceVoucherTypeCodes.YhsQuarter;
+                case TaxCategoryCode.Qysds: return InvoiceVoucherTypeCodes.EnterpriseIncomeTaxVoucherCode;
+                default: return null;
+            }
         }
         /// <summary>
         /// Counterpart that takes the category code as a string instead of a TaxCategoryCode value.
@@ -20,7 +28,8 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CommonConvert
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ToYzppzlDm(string _yzpzzldm)
         {
-            return null;
+            TaxCategoryCode code;
+            return System.Enum.TryParse(_yzpzzldm, true, out code) ? ConvertToYzppzlDm(code) : null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CommonConvertInterface()
