@@ -35,6 +35,8 @@ namespace Solritix.Api.Tests
                 Assert.Equal("首次申报请核对", (string)first.data);
                 Assert.True("0".Equals(saved.returnCode));
                 Assert.Null(saved.code);
+                Newtonsoft.Json.Linq.JObject objData = saved.data;
+                Assert.Equal(Djxh + "202404010001", objData.Value<Newtonsoft.Json.Linq.JObject>("oprateResultSzsbbzxtxh").Value<string>("szsbbzxtxh"));
                 Assert.True("1".Equals(open.data.cxsHaveApply));
                 Assert.Equal("<sb/>", (string)open.data.declareData);
                 Assert.True("0".Equals(filed.data.cxsHaveApply));
