@@ -35,7 +35,7 @@ namespace Solritix.Api
             if (a == null)
             {
                 a = new sfdcdjbGrid();
-                a.sfzrdxxes = new List<DeclarationRecord>();
+                a.sfzrdxxes = new List<sfzrdxx>();
                 // This placeholder record is skipped by the null check in the loop below.
                 a.sfzrdxxes.Add(null);
                 b.dataArea.sfdcdjbGrid = a;
@@ -43,7 +43,7 @@ namespace Solritix.Api
 
             // Copies the list, so the loop works on a new list that is written back to the grid at
             // the end.
-            List<DeclarationRecord> sfzrdxxes = a.sfzrdxxes.Where(s => true).ToList();
+            List<sfzrdxx> sfzrdxxes = a.sfzrdxxes.Where(s => true).ToList();
             for (int i = 0; i < sfzrdxxes.Count; i++)
             {
                 if (sfzrdxxes[i] == null)

@@ -52,13 +52,33 @@ public class TaxItemRecord
 
 public class SfzrdBackInfo
 {
-    public ReturnInfoGrid ResultInfo { get; set; }
+    public sfdcdjbGrid sfdcdjbGrid { get; set; }
 }
 
-public class ReturnInfoGrid
+public class sfdcdjbGrid
 {
     /// <summary>
     /// Null when the response lacks this key.
     /// </summary>
-    public System.Collections.Generic.List<DeclarationRecord> Records { get; set; }
+    public System.Collections.Generic.List<sfzrdxx> sfzrdxxes { get; set; }
+}
+
+/// <summary>
+/// 福建省调查登记表（三方人独定）应答：dataArea 即 SfzrdBackInfo
+/// </summary>
+public class sfdcdjb
+{
+    public SfzrdBackInfo dataArea { get; set; }
+}
+
+/// <summary>
+/// 三方人独定的一个投资人：项目与份额（如 "30%"；项目 "remainder" 的份额由调用方补足）
+/// </summary>
+public class sfzrdxx
+{
+    public string sfzrdxm { get; set; }
+    /// <summary>投资人名称</summary>
+    public string tzzmc { get; set; }
+    /// <summary>投资人三方人独定比例</summary>
+    public string tzzsfzrdbl { get; set; }
 }

@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace Solritix.Api
 {
     /// <summary>
@@ -7,7 +9,11 @@ namespace Solritix.Api
     {
         ZzsXgm = 0,
         ZzsYbnsr = 1,
+        /// <summary>印花</summary>
+        [Description("194")]
         YhsMonth = 2,
+        /// <summary>印花2</summary>
+        [Description("108")]
         YhsQuarter = 3,
         Qysds = 4
     }

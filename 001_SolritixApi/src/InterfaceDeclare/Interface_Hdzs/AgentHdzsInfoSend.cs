@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using Solritix.Api.Interface_SzxxSign.Dto;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_Hdzs
 {
@@ -87,6 +88,43 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Hdzs
         {
             get;
             set;
+        }
+
+        [JsonProperty("ssrqq")]
+        public string _jdxx_ssrqq { get; set; }
+
+        [JsonProperty("ssrqz")]
+        public string _jdxx_ssrqz { get; set; }
+
+        [JsonProperty("skssqq")]
+        public string _jdxx_skssqq { get; set; }
+
+        [JsonProperty("skssqz")]
+        public string _jdxx_skssqz { get; set; }
+
+        /// <summary>主管税务所（科、分局）代码</summary>
+        public string zgswskfjDm { get; set; }
+
+        public string taxpayerType { get; set; }
+
+        public string businessType { get; set; }
+
+        /// <summary>征收品种</summary>
+        public bscj_gjgx_Zspz zspz { get; set; }
+
+        /// <summary>本地采集的请求名</summary>
+        public string request { get; set; }
+
+        /// <summary>本地采集的接口版本</summary>
+        public string version { get; set; }
+
+        /// <summary>
+        /// 填入本地采集接口分派所用的请求名与版本
+        /// </summary>
+        public void SetAgentSend(AgentHdzsSend send, string request, string version)
+        {
+            send.request = request;
+            send.version = version;
         }
     }
 
