@@ -63,9 +63,9 @@ namespace Solritix.Api
                         for (int j = 0; j < sfzrdxxes.Count; j++)
                         {
                             // The sum runs over every record, including the remainder row itself,
-                            // and reads the text before the first "%" in each. A null record or
-                            // share, or a share with no "%", throws here.
-                            blsum += sfzrdxxes[j].tzzsfzrdbl.Substring(0, sfzrdxxes[j].tzzsfzrdbl.IndexOf("%")) + ","; //子项百分比相加
+                            // and reads the text before the first "%" in each; rows before this one
+                            // have already lost their "%". A null record or share throws here.
+                            blsum += sfzrdxxes[j].tzzsfzrdbl.Split('%')[0] + ","; //子项百分比相加
                         }
                         // Each share is followed by a comma, so the last piece after Split is
                         // empty. That is why the sum loop below stops one short.

@@ -3,6 +3,10 @@ using Tax.Api.InterfaceDeclare.Interface_Invoice.Dto;
 using Solritix.Api.InterfaceDeclare.Interface_Zsfs.Dto;
 using Solritix.Api.InterfaceDeclare.Interface_Zsfs.request;
 using Solritix.Api.InterfaceDeclare.Interface_Zsfs.response;
+using Solritix.Api.AssemblyManage;
+using Solritix.Api.InterfaceDeclare.Interface_CommonConvert;
+using Solritix.Api.InterfaceDeclare.Interface_JmxzDm.Dto;
+using Solritix.Core.Utility;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Runtime.CompilerServices;
@@ -20,7 +24,20 @@ namespace Solritix.Api
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result GetJmxzDmList(string nsrsbh,TaxCategoryCode yzpzzldm, string djzclx)
         {
-            return null;
+            var send = new JmxzDmSend
+            {
+                nsrsbh = nsrsbh,
+                yzpzzlDm = CommonConvertInterface.ConvertToYzppzlDm(yzpzzldm),
+                djzclxDm = djzclx
+            };
+            var responseData = Drarotra_WebApi.PostRequestRaw(Drarotra_InterfacePostUrl.JmxzDmCx, Global_Variable.SerializeToJson(send));
+            var exemptionInfo = Global_Variable.DeserializeToObject<ExemptionInfo>(responseData.data);
+            return new Result
+            {
+                success = exemptionInfo != null && exemptionInfo.rtnCode == "1",
+                message = exemptionInfo != null ? exemptionInfo.msg : responseData.msg,
+                data = exemptionInfo
+            };
         }
         
     }

@@ -1,5 +1,6 @@
 using Solritix.Api.AssemblyManage;
 using Solritix.Api.Interface_SzxxSign.Dto;
+using Solritix.Api.InterfaceDeclare.Interface_Hdzs;
 using Solritix.Core.Utility;
 using Newtonsoft.Json;
 using System;
