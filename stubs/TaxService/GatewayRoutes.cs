@@ -11,23 +11,23 @@ namespace Stubs.TaxService
 {
     public static class GatewayRoutes
     {
-        static JObject Taxpayer(StubRequest r, string nsrsbh)
+        internal static JObject Taxpayer(StubRequest r, string nsrsbh)
         {
             return r.State.SelectToken("gateway.taxpayers")?[nsrsbh ?? ""] as JObject;
         }
 
-        static StubReply Envelope(JObject inner)
+        internal static StubReply Envelope(JObject inner)
         {
             return new JObject { ["code"] = "0", ["msg"] = "", ["data"] = inner.ToString(Newtonsoft.Json.Formatting.None) };
         }
 
-        static JObject Inner(bool ok, string msg)
+        internal static JObject Inner(bool ok, string msg)
         {
             return new JObject { ["rtnCode"] = ok ? "1" : "2", ["msg"] = msg };
         }
 
         /// <summary>The gateway's own failure: no inner data, the reason in the envelope.</summary>
-        static StubReply NoTaxpayer(string nsrsbh)
+        internal static StubReply NoTaxpayer(string nsrsbh)
         {
             return new JObject { ["code"] = "1", ["msg"] = "未找到纳税人" + nsrsbh, ["data"] = null };
         }

@@ -20,6 +20,10 @@
 //   agentDeclares[]                bodies posted to sendNewEtaxData.action that are filings
 //   clicks[]                       button records posted to queryAllUploadBtn.action
 //   seq                            last serial number handed out
+//   gateway.taxpayers.<nsrsbh>     agent-gateway taxpayers (GatewayRoutes.cs): sfxx/mmxx, zsfs, kkfs, sfzgpb,
+//                                  dqdehd[] quotas, djlb[] categories, sbjl[] filings, jmxz[] relief codes;
+//                                  posts add taxpayerType/businessType and lfdxx[] commitments
+//   fjs.sfzrd.<nsrsbh>[]           FJS investor shares with validity (FjsRoutes.cs)
 namespace Stubs.TaxService
 {
     public static class Program
