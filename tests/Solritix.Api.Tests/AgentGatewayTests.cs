@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using Solritix.Api.AssemblyManage;
 using Solritix.Api.InterfaceDeclare.Interface_DelayPay;
 using Solritix.Api.InterfaceDeclare.Interface_Hdzs;
+using Solritix.Api.InterfaceDeclare.Interface_JmxzDm.Dto;
 using Xunit;
 
 namespace Solritix.Api.Tests
@@ -85,6 +86,20 @@ namespace Solritix.Api.Tests
                 Assert.Equal("194", (string)taxpayer["lfdxx"][0]["yinzhizl"]);
                 Assert.Equal("20240331", (string)taxpayer["lfdxx"][0]["skssqz"]);
                 Assert.Contains("\"sfsh\":\"N\"", (string)DelayPayInterface.GetIsFirstDeclare(Nsrsbh, Djxh).data);
+            }
+        }
+
+        [Fact]
+        public void GetJmxzDmListReturnsTheCodesOfTheVoucherKind()
+        {
+            using (new TaxStand())
+            {
+                var result = JmxzDmInterface.GetJmxzDmList(Nsrsbh, TaxCategoryCode.YhsMonth, "173");
+                var info = (ExemptionInfo)result.data;
+
+                Assert.True(result.success);
+                Assert.Equal(new[] { "0009049901" }, info.jmxzjsGrid.jmxzjsGridlb.ConvertAll(x => x.jmxzdm));
+                Assert.Equal(new[] { "0009129906" }, info.jmxzmsGrid.jmxzmsGridlb.ConvertAll(x => x.jmxzdm));
             }
         }
 
