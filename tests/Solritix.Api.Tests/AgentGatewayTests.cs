@@ -60,6 +60,7 @@ namespace Solritix.Api.Tests
         {
             using (new TaxStand())
             {
+                P_Js.SetActionData<InterfaceDeclare.Interface_DelayPay.CompanyClassification>("classification", null);
                 var result = DelayPayInterface.GetCompanyClassification(Nsrsbh, Djxh);
 
                 Assert.True(result.success);
