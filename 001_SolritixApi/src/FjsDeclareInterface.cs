@@ -35,7 +35,7 @@ namespace Solritix.Api
             if (a == null)
             {
                 a = new sfdcdjbGrid();
-                a.sfzrdxxes = new List<DeclarationRecord>();
+                a.sfzrdxxes = new List<sfzrdxx>();
                 // This placeholder record is skipped by the null check in the loop below.
                 a.sfzrdxxes.Add(null);
                 b.dataArea.sfdcdjbGrid = a;
@@ -43,7 +43,7 @@ namespace Solritix.Api
 
             // Copies the list, so the loop works on a new list that is written back to the grid at
             // the end.
-            List<DeclarationRecord> sfzrdxxes = a.sfzrdxxes.Where(s => true).ToList();
+            List<sfzrdxx> sfzrdxxes = a.sfzrdxxes.Where(s => true).ToList();
             for (int i = 0; i < sfzrdxxes.Count; i++)
             {
                 if (sfzrdxxes[i] == null)
@@ -63,9 +63,9 @@ namespace Solritix.Api
                         for (int j = 0; j < sfzrdxxes.Count; j++)
                         {
                             // The sum runs over every record, including the remainder row itself,
-                            // and reads the text before the first "%" in each. A null record or
-                            // share, or a share with no "%", throws here.
-                            blsum += sfzrdxxes[j].tzzsfzrdbl.Substring(0, sfzrdxxes[j].tzzsfzrdbl.IndexOf("%")) + ","; //子项百分比相加
+                            // and reads the text before the first "%" in each; rows before this one
+                            // have already lost their "%". A null record or share throws here.
+                            blsum += sfzrdxxes[j].tzzsfzrdbl.Split('%')[0] + ","; //子项百分比相加
                         }
                         // Each share is followed by a comma, so the last piece after Split is
                         // empty. That is why the sum loop below stops one short.
