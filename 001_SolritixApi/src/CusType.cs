@@ -21,5 +21,9 @@ namespace Solritix.Api
         /// 个人独资企业
         /// </summary>
         Grdzqy = 4,
+        /// <summary>
+        /// 保存（不报送）
+        /// </summary>
+        Save = 5,
     }
 }

@@ -158,7 +158,7 @@ namespace Solritix.Api
                 #endregion
                 if (xinitResult.success)
                 {
-                    if (finalResult.success)
+                    if (xinitResult.success)
                     {
                         finalResult.success = true;
                         finalResult.message = "出口退(免.抵.退)税右端数据保存成功";
@@ -614,6 +614,11 @@ namespace Solritix.Api
     /// </summary>
     public class CxsQcBack
     {
+        /// <summary>
+        /// 纳税人信息
+        /// </summary>
+        public cxstysbnsrxx cxstysbnsrxx { get; set; }
+
         /// <summary>
         /// 减免信息
         /// </summary>

@@ -8,10 +8,10 @@ namespace Solritix.Api
     /// are local, so renaming a property is safe but changing a JsonProperty string breaks the
     /// mapping.
     /// </summary>
-    public class DeclarationInfoGrid
+    public class CxssbxxGridlb
     {
         [JsonProperty("zsxmDm")]
-        public string TaxItemCode { get; set; }
+        public string zsxmDm { get; set; }
 
         /// <summary>
         /// Has no JsonProperty, so the wire name is the property name itself and must stay
@@ -23,10 +23,10 @@ namespace Solritix.Api
     public class cxsSavesymxGridlb
     {
         [JsonProperty("syuuid")]
-        public string ItemUuid { get; set; }
+        public string syuuid { get; set; }
 
         [JsonProperty("sybzDm1")]
-        public string TaxSourceFlag { get; set; }
+        public string sybzDm1 { get; set; }
     }
 
     public class AcceptanceReceipt
