@@ -1,6 +1,7 @@
 using System;
 using System.Security.Cryptography;
 using System.Text;
+using Solritix.Api;
 using Solritix.Api.FrameWork.Http;
 
 namespace TalleVel.Tool
