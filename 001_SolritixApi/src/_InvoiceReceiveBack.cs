@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Solritix.Api
 {
@@ -18,6 +19,7 @@ namespace Solritix.Api
 
         public class fplytzGrid
         {
+            [JsonProperty("fplytzGridlb")]
             public List<InvoiceGridRow> Rows { get; set; }
         }
     }

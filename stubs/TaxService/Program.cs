@@ -23,6 +23,9 @@
 //   gateway.taxpayers.<nsrsbh>     agent-gateway taxpayers (GatewayRoutes.cs): sfxx/mmxx, zsfs, kkfs, sfzgpb,
 //                                  dqdehd[] quotas, djlb[] categories, sbjl[] filings, jmxz[] relief codes;
 //                                  posts add taxpayerType/businessType and lfdxx[] commitments
+//     .yhyc                        one company, one tactics queries (YhycRoutes.cs): nsrxx, sfglfwsxqd.<section>[],
+//                                  fplytz[] (by lyrq), sfjntz.<yyyy-MM>{jsyj,ynse,yhje,sjje}, sfjjfa[] (with obj[],
+//                                  files[]), ssfxtxtz[] (with mx[]), yhxs[] (with yh.<yyyy-MM> amounts)
 //   fjs.sfzrd.<nsrsbh>[]           FJS investor shares with validity (FjsRoutes.cs)
 namespace Stubs.TaxService
 {

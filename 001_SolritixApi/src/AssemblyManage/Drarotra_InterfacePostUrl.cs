@@ -19,6 +19,8 @@ namespace Solritix.Api.AssemblyManage
         public const string ApiLocalCollection = "ApiLocalCollection";
         /// <summary>减免性质代码查询</summary>
         public const string JmxzDmCx = "JmxzDmCx";
+        /// <summary>一户一策查询（按请求中的 meth 分派）</summary>
+        public const string Yhyc = "Yhyc";
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
 {
@@ -10,6 +11,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
 		/// <summary>
 		/// This list stays null until it is assigned.
 		/// </summary>
+		[JsonProperty("sfglfwsxqd_tzfxxGridlb")]
 		public List<AmountEntry> AmountRows { get; set; }
 
 		public AmountGrid()

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using System.Web.Hosting;
-using Alletro3.Solritix.PublicInterface;
-using Alletro3.Solritix.PublicInterface.Open;
-using Solritix.ApiExtention;
-using Solritix.ApiExtention.NsrUserInfo;
 using Newtonsoft.Json;
-using YhcxInterface;
+using Solritix.Api.AssemblyManage;
+using Solritix.Core.Utility;
 using System.Web.Script.Serialization;
 using HtmlAgilityPack;
 
@@ -216,73 +213,73 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
 
 
     /// <summary>
-    /// Entry points for the per-business service queries. Every method returns null whatever its
-    /// arguments, so callers must handle a null Result.
+    /// Entry points for the per-business service queries over the agent gateway. Each call posts
+    /// its request with the fixed operator code and the taxpayer's login password (mmxx); sfxx is
+    /// not sent. The Result is successful when the reply's rtnCode is "1" and holds the reply model.
     /// </summary>
     public class OneCompanyOneTacticsInterface
     {
+        /// <summary>
+        /// 操作员代码（使用纳税人登录密码）
+        /// </summary>
+        private const string FixedOperatorCode = "99999999999999";
+
+        private static Result Call<TBack>(object send)
+        {
+            var raw = Drarotra_WebApi.PostRequestRaw(Drarotra_InterfacePostUrl.Yhyc, Global_Variable.SerializeToJson(send));
+            var result = Global_Variable.DeserializeToObject<AgentChannelResult>(raw.data).ConvertToResult(raw);
+            result.data = Global_Variable.DeserializeToObject<TBack>(raw.data);
+            return result;
+        }
+
         /// <summary>
         /// （个体核定定额户）基本户服务清单及信息推送接口
         /// </summary>
         public static Result GetServiceListing(string nsrsbh, string djxh, string sfxx, string mmxx, string jzrq)
         {
-            // Null is returned for any input; no request is made.
-            return null;
+            return Call<ServiceListingBack>(new ServiceListingSend { djxh = djxh, nsrsbh = nsrsbh, czydm = FixedOperatorCode, password = mmxx, jzrq = jzrq, meth = "sfglfwsxqd" });
         }
         /// <summary>
         ///  （个体核定定额户）票票通电子发票接收调用接口
         /// </summary>
         public static Result GetInoviceRececive(string nsrsbh, string djxh, string sfxx, string mmxx, string jzrq)
         {
-            // Null is returned for any input; no request is made.
-            return null;
+            return Call<InvoiceReceiveBack>(new InvoiceReceiveSend { djxh = djxh, nsrsbh = nsrsbh, czydm = FixedOperatorCode, password = mmxx, jzrq = jzrq, meth = "fplytz" });
         }
         /// <summary>
         /// （个体核定定额户）费随事到缴税费调用接口
         /// </summary>
         public static Result GetTaxFeePay(string nsrsbh, string djxh, string sfxx, string mmxx, string jzrq)
         {
-
-
-            // Null is returned for any input; no request is made.
-            return null;
+            return Call<TaxFeePayBack>(new TaxFeePaySend { RegistrationSerial = djxh, TaxpayerId = nsrsbh, OperatorCode = FixedOperatorCode, password = mmxx, DueDate = jzrq, Method = "sfjntz" });
         }
         /// <summary>
         /// （个体核定定额户）逾期未处理事项提醒
         /// </summary>
         public static Result GetTaxFeeSolve(string nsrsbh, string djxh, string sfxx, string mmxx)
         {
-
-            // Null is returned for any input; unlike its siblings, this method takes no jzrq.
-            return null;
+            return Call<TaxFeeSolveBack>(new TaxFeeSolveSend { RegistrationSerial = djxh, TaxpayerId = nsrsbh, OperatorCode = FixedOperatorCode, password = mmxx, Method = "sfjjfa_list" });
         }
         /// <summary>
         /// （个体核定定额户）逾期未处理事项下钻
         /// </summary>
         public static Result GetTaxFeeSolveDown(string nsrsbh, string djxh, string sfxx, string mmxx, string mainId)
         {
-
-            // Null is returned for any input; mainId is not read.
-            return null;
+            return Call<TaxFeeSolveDownBack>(new TaxFeeSolveDownSend { RegistrationNo = djxh, TaxpayerId = nsrsbh, OperatorCode = FixedOperatorCode, password = mmxx, id = mainId, Method = "sfjjfa_obj" });
         }
         /// <summary>
         /// （个体核定定额户）逾期未处理事项详细
         /// </summary>
         public static Result GetTaxFeeSolveDetail(string nsrsbh, string djxh, string sfxx, string mmxx, string mainId)
         {
-
-            // Null is returned for any input; mainId is not read.
-            return null;
+            return Call<TaxFeeSolveDetailBack>(new TaxFeeSolveDetailSend { RegistrationNo = djxh, TaxpayerId = nsrsbh, OperatorCode = FixedOperatorCode, password = mmxx, biz_key = mainId, Method = "sfjjfa_t" });
         }
         /// <summary>
         /// （核定定额户）涉税风险提醒
         /// </summary>
         public static Result GetTaxIncomeRiskRemind(string nsrsbh, string djxh, string sfxx, string mmxx)
         {
-
-            // Null is returned for any input, so there is never a TaxIncomeRiskBack to deserialize
-            // here.
-            return null;
+            return Call<TaxIncomeRiskBack>(new TaxIncomeRiskSend { RegistrationNo = djxh, TaxpayerId = nsrsbh, OperatorCode = FixedOperatorCode, password = mmxx, Method = "ssfxtxtz" });
         }
 
         /// <summary>
@@ -290,10 +287,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
         /// </summary>
         public static Result GetTaxIncomeRiskRemindDetail(string nsrsbh, string djxh, string sfxx, string mmxx, string mainId)
         {
-
-            // Null is returned for any input, so there is never a TaxIncomeRiskDetailBack to
-            // deserialize here.
-            return null;
+            return Call<TaxIncomeRiskDetailBack>(new TaxIncomeRiskDetailSend { RegistrationNo = djxh, TaxpayerId = nsrsbh, OperatorCode = FixedOperatorCode, password = mmxx, RiskId = mainId, Method = "ssfxtxtz_mx" });
         }
 
         /// <summary>
@@ -301,9 +295,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
         /// </summary>
         public static Result GetTaxIncomeDiscountsEnjoy(string nsrsbh, string djxh, string sfxx, string mmxx, string jzrq)
         {
-
-            // Null is returned for any input; no request is made.
-            return null;
+            return Call<TaxIncomeDiscountsEnjoyBack>(new TaxIncomeDiscountsEnjoySend { RegistrationNo = djxh, TaxpayerId = nsrsbh, OperatorCode = FixedOperatorCode, password = mmxx, DeadlineDate = jzrq, Method = "yhxs" });
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Newtonsoft.Json;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
@@ -11,16 +12,20 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
     {
 
         //登记序号
+        [JsonProperty("djxh")]
         public string RegistrationNo { get; set; }
         //社会信用代码
+        [JsonProperty("nsrsbh")]
         public string TaxpayerId { get; set; }
         //操作员代码
+        [JsonProperty("czydm")]
         public string OperatorCode { get; set; }
         //密码
         public string password { get; set; }
         //plugin_result
         public string biz_key { get; set; }
         //请求方法名
+        [JsonProperty("meth")]
         public string Method { get; set; }
     }
 
@@ -37,6 +42,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
     public class sfjjfa_tGrid
     {
         //返回实体list
+        [JsonProperty("sfjjfa_tGridlb")]
         public List<TaxFeeSolveDetailRow> Rows { get; set; }
 
     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Newtonsoft.Json;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
@@ -10,16 +11,20 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
     public class TaxFeeSolveDownSend
     {
         //登记序号
+        [JsonProperty("djxh")]
         public string RegistrationNo { get; set; }
         //社会信用代码
+        [JsonProperty("nsrsbh")]
         public string TaxpayerId { get; set; }
         //操作员代码
+        [JsonProperty("czydm")]
         public string OperatorCode { get; set; }
         //密码
         public string password { get; set; }
         //纳税人id
         public string id { get; set; }
         //请求方法名
+        [JsonProperty("meth")]
         public string Method { get; set; }
     }
 
@@ -37,6 +42,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
     public class sfjjfa_objGrid
     {
         //返回实体list
+        [JsonProperty("sfjjfa_objGridlb")]
         public List<TaxFeeSolveDownRow> Rows { get; set; }
 
     }
