@@ -97,6 +97,9 @@ namespace EVROVEL.Main.Tests
         [Fact]
         public void LoginStoresTheAccountRegistersItsThirdPartyAccountsAndShowsTheGuideAndMainWindow()
         {
+            // A login stored by an earlier run, whose token the new login replaces.
+            LoginApp.Instance.UpdateUserInfo(SavedUser("13800000001", DateTime.Now, "True"));
+            DbHelperSQLite.UpdateDbUserInfo("13800000001,pw,n,U1001,stale,r,r,o,a");
             var login = new LoginFrm();
             login.Show();
             LogIn(login, "13800000001", "pass1234");

@@ -32,6 +32,7 @@ CREATE TABLE IF NOT EXISTS PLATFORM_THIRDACCOUNT (THIRDACCOUNTNO TEXT PRIMARY KE
         public static void UpdateDbUserInfo(string userInfo)
         {
             new DbHelperSQLite().ExecuteSql("INSERT OR REPLACE INTO m_UserInfo (id, val) VALUES ('current', @val)", new SQLiteParameter("@val", userInfo));
+            UserInfoHelper.ClearLoginInfo();
         }
 
         public object GetSingle(string sql, params SQLiteParameter[] parameters)
