@@ -13,11 +13,18 @@ namespace Solritix.Api.FrameWork.IEVersionHelper
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BrowserEmulationSet()
         {
+            SetWebBrowserFeatures(GeoEmulationModee(ieVersion()));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static int ieVersion()
         {
-            return 0;
+            // Installed IE's major version; 0 when no IE is registered (e.g. under Mono).
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer"))
+            {
+                string version = (key?.GetValue("svcVersion") ?? key?.GetValue("Version"))?.ToString();
+                int major;
+                return version != null && int.TryParse(version.Split('.')[0], out major) ? major : 0;
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static int ieVersionEmulation(int ieVersion)
@@ -27,6 +34,7 @@ namespace Solritix.Api.FrameWork.IEVersionHelper
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BrowserEmulationSetIe11()
         {
+            SetWebBrowserFeatures(11001u);
         }
         /// <summary>
         /// The mode arrives as uint while the version helpers return int, so values pass through a
@@ -35,11 +43,24 @@ namespace Solritix.Api.FrameWork.IEVersionHelper
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void SetWebBrowserFeatures(uint ieMode)
         {
+            string app = System.Diagnostics.Process.GetCurrentProcess().ProcessName + ".exe";
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION"))
+            {
+                key.SetValue(app, ieMode, RegistryValueKind.DWord);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static uint GeoEmulationModee(int browserVersion)
         {
-            return 0u;
+            // Emulation mode for the installed version; IE7 mode when unknown.
+            switch (browserVersion)
+            {
+                case 11: return 11001u;
+                case 10: return 10001u;
+                case 9: return 9999u;
+                case 8: return 8888u;
+                default: return 7000u;
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IEVersionHelper()

@@ -12,6 +12,11 @@ namespace Solritix.Api.FrameWork.OpenBrowser
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void OpenDefaultBrowser(string url)
         {
+            // Under Mono on Linux the desktop's default browser opens through xdg-open.
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + url + "\"");
+            else
+                System.Diagnostics.Process.Start(url);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BrowserHelper()

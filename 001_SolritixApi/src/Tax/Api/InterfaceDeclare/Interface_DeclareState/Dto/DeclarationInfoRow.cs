@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using Newtonsoft.Json;
 
 namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 {
@@ -10,6 +11,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// <summary>
         /// 电子表证单书种类名称
         /// </summary>
+        [JsonProperty("dzbzdszlmc")]
         public string ElectronicFormName
         {
             // All fields are strings, so dates and amounts are passed through as text and are not
@@ -23,6 +25,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// <summary>
         /// 纳税申报日期
         /// </summary>
+        [JsonProperty("nssbrq")]
         public string TaxFilingDate
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -34,6 +37,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// <summary>
         /// 税款所属期起
         /// </summary>
+        [JsonProperty("skssqq")]
         public string TaxPeriodStart
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -45,6 +49,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// <summary>
         /// 税款所属期止
         /// </summary>
+        [JsonProperty("skssqz")]
         public string TaxPeriodEnd
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -56,6 +61,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// <summary>
         /// 纳税期限名称
         /// </summary>
+        [JsonProperty("nsqxmc")]
         public string TaxTypeName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -67,6 +73,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// <summary>
         /// 征收项目代码
         /// </summary>
+        [JsonProperty("zsxmDm")]
         public string LevyItemCode
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -78,6 +85,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// <summary>
         /// 征收项目名称
         /// </summary>
+        [JsonProperty("zsxmmc")]
         public string LevyItemName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -89,6 +97,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// <summary>
         /// 征收品目代码
         /// </summary>
+        [JsonProperty("zspmDm")]
         public string LevyCategoryCode
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -100,6 +109,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// <summary>
         /// 征收品目名称
         /// </summary>
+        [JsonProperty("zspmmc")]
         public string LevyCategoryName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -111,6 +121,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// <summary>
         /// 应征凭证种类代码
         /// </summary>
+        [JsonProperty("yzpzzlDm")]
         public string VoucherTypeCode
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -122,6 +133,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// <summary>
         /// 应补（退）税额
         /// </summary>
+        [JsonProperty("ybtse")]
         public string TaxPayable
         {
             // Kept as a string, so a refund shown as a negative amount is not checked or converted
@@ -135,6 +147,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// <summary>
         /// 缴款状态
         /// </summary>
+        [JsonProperty("jkzt")]
         public string PaymentStatus
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
