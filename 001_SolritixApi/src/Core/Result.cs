@@ -1,7 +1,7 @@
 namespace Solritix.Core.Model
 {
     /// <summary>
-    /// 欠款查询各步骤的结果
+    /// 缴款查询的返回值（Code 为整数：200 成功，0 无欠税）
     /// </summary>
     public class Result
     {
