@@ -1,5 +1,11 @@
 using System;
+using System.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using RestSharp;
+using Solritix.Api.InterfaceDeclare.Dto;
+using Solritix.Core.Configs;
+using Solritix.Core.Model;
 
 namespace Solritix.Core.Helper
 {
@@ -45,4 +51,52 @@ namespace Solritix.Core.Helper
             return new DateTime(d.Year, d.Month, DateTime.DaysInMonth(d.Year, d.Month));
         }
     }
+}
+
+namespace Solritix.Core.Helper
+{
+    /// <summary>
+    /// 税务机关接口平台：按服务编号查询，解析 {rtnCode, msg, ...} 返回
+    /// </summary>
+    public static class GetInterfaceInfo
+    {
+        /// <summary>
+        /// 按服务编号 serviceId 查询，成功时 Data 为返回的 data 的JSON文本
+        /// </summary>
+        public static Result GetParam(string serviceId, InterfaceParamxxGridlb paramxx)
+        {
+            var body = new JObject { ["paramxxGrid"] = new JObject { ["paramxxGridlb"] = new JArray(JObject.FromObject(paramxx)) } };
+            ClientResult cr = new RequestFactory().POST2(Method.POST, "interface/" + serviceId, body.ToString(Formatting.None), CoreConfig.ServiceUrl);
+            if (cr.Code != 200)
+            {
+                return new Result { Msg = cr.Msg };
+            }
+            var reply = JObject.Parse(cr.Data);
+            if ((string)reply["rtnCode"] != "1")
+            {
+                return new Result { Msg = (string)reply["msg"] };
+            }
+            return new Result { Success = true, Code = 200, Data = reply["data"].ToString(Formatting.None) };
+        }
+
+        /// <summary>
+        /// 解析 {"data":X}：X.rtnCode 不为1时失败；X 只有一个 *Grid 对象时 Data 为该对象，否则为 X
+        /// </summary>
+        public static Result GetResponseInfo(ClientResult cr)
+        {
+            var reply = (JObject)JObject.Parse(cr.Data)["data"];
+            if ((string)reply["rtnCode"] != "1")
+            {
+                return new Result { Code = cr.Code, Msg = (string)reply["msg"] };
+            }
+            var grids = reply.Properties().Where(p => p.Name.EndsWith("Grid") && p.Value is JObject).ToList();
+            JToken data = grids.Count == 1 ? grids[0].Value : reply;
+            return new Result { Success = true, Code = cr.Code, Data = data.ToString(Formatting.None) };
+        }
+    }
+}
+
+namespace Solritix.Core.Helper.File
+{
+    // Imported beside Solritix.Core.Helper, where LogWrite lives.
 }
