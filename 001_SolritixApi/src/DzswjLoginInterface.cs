@@ -1,5 +1,6 @@
 using System;
 using Newtonsoft.Json;
+using Solritix.Api.FrameWork.Http;
 namespace Solritix.Api
 {
     // 该类主要与税务网站交互
@@ -16,9 +17,9 @@ namespace Solritix.Api
     public class LoginUrlModel
     {
         /// <summary>
-        /// Getter only with no initializer, so this always reads null in the shown code.
+        /// 电子税务局根地址（solritix.user.cfg [Setting] WebsitDomain）
         /// </summary>
-        public static string WebsitDomain { get; }
+        public static string WebsitDomain { get { return Solritix.Api.FrameWork.INI.INIHelper.ReadString("Setting", "WebsitDomain", ""); } }
     }
     public class DzswjLoginInterface
     {
@@ -36,7 +37,7 @@ namespace Solritix.Api
         /// <returns></returns>
         public Result DzswjNewLoginCheck(string nsrsbh, string sfxx, string dlmm)
         {
-            return null;
+            return PostLogin("dzswj/loginCheck", new { nsrsbh, sfxx, dlmm });
         }
 
         /// <summary>
@@ -48,7 +49,18 @@ namespace Solritix.Api
         /// <returns></returns>
         public Result DzswjNewLoginTypeCheck(string nsrsbh, string sfxx, string dlmm)
         {
-            return null;
+            return PostLogin("dzswj/loginTypeCheck", new { nsrsbh, sfxx });
+        }
+
+        /// <summary>
+        /// 电子税务局返回 {code, msg}，code 为 0 时成功
+        /// </summary>
+        private Result PostLogin(string api, object body)
+        {
+            string html = http.GetHtml(new HttpItem { URL = LoginUrlModel.WebsitDomain + api, Postdata = JsonConvert.SerializeObject(body) }).Html;
+            var reply = JsonConvert.DeserializeObject<Result>(html);
+            reply.Success = reply.Code == "0";
+            return reply;
         }
         /// <summary>
         /// 生成代理户的登陆URL
@@ -84,8 +96,8 @@ namespace Solritix.Api
         /// <returns></returns>
         public string GetDzswjLoginUrl(String yhdm, String czrydm, String yhmm)
         {
-            // Returns null, so both URL helpers above also return null.
-            return null;
+            return LoginUrlModel.WebsitDomain + "dzswj/login?yhdm=" + Uri.EscapeDataString(yhdm ?? "")
+                + "&czrydm=" + Uri.EscapeDataString(czrydm ?? "") + "&yhmm=" + Uri.EscapeDataString(yhmm ?? "");
         }
         /// <summary>
         /// 生成当前机构的报税结束时间
@@ -94,7 +106,9 @@ namespace Solritix.Api
         /// <returns></returns>
         public static String GetDefaultEndData(String Month)
         {
-            return null;
+            // 默认征期截止日为所给月份（yyyyMM 或 yyyy-MM）的15日
+            string digits = Month.Replace("-", "");
+            return digits.Substring(0, 4) + "-" + digits.Substring(4, 2) + "-15";
         }
         /// <summary>
         /// 通过URL获取Cookie信息
@@ -103,8 +117,18 @@ namespace Solritix.Api
         /// <returns></returns>
         public string getLoginCookie(string loginUrl)
         {
-            // Returns null; callers must handle a missing cookie.
-            return null;
+            // null when the site sets no cookie (login refused).
+            var cookies = http.GetHtml(new HttpItem { URL = loginUrl }).CookieCollection;
+            if (cookies == null || cookies.Count == 0)
+            {
+                return null;
+            }
+            var pairs = new System.Collections.Generic.List<string>();
+            foreach (System.Net.Cookie c in cookies)
+            {
+                pairs.Add(c.Name + "=" + c.Value);
+            }
+            return string.Join("; ", pairs);
         }
     }
 }
