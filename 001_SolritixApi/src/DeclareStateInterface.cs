@@ -21,7 +21,7 @@ namespace Solritix.Api
         /// <param name="skssqz">税款所属止期</param>
         public static void DownloadDeclareInfo(string nsrsbh, string nsrmc, string djxh, string yzpzzldm, string skssqq, string skssqz)
         {
-
+            DeclareState.DownloadDeclareInfo(nsrsbh, nsrmc, djxh, yzpzzldm, skssqq, skssqz);
         }
         /// <summary>
         /// 获取申报主表信息

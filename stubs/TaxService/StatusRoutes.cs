@@ -9,6 +9,30 @@ namespace Stubs.TaxService
 {
     internal static class StatusRoutes
     {
+        [Route("declareState/downloadDeclareInfo")]
+        static StubReply Download(StubRequest r)
+        {
+            // Takes the period's return from the filing service (FilingRoutes) into the status rows once
+            // it has been declared there.
+            var q = r.Json();
+            var period = FilingRoutes.Taxpayer(r, (string)q["nsrsbh"])?.SelectToken("periods")?[(string)q["skssqq"] ?? ""] as JObject;
+            if (!FilingRoutes.Filed(period)) return new JObject { ["rtnCode"] = "2", ["msg"] = "该所属期尚未申报" };
+            var status = r.State["declareStatus"] as JObject ?? (JObject)(r.State["declareStatus"] = new JObject());
+            var taxpayer = status[(string)q["djxh"]] as JObject ?? (JObject)(status[(string)q["djxh"]] = new JObject());
+            var rows = taxpayer["sbxx"] as JArray ?? (JArray)(taxpayer["sbxx"] = new JArray());
+            foreach (JObject item in period["zsxm"] as JArray ?? new JArray())
+            {
+                if (rows.Any(row => (string)row["skssqq"] == (string)q["skssqq"] && (string)row["zsxmDm"] == (string)item["ZsxmDm"])) continue;
+                rows.Add(new JObject
+                {
+                    ["nssbrq"] = DateTime.Today.ToString("yyyy-MM-dd"), ["skssqq"] = q["skssqq"], ["skssqz"] = q["skssqz"],
+                    ["nsqxmc"] = item["NsqxMc"], ["zsxmDm"] = item["ZsxmDm"], ["zsxmmc"] = item["ZsxmMc"], ["zspmDm"] = item["ZspmDm"],
+                    ["zspmmc"] = item["ZspmMc"], ["yzpzzlDm"] = q["yzpzzlDm"], ["ybtse"] = item["Ybtse"], ["jkzt"] = (string)item["Jkzt"] == "1" ? "已缴款" : "未缴款"
+                });
+            }
+            return new JObject { ["rtnCode"] = "1", ["msg"] = "" };
+        }
+
         [Route("declareState/getDeclareMainInfo")]
         static StubReply MainInfo(StubRequest r) { return Grid(r, "sbxx", "sbxxGrid", "sbxxGridlb", (q, row) => true); }
 

@@ -22,17 +22,21 @@ namespace Solritix.Api.Tests
         const string Nsrsbh = "91370000MA3C00000X", Djxh = "10113700000000000001";
 
         [Fact]
-        public void FiledReturnsComeBackForThePeriodAndNoneForAnEmptyOne()
+        public void FiledReturnsComeBackForThePeriodAndADeclaredPeriodOnceDownloaded()
         {
-            using (new TaxStand())
+            using (var stand = new TaxStand())
             {
-                List<DeclarationInfoRow> filed = DeclareStateInterface.GetYDeclaredInfo(Nsrsbh, Djxh, "2024-01-01", "2024-03-31");
-                List<DeclarationInfoRow> none = DeclareStateInterface.GetYDeclaredInfo(Nsrsbh, Djxh, "2024-04-01", "2024-06-30");
+                List<DeclarationInfoRow> filed = DeclareStateInterface.GetYDeclaredInfo(Nsrsbh, Djxh, "2023-10-01", "2023-12-31");
+                List<DeclarationInfoRow> none = DeclareStateInterface.GetYDeclaredInfo(Nsrsbh, Djxh, "2024-01-01", "2024-03-31");
+                stand.State["taxpayers"][Nsrsbh]["periods"]["2024-01-01"]["filed"] = true;
+                DeclareStateInterface.DownloadDeclareInfo(Nsrsbh, "演示公司", Djxh, "BDA0610606", "2024-01-01", "2024-03-31");
+                List<DeclarationInfoRow> downloaded = DeclareStateInterface.GetYDeclaredInfo(Nsrsbh, Djxh, "2024-01-01", "2024-03-31");
 
                 Assert.Equal(new[] { "增值税", "印花税" }, filed.ConvertAll(r => r.LevyItemName));
                 Assert.Equal("1300.00", filed[0].TaxPayable);
-                Assert.Equal("2024-04-12", filed[0].TaxFilingDate);
+                Assert.Equal("2024-01-12", filed[0].TaxFilingDate);
                 Assert.Empty(none);
+                Assert.Equal("BDA0610606", Assert.Single(downloaded).VoucherTypeCode);
             }
         }
 
@@ -46,7 +50,7 @@ namespace Solritix.Api.Tests
                 var paid = (List<DeclareStateItem>)DeclareStateInterface.GetOutProvinceJkxx(Nsrsbh, Djxh, "10013724000000000102").Data;
                 Result second = DeclareStateInterface.CheckIsZgDeclare(new CheckIsDeclare { djxh = Djxh, zjhm = "370102198505052345" }, Nsrsbh);
 
-                Assert.Equal("已申报", month.DeclaredItems.Items[0].FilingStatus);
+                Assert.Equal("未申报", month.DeclaredItems.Items[0].FilingStatus);
                 Assert.Equal("财务报表", month.zlbsGrid.TaxItems[0].SubjectName);
                 Assert.Equal(2, forms.Count);
                 Assert.Equal("45.60", paid[0].UnpaidAmount);

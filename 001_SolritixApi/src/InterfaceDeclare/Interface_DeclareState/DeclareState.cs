@@ -14,6 +14,14 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareState
     /// </summary>
     public static class DeclareState
     {
+        /// <summary>
+        /// 由前端接口下载该所属期已申报的数据，记入申报状态
+        /// </summary>
+        public static void DownloadDeclareInfo(string nsrsbh, string nsrmc, string djxh, string yzpzzldm, string skssqq, string skssqz)
+        {
+            Post("downloadDeclareInfo", new { nsrsbh, nsrmc, djxh, yzpzzlDm = yzpzzldm, skssqq, skssqz });
+        }
+
         public static Result GetDeclareMainInfo(string nsrsbh, string djxh)
         {
             return Query<YDeclareInfoModel>("getDeclareMainInfo", new { nsrsbh, djxh }, b => b.Grid?.Rows);
