@@ -39,6 +39,16 @@ namespace Stubs.TaxService
 
         static JObject Account(StubRequest r, JObject q, bool zjhmEncrypted, out string refused)
         {
+            // The signature is the MD5 of body + the head's timestamp + the shared key.
+            string timestamp = (string)JObject.Parse(r.Headers["SOLRITIXHead"] ?? "{}")["timestamp"];
+            string signature;
+            using (var md5 = MD5.Create())
+                signature = BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(r.Body + timestamp + Des3key))).Replace("-", "").ToLowerInvariant();
+            if (r.Headers["X_Signature"] != signature)
+            {
+                refused = "签名错误";
+                return null;
+            }
             var account = r.State["payTypes"]?[Decrypt((string)q["strnsrsbh"])] as JObject;
             string zjhm = zjhmEncrypted ? Decrypt((string)q["zjhm"]) : (string)q["zjhm"];
             string password = string.IsNullOrEmpty((string)q["strpassword"]) ? "" : Decrypt((string)q["strpassword"]);

@@ -20,6 +20,16 @@
 //   agentDeclares[]                bodies posted to sendNewEtaxData.action that are filings
 //   clicks[]                       button records posted to queryAllUploadBtn.action
 //   seq                            last serial number handed out
+//   declareStatus.<djxh>           filing-status rows (StatusRoutes), by grid: sbxx (filed returns),
+//                                  sbmx (tax details), sbqk, kkqk (payments), ysbxx + zlbs (by deadline
+//                                  sbqx), rdxx (assessed quotas), yzpzmx (cross-province forms);
+//                                  downloadDeclareInfo adds a filed period's levy items to sbxx
+//   naturalPersons.<zjhm>[]        tax numbers a natural person has declared a household for
+//   payTypes.<nsrsbh>              {zjhm, password, kkfs}: pay type (PayRoutes), changed by updateAgentPayType
+//   taxOffices.<djxh>              {Code, Name} of the taxpayer's tax office
+//   arrears.<djxh>[]               assessed items {yzpzxh, zsxmDm, skssqq, skssqz, ybtse, sjje (paid), yjse...};
+//                                  the unpaid rest is owed, due 15 days after skssqz
+//   etaxAccounts.<nsrsbh>          {sfxx, dlmm}: the e-tax website login (LoginRoutes)
 namespace Stubs.TaxService
 {
     public static class Program
