@@ -4,22 +4,12 @@ using Solritix.Api.FrameWork.Http;
 namespace Solritix.Api
 {
     // 该类主要与税务网站交互
-    internal class EtaxLoginDto
-    {
-        /// <summary>
-        /// Only the taxpayer id and two strings of login data are held; entries go into
-        /// GlobalParameters.LoginTrueNsrinfos.
-        /// </summary>
-        public string Nsrsbh { get; set; }
-        public string Sfxx { get; set; }
-        public string Mmxx { get; set; }
-    }
     public class LoginUrlModel
     {
         /// <summary>
-        /// 电子税务局根地址（solritix.user.cfg [Setting] WebsitDomain）
+        /// 电子税务局地址：solritix.user.cfg 的 [Setting] WebsitDomain，未配置时为 null
         /// </summary>
-        public static string WebsitDomain { get { return Solritix.Api.FrameWork.INI.INIHelper.ReadString("Setting", "WebsitDomain", ""); } }
+        public static string WebsitDomain { get; } = Solritix.Api.FrameWork.INI.INIHelper.ReadString("Setting", "WebsitDomain", null);
     }
     public class DzswjLoginInterface
     {

@@ -76,6 +76,25 @@ namespace Solritix.Api.Tests
         }
 
         [Fact]
+        public void AChangedPayTypeIsWhatTheNextQueryReturns()
+        {
+            using (new TaxStand())
+            {
+                var query = new GetPayTypeSend { zjlx = "sfzh", IdentityNumber = "370102199001011234", TaxpayerId = Nsrsbh, strpassword = "pay123", czydm = "0001" };
+                Result before = PayTypeInterface.GetAgentPayType(query);
+                Result changed = PayTypeInterface.UpdateAgentPayType(new UpdatePayTypeSend { IdNumber = "370102199001011234", TaxpayerId = Nsrsbh, strpassword = "pay123", OperatorCode = "0001", DeductionMode = "3" });
+                Result after = PayTypeInterface.GetAgentPayType(query);
+                query.strpassword = "wrong";
+                Result refused = PayTypeInterface.GetAgentPayType(query);
+
+                Assert.Equal("1", (string)((Newtonsoft.Json.Linq.JToken)before.Data)["kkfs"]);
+                Assert.True(changed.Success);
+                Assert.Equal("3", (string)((Newtonsoft.Json.Linq.JToken)after.Data)["kkfs"]);
+                Assert.Equal("证件号码或密码错误", refused.Msg);
+            }
+        }
+
+        [Fact]
         public void EtaxLoginIsCheckedAgainstTheSeededAccount()
         {
             using (new TaxStand())
