@@ -4,7 +4,6 @@ using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Solritix.Api.FrameWork.Http;
-using Solritix.Api.FrameWork.INI;
 
 namespace Solritix.Api
 {
@@ -14,11 +13,11 @@ namespace Solritix.Api
     public static class Utils
     {
         /// <summary>
-        /// 接口根地址（solritix.user.cfg [Setting] ServiceUrl）
+        /// 接口根地址
         /// </summary>
         public static string Url
         {
-            get { return INIHelper.ReadString("Setting", "ServiceUrl", ""); }
+            get { return ServiceUrlModel.ServDomain; }
         }
 
         /// <summary>

@@ -3,13 +3,12 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Solritix.Api.FrameWork.Http;
-using Solritix.Api.FrameWork.INI;
 using Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_DeclareState
 {
     /// <summary>
-    /// 申报状态查询：每个查询一个接口（[Setting] ServiceUrl + "declareState/" + 接口名），
+    /// 申报状态查询：每个查询一个接口（ServiceUrlModel.ServDomain + "declareState/" + 接口名），
     /// 返回 {rtnCode, msg, ...Grid}，rtnCode 为 1 时成功
     /// </summary>
     public static class DeclareState
@@ -111,7 +110,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareState
 
         private static string Post(string api, object body)
         {
-            string url = INIHelper.ReadString("Setting", "ServiceUrl", "") + "declareState/" + api;
+            string url = ServiceUrlModel.ServDomain + "declareState/" + api;
             return HttpHelper.Post(url, JsonConvert.SerializeObject(body));
         }
     }

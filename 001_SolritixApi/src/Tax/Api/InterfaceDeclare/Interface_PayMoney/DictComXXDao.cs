@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
 using Solritix.Api.InterfaceDeclare.Dto;
-using Solritix.Core.Configs;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_Enums.Dao
 {
@@ -16,7 +15,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Enums.Dao
     public static class DictComXXDao
     {
         /// <summary>
-        /// 按 field 字段查找税务机关，补全其接口地址（相对地址以 [Setting] ServiceUrl 为根）
+        /// 按 field 字段查找税务机关，补全其接口地址（相对地址以 ServiceUrlModel.ServDomain 为根）
         /// </summary>
         public static Result FindBy(ssswjg probe, string field, bool fuzzy)
         {
@@ -28,7 +27,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Enums.Dao
             {
                 return new Result { Msg = "未找到税务机关：" + value };
             }
-            row.Url = new Uri(new Uri(CoreConfig.ServiceUrl), row.Url ?? "").ToString();
+            row.Url = new Uri(new Uri(ServiceUrlModel.ServDomain), row.Url ?? "").ToString();
             return new Result { Success = true, Data = row };
         }
     }
@@ -36,14 +35,5 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Enums.Dao
 
 namespace Solritix.Core.Configs
 {
-    /// <summary>
-    /// 税务机关接口的根地址（solritix.user.cfg [Setting] ServiceUrl）
-    /// </summary>
-    public static class CoreConfig
-    {
-        public static string ServiceUrl
-        {
-            get { return Solritix.Api.FrameWork.INI.INIHelper.ReadString("Setting", "ServiceUrl", ""); }
-        }
-    }
+    // Imported by PayMoneyInterface; its base URLs come from solritix.user.cfg (ServiceUrlModel.ServDomain).
 }

@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
 using Solritix.Api.InterfaceDeclare.Dto;
-using Solritix.Core.Configs;
 using Solritix.Core.Model;
 
 namespace Solritix.Core.Helper
@@ -66,7 +65,7 @@ namespace Solritix.Core.Helper
         public static Result GetParam(string serviceId, InterfaceParamxxGridlb paramxx)
         {
             var body = new JObject { ["paramxxGrid"] = new JObject { ["paramxxGridlb"] = new JArray(JObject.FromObject(paramxx)) } };
-            ClientResult cr = new RequestFactory().POST2(Method.POST, "interface/" + serviceId, body.ToString(Formatting.None), CoreConfig.ServiceUrl);
+            ClientResult cr = new RequestFactory().POST2(Method.POST, "interface/" + serviceId, body.ToString(Formatting.None), Solritix.Api.ServiceUrlModel.ServDomain);
             if (cr.Code != 200)
             {
                 return new Result { Msg = cr.Msg };
