@@ -27,7 +27,14 @@ namespace Solritix.Api
         /// <returns></returns>
         public Result DzswjNewLoginCheck(string nsrsbh, string sfxx, string dlmm)
         {
-            return PostLogin("dzswj/loginCheck", new { nsrsbh, sfxx, dlmm });
+            Result result = PostLogin("dzswj/loginCheck", new { nsrsbh, sfxx, dlmm });
+            if (result.Success)
+            {
+                // 登录成功的纳税人记入 GlobalParameters.LoginTrueNsrinfos
+                GlobalParameters.LoginTrueNsrinfos.RemoveAll(e => e.Nsrsbh == nsrsbh);
+                GlobalParameters.LoginTrueNsrinfos.Add(new EtaxLoginDto { Nsrsbh = nsrsbh, Sfxx = sfxx, Mmxx = dlmm });
+            }
+            return result;
         }
 
         /// <summary>

@@ -105,6 +105,7 @@ namespace Solritix.Api.Tests
                 string cookie = login.getLoginCookie(login.CreateEtaxLoginUrl(Nsrsbh, "13800000001", "Etax@2024"));
 
                 Assert.True(good.Success);
+                Assert.Contains(GlobalParameters.LoginTrueNsrinfos, e => e.Nsrsbh == Nsrsbh && e.Sfxx == "13800000001");
                 Assert.False(refused.Success);
                 Assert.Equal("用户名或密码错误", refused.Msg);
                 Assert.StartsWith("DZSWJ_TGC=", cookie);
