@@ -27,6 +27,16 @@
 //                                  fplytz[] (by lyrq), sfjntz.<yyyy-MM>{jsyj,ynse,yhje,sjje}, sfjjfa[] (with obj[],
 //                                  files[]), ssfxtxtz[] (with mx[]), yhxs[] (with yh.<yyyy-MM> amounts)
 //   fjs.sfzrd.<nsrsbh>[]           FJS investor shares with validity (FjsRoutes.cs)
+//   declareStatus.<djxh>           filing-status rows (StatusRoutes), by grid: sbxx (filed returns),
+//                                  sbmx (tax details), sbqk, kkqk (payments), ysbxx + zlbs (by deadline
+//                                  sbqx), rdxx (assessed quotas), yzpzmx (cross-province forms);
+//                                  downloadDeclareInfo adds a filed period's levy items to sbxx
+//   naturalPersons.<zjhm>[]        tax numbers a natural person has declared a household for
+//   payTypes.<nsrsbh>              {zjhm, password, kkfs}: pay type (PayRoutes), changed by updateAgentPayType
+//   taxOffices.<djxh>              {Code, Name} of the taxpayer's tax office
+//   arrears.<djxh>[]               assessed items {yzpzxh, zsxmDm, skssqq, skssqz, ybtse, sjje (paid), yjse...};
+//                                  the unpaid rest is owed, due 15 days after skssqz
+//   etaxAccounts.<nsrsbh>          {sfxx, dlmm}: the e-tax website login (LoginRoutes)
 namespace Stubs.TaxService
 {
     public static class Program
