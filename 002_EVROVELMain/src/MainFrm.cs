@@ -22,10 +22,7 @@ namespace EVROVEL.Main
             AddEntry("権限の有効期限", () => new EndDateFrm().Show());
             AddEntry("地域設定", () => new LoginForm.AreaSetFrm().Show());
             AddEntry("地区定位", () => new LoginForm.InvitedCodeAreaSetFrm(KG.Common.AreaHelper.GetCusAreaDir()).Show());
-            // The account dialogs, until the personal centre (PersonalCenterFrm) opens them.
-            AddEntry("更换手机号", () => { using (var form = new updatePhoneNumForm(null)) form.ShowDialog(this); });
-            AddEntry("修改密码", () => { using (var form = new UpdatePwdForm(null)) form.ShowDialog(this); });
-            AddEntry("变更邀请码", () => { using (var form = new UpdateInvitedCodeForm(null)) form.ShowDialog(this); });
+            AddEntry("个人中心", () => new PersonalCenterFrm().Show());
         }
 
         /// <summary>Adds a menu entry that runs the action when picked.</summary>

@@ -8,3 +8,6 @@ namespace EVROVEL.Constant { }
 namespace EVROVEL.Common.Method { }
 namespace Infrastructure.Tracing { }
 namespace KG.Framework.Controls { }
+namespace KG.Framework.ImageHelper { }
+namespace KG.EventBroker.CustomEvent { }
+namespace BriveLinComponents.Controls { }

@@ -83,6 +83,7 @@ namespace EVROVEL.Main
         private void PersonalCenterFrm_Load(object sender, EventArgs e)
         {
             loadingFrm = new LoadingFrm("个人中心");
+            loadingFrm.TopLevel = false;
             loadingFrm.Dock = System.Windows.Forms.DockStyle.Fill;
             bodyPanel.Controls.Add(loadingFrm);
             loadingFrm.Visible = true;
@@ -116,6 +117,20 @@ namespace EVROVEL.Main
         {
             this.TopMost = true;
             this.TopMost = false;
+            DataProxy.GetIntance().WithdrawSign(CallBack);
+        }
+
+        //注销账号: confirmed first, then the SMS code; the centre closes once the account is cancelled
+        private void cancellationBtn_Click(object sender, EventArgs e)
+        {
+            using (var confirm = new Cancellation.ComfirmCancellation())
+            {
+                if (confirm.ShowDialog(this) != DialogResult.OK) return;
+            }
+            using (var form = new Cancellation.AccountCancellation(DataProxy.GetIntance().CusInfo.PhoneNum))
+            {
+                if (form.ShowDialog(this) == DialogResult.OK) this.Close();
+            }
         }
         /// <summary>
         /// One handler serves every request this window makes and dispatches on entity.Id. Ids that
@@ -392,7 +407,7 @@ namespace EVROVEL.Main
                     fileDialog.DefaultExt = "xls";
                     // The first child of bgPanel1 decides the tag. For example, "我的X" with the
                     // current view gives "我的X(当前)签单回报".
-                    fileDialog.FileName = string.Format("{0}({1})签单回报", this.lbl_cus_name.Text, bgPanel1.Controls[0] == historyInfo ? "历史" : "当前");
+                    fileDialog.FileName = string.Format("{0}({1})签单回报", this.lbl_cus_name.Text, bodyPanel.Controls[0] == historyInfo ? "历史" : "当前");
                     if (fileDialog.ShowDialog() == DialogResult.OK)
                     {
                         // An existing file is deleted before writing. If the delete fails, for
@@ -445,7 +460,7 @@ namespace EVROVEL.Main
 
                         xls.AppendToDat(XlsCore.XlsDataType.SPACE, null);
 
-                        xls.AppendToDat(XlsCore.XlsDataType.TITLE, string.Format("{0}({1})签单回报", this.lbl_cus_name.Text, bgPanel1.Controls[0] == historyInfo ? "历史" : "当前"));
+                        xls.AppendToDat(XlsCore.XlsDataType.TITLE, string.Format("{0}({1})签单回报", this.lbl_cus_name.Text, bodyPanel.Controls[0] == historyInfo ? "历史" : "当前"));
                         xls.AppendToDat(XlsCore.XlsDataType.TITLE, "");
                         xls.AppendToDat(XlsCore.XlsDataType.TITLE, string.Format("导出时间:{0}",System.DateTime.Now));
                         xls.AppendToDat(XlsCore.XlsDataType.TITLE, "");
@@ -489,6 +504,7 @@ namespace EVROVEL.Main
             // Clears bodyPanel and adds a fresh loading view in place of whatever was there.
             this.bodyPanel.Controls.Clear();
             this.loadingFrm = new LoadingFrm("个人中心");
+            loadingFrm.TopLevel = false;
             loadingFrm.Dock = System.Windows.Forms.DockStyle.Fill;
             bodyPanel.Controls.Add(loadingFrm);
             loadingFrm.Visible = true;

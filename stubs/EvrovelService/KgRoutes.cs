@@ -88,7 +88,7 @@ namespace Stubs.EvrovelService
             return Ok(r.State["areaDir"] ?? new JArray());
         }
 
-        private static JObject Account(JObject state, string phone)
+        internal static JObject Account(JObject state, string phone)
         {
             return (state["users"] as JArray ?? new JArray()).OfType<JObject>().FirstOrDefault(a => (string)a["phone"] == phone);
         }
@@ -99,7 +99,7 @@ namespace Stubs.EvrovelService
         }
 
         /// <summary>Checks the code issued to the phone and uses it up; null when it is right, else the reason.</summary>
-        private static string TakeCode(JObject state, string phone, string code)
+        internal static string TakeCode(JObject state, string phone, string code)
         {
             var issued = Codes(state)[phone ?? ""] as JObject;
             if (issued == null) return "请先获取验证码";
@@ -113,12 +113,12 @@ namespace Stubs.EvrovelService
             return null;
         }
 
-        private static StubReply Ok(JToken data)
+        internal static StubReply Ok(JToken data)
         {
             return new JObject { ["code"] = "0000", ["msg"] = "", ["data"] = data };
         }
 
-        private static StubReply Fail(string msg)
+        internal static StubReply Fail(string msg)
         {
             return new JObject { ["code"] = "1001", ["msg"] = msg };
         }

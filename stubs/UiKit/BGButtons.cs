@@ -74,6 +74,10 @@ namespace BroadGoalComponents.BGControls.Buttons
     {
     }
 
+    public class BGButtonThird : BGButton
+    {
+    }
+
     /// <summary>The window's close button: a flat "×" that turns red under the mouse.</summary>
     public class BGCloseButton : Button
     {

@@ -268,20 +268,29 @@ namespace EVROVEL.Main.Cancellation
             // lbShow
             // 
             this.lbShow.AutoSize = true;
+            this.lbShow.Location = new System.Drawing.Point(30, 24);
             this.lbShow.Name = "lbShow";
+            this.lbShow.Text = "注销账号需验证绑定的手机号，请获取短信验证码：";
             // 
             // txtCode
             // 
+            this.txtCode.Location = new System.Drawing.Point(30, 62);
             this.txtCode.Name = "txtCode";
+            this.txtCode.Size = new System.Drawing.Size(200, 30);
             // 
             // btnSend
             // 
+            this.btnSend.Location = new System.Drawing.Point(245, 60);
             this.btnSend.Name = "btnSend";
+            this.btnSend.Size = new System.Drawing.Size(125, 30);
             this.btnSend.Text = "发送验证码";
             // 
             // btnCancellation
             // 
+            this.btnCancellation.Location = new System.Drawing.Point(125, 120);
             this.btnCancellation.Name = "btnCancellation";
+            this.btnCancellation.Size = new System.Drawing.Size(150, 34);
+            this.btnCancellation.Text = "确认注销";
             // 
             // AccountCancellation
             // 
@@ -289,7 +298,9 @@ namespace EVROVEL.Main.Cancellation
             this.Controls.Add(this.txtCode);
             this.Controls.Add(this.btnSend);
             this.Controls.Add(this.btnCancellation);
+            this.ClientSize = new System.Drawing.Size(400, 180);
             this.Name = "AccountCancellation";
+            this.Text = "账号注销";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

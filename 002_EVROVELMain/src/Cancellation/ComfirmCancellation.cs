@@ -54,22 +54,32 @@ namespace EVROVEL.Main.Cancellation
             // label1
             // 
             this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(30, 30);
             this.label1.Name = "label1";
+            this.label1.Text = "注销后账号将无法再使用，确定要注销账号吗？";
             // 
             // btnWait
             // 
+            this.btnWait.Location = new System.Drawing.Point(60, 85);
             this.btnWait.Name = "btnWait";
+            this.btnWait.Size = new System.Drawing.Size(120, 34);
+            this.btnWait.Text = "再想想";
             // 
             // btnComfirm
             // 
+            this.btnComfirm.Location = new System.Drawing.Point(210, 85);
             this.btnComfirm.Name = "btnComfirm";
+            this.btnComfirm.Size = new System.Drawing.Size(120, 34);
+            this.btnComfirm.Text = "确认注销";
             // 
             // ComfirmCancellation
             // 
             this.Controls.Add(this.label1);
             this.Controls.Add(this.btnWait);
             this.Controls.Add(this.btnComfirm);
+            this.ClientSize = new System.Drawing.Size(390, 145);
             this.Name = "ComfirmCancellation";
+            this.Text = "注销账号";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -8,5 +8,10 @@ namespace EVROVEL.Main.LoginForm
         public string iname { get; set; }
 
         public string country { get; set; }
+
+        /// <summary>The area's manager and phone, where the directory names one.</summary>
+        public string manager { get; set; }
+
+        public string manager_phone { get; set; }
     }
 }

@@ -11,6 +11,9 @@ namespace KG.Application
         private static readonly Dictionary<Type, Func<object>> registry = new Dictionary<Type, Func<object>>
         {
             { typeof(IPlATFORM_ALLAREABLL), () => new PlATFORM_ALLAREABLL() },
+            { typeof(IPLATFORM_USER_DAILYCHECKBLL), () => new PLATFORM_USER_DAILYCHECKBLL() },
+            { typeof(IPLATFORM_USER_USERMSGBLL), () => new PLATFORM_USER_USERMSGBLL() },
+            { typeof(IDB_VERIFYCODEBLL), () => new DB_VERIFYCODEBLL() },
         };
 
         public static T Resolve<T>()

@@ -12,6 +12,7 @@ using EVROVEL.Main;
 using EVROVEL.Main.LoginForm;
 using KG.Application.DTO;
 using KG.Infrastructure.Observer;
+using NodeDowload.Common;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -19,8 +20,8 @@ namespace KG.Application
 {
     /// <summary>
     /// Client of the KG server (the account side: SMS codes, registration, password, phone and invite
-    /// code), with the signed-in customer and the checks made before each request. Replies reach the
-    /// callbacks on a worker thread.
+    /// code, sign-ups), with the signed-in customer and the checks made before each request. Replies
+    /// reach the callbacks on the caller's UI thread (on a worker thread when the caller has none).
     /// </summary>
     public class DataProxy
     {
@@ -74,6 +75,12 @@ namespace KG.Application
                 return cusInfoLocal;
             }
         }
+
+        /// <summary>The current sign-ups (Item1) and their kind (Item2), from the last QueryCurrent.</summary>
+        public Tuple<List<SignInfo>, TEnumBagType> CurrSigns { get; private set; }
+
+        /// <summary>The history from the last QueryHistory: total count, the page asked for, their kind.</summary>
+        public Tuple<int, List<SignInfo>, TEnumBagType> Info { get; private set; }
 
         public void SaveCusInfo(CusInfoEntity info)
         {
@@ -138,6 +145,69 @@ namespace KG.Application
             return new ReturnType<string> { Value = msg, Exception = msg.Length == 0 ? null : new Exception(msg) };
         }
 
+        /// <summary>Asks the server for the customer again (phone, invite code, login name).</summary>
+        public void CusInfos(Action<TEventEntity, bool, Exception> callBack)
+        {
+            Send("cusinfo", new { loginName = CusInfo.LoginName }, (int)SessionKeys.CUSINFO_SESSION_KEY, callBack,
+                reply => cusInfo = reply["data"].ToObject<CusInfoEntity>());
+        }
+
+        /// <summary>Asks the server for the customer's invite code.</summary>
+        public void CusInvitedCode(Action<TEventEntity, bool, Exception> callBack)
+        {
+            var info = CusInfo;
+            Send("cusinfo", new { loginName = info.LoginName }, (int)SessionKeys.CUSINFO_SESSION_KEY, callBack,
+                reply => info.ChargeCode = (string)reply["data"]["ChargeCode"]);
+        }
+
+        public void QueryCurrent(Action<TEventEntity, bool, Exception> callBack)
+        {
+            Send("signs/current", new { loginName = CusInfo.LoginName }, (int)SessionKeys.CURRSIGNS_SESSION_KEY, callBack,
+                reply => CurrSigns = Tuple.Create(reply["data"].ToObject<List<SignInfo>>(), reply["bagType"].ToObject<TEnumBagType>()));
+        }
+
+        public void QueryHistory(Action<TEventEntity, bool, Exception> callBack, int page, int size)
+        {
+            Send("signs/history", new { loginName = CusInfo.LoginName, page, size }, (int)TEvent.QUERY_HISTORY, callBack,
+                reply => Info = Tuple.Create((int)reply["total"], reply["data"].ToObject<List<SignInfo>>(), reply["bagType"].ToObject<TEnumBagType>()));
+        }
+
+        /// <summary>The games the customer's sign-ups are for.</summary>
+        public void FindGameInfo(Action<TEventEntity, bool, Exception> callBack)
+        {
+            Send("games", new { loginName = CusInfo.LoginName }, (int)TEvent.FIND_GAME_INFO, callBack, null);
+        }
+
+        /// <summary>The games the customer's current sign-ups bind.</summary>
+        public void GetBindGames3(Action<TEventEntity, bool, Exception> callBack)
+        {
+            Send("games", new { loginName = CusInfo.LoginName, bound = true }, (int)TEvent.BIND_GAMES, callBack, null);
+        }
+
+        /// <summary>Withdraws the customer's current sign-up.</summary>
+        public void WithdrawSign(Action<TEventEntity, bool, Exception> callBack)
+        {
+            Send("sign/withdraw", new { loginName = CusInfo.LoginName }, (int)TEvent.WITHDRAW_SIGN, callBack, null);
+        }
+
+        /// <summary>Checks the login password; the reply (UPDATE_PWD) is true when it is right.</summary>
+        public void LoginPwd(Action<TEventEntity, bool, Exception> callBack, string loginName, string pwd)
+        {
+            Send("password/check", new { loginName, pwd }, (int)TEvent.UPDATE_PWD, callBack, null);
+        }
+
+        /// <summary>An SMS code request (send or check) as a business-logic answer: STATUS, the action, Extend true when accepted.</summary>
+        internal Result SmsRequest(string route, string action, object body)
+        {
+            var reply = Post(route, body);
+            var result = new Result();
+            result.Cols.Add(ColumnNames.STATUS);
+            result.Actions.Add(action);
+            result.Extend = Succeeded(reply);
+            if (!Succeeded(reply)) result.Error.Add((string)reply["msg"]);
+            return result;
+        }
+
         public void UpdatePwd(Action<TEventEntity, bool, Exception> callBack, string oldPwd, string newPwd)
         {
             Send("password/update", new { loginName = CusInfo.LoginName, oldPwd, newPwd }, (int)TEvent.UPDATE_PWD, callBack, null);
@@ -147,14 +217,14 @@ namespace KG.Application
         {
             var info = CusInfo;
             Send("phone/update", new { oldPhone, newPhone, pwd, code, source }, (int)TEvent.UPDATE_PHONE, callBack,
-                () => info.PhoneNum = info.LoginName = newPhone);
+                reply => info.PhoneNum = info.LoginName = newPhone);
         }
 
         public void UpdateInviteCode(Action<TEventEntity> callBack, string inviteCode, string pwd)
         {
             var info = CusInfo;
             Send("invitecode/update", new { loginName = info.LoginName, inviteCode, pwd }, (int)TEvent.INVITED_CODE, (e, ok, ex) => callBack(e),
-                () => info.ChargeCode = inviteCode);
+                reply => info.ChargeCode = inviteCode);
         }
 
         #endregion
@@ -179,8 +249,9 @@ namespace KG.Application
         }
 
         /// <summary>Posts on a worker thread; the callback gets the reply as a TEventEntity with a bool result.</summary>
-        private void Send(string route, object body, int id, Action<TEventEntity, bool, Exception> callBack, Action onSuccess)
+        private void Send(string route, object body, int id, Action<TEventEntity, bool, Exception> callBack, Action<JObject> onSuccess)
         {
+            SynchronizationContext caller = SynchronizationContext.Current;
             ThreadPool.QueueUserWorkItem(o =>
             {
                 bool ok = false;
@@ -190,13 +261,14 @@ namespace KG.Application
                     var reply = Post(route, body);
                     ok = Succeeded(reply);
                     error = ok ? null : new Exception((string)reply["msg"]);
-                    if (ok && onSuccess != null) onSuccess();
+                    if (ok && onSuccess != null) onSuccess(reply);
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                 }
-                callBack(new TEventEntity(id, ok, error), ok, error);
+                if (caller != null) caller.Post(c => callBack(new TEventEntity(id, ok, error), ok, error), null);
+                else callBack(new TEventEntity(id, ok, error), ok, error);
             });
         }
 

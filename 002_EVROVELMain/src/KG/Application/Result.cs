@@ -8,7 +8,7 @@ namespace KG.Application
         public ResultColumns Cols { get; } = new ResultColumns();
         public List<string> Actions { get; } = new List<string>();
         public object Extend { get; set; }
-        public string Error { get; set; }
+        public List<string> Error { get; } = new List<string>();
     }
 
     public class ResultColumns : List<string>
@@ -24,5 +24,8 @@ namespace KG.Application
         public const string STATUS = "STATUS";
         public const string QueryOne = "QueryOne";
         public const string QueryAll = "QueryAll";
+        public const string SendCode = "SendCode";
+        public const string Check = "Check";
+        public const string InsertOne = "InsertOne";
     }
 }

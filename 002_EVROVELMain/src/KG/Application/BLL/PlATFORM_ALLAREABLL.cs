@@ -52,7 +52,7 @@ namespace KG.Application.BLL
             }
             else
             {
-                result.Error = "no area " + id;
+                result.Error.Add("no area " + id);
             }
             return result;
         }

@@ -5,6 +5,8 @@ namespace KG.Infrastructure.Observer
     {
         WITHDRAW_SIGN = 1031,
         QUERY_HISTORY = 1032,
+        FIND_GAME_INFO = 1033,
+        BIND_GAMES = 1034,
         UPDATE_PWD = 1041,
         UPDATE_PHONE = 1042,
         INVITED_CODE = 1043,
