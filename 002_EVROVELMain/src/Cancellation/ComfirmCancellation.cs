@@ -56,7 +56,7 @@ namespace EVROVEL.Main.Cancellation
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(30, 30);
             this.label1.Name = "label1";
-            this.label1.Text = "注销后账号将无法再使用，确定要注销账号吗？";
+            this.label1.Text = "注销后将不能撤回，确定要注销当前账号吗？";
             // 
             // btnWait
             // 

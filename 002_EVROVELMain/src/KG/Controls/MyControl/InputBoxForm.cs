@@ -14,7 +14,7 @@ namespace KG.Controls.MyControl
         {
             Text = prompt;
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             MaximizeBox = MinimizeBox = false;
             ShowInTaskbar = false;
             ClientSize = new Size(300, 110);
