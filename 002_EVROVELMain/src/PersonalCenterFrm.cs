@@ -480,7 +480,7 @@ namespace EVROVEL.Main
                         {
                             // The file is opened with whatever program the shell associates with
                             // .xls.
-                            Process.Start(fileDialog.FileName);
+                            Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + fileDialog.FileName + "\"") : new ProcessStartInfo(fileDialog.FileName));
                         }
                     }
 
@@ -578,7 +578,8 @@ namespace EVROVEL.Main
             // The login name is escaped so characters such as & or spaces cannot break the query
             // string. A null name becomes empty.
             var url = string.Format("{0}/web/signInfo?loginname={1}", EVROVEL.Main.WebServiceClient.WebServiceType.BaseUrl, Uri.EscapeDataString(DataProxy.GetIntance().CusInfo.LoginName ?? string.Empty));
-            System.Diagnostics.Process.Start(url);
+            // Mono can't hand a URL to the desktop's browser itself, so on Unix xdg-open opens it.
+            System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", url) : new ProcessStartInfo(url));
         }
 
         public void updateArea()

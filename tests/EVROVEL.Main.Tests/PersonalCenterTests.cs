@@ -189,14 +189,12 @@ namespace EVROVEL.Main.Tests
         public void SignInfoLinkOpensThePageTheStandInServes()
         {
             var centre = OpenCentre();
-            // Mono looks a URL up as a program on PATH before it hands it to a browser: a program
-            // at exactly that path records that the centre opened this URL.
+            // A stand-in xdg-open on PATH records the URL the centre opens.
             string url = host.BaseUrl + "web/signInfo?loginname=" + Phone;
             string bin = Path.Combine(LocalFileDic.DataDir, "bin"), opened = Path.Combine(LocalFileDic.DataDir, "opened");
-            string dir = bin + "/http:/127.0.0.1:" + host.Port + "/web", program = dir + "/signInfo?loginname=" + Phone;
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(program, "#!/bin/sh\necho \"$0\" > '" + opened + "'\n");
-            Process.Start("chmod", "+x '" + program + "'").WaitForExit();
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(bin + "/xdg-open", "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+            Process.Start("chmod", "+x '" + bin + "/xdg-open'").WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             try
@@ -208,7 +206,9 @@ namespace EVROVEL.Main.Tests
             {
                 Environment.SetEnvironmentVariable("PATH", path);
             }
-            Assert.True(File.Exists(opened));
+            string openedUrl = File.ReadAllText(opened).Trim();
+            Assert.StartsWith(host.BaseUrl, openedUrl);
+            Assert.EndsWith("/web/signInfo?loginname=" + Phone, openedUrl);
             string page = new WebClient { Encoding = Encoding.UTF8 }.DownloadString(url);
             Assert.Contains("QD20261210", page);
             Assert.Contains("年度记账代理", page);
