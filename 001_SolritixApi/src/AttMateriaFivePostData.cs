@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 
@@ -186,6 +187,15 @@ namespace Solritix.Api {
 
 		[HtmlTagName(ElementTypeEnum.input)]
 		public string jzenddate { get; set; }
+		/// <summary>
+		/// 附加税费情况表的保存字段：填表信息与期初、减免明细行
+		/// </summary>
+		public string cjlc1 { get; set; }
+		public string tbbz { get; set; }
+		public string tbr { get; set; }
+		public List<zzsfjssb_fjsqcbcbq> z_fjsjsyytjbcfjsqcxx1gridlb { get; set; }
+		public List<zzsfjssb_fjsqcbcbq> z_fjsjsyytjbcfjsqcxx2gridlb { get; set; }
+		public List<zzsfjssb_ybnsrztjmxxb2_grid> z_ybnsrztjmxxb2gridlb { get; set; }
 		/// <summary>
 		/// Every settable string starts out null until it is assigned.
 		/// </summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 
@@ -672,6 +673,17 @@ namespace Solritix.Api
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
+
+		/// <summary>
+		/// 附表四的保存字段：进项税额明细行及加计抵减情况
+		/// </summary>
+		public List<Dictionary<string, string>> jxsemxb_grid_lb { get; set; }
+		public string ybse13 { get; set; }
+		public string xczsq_dkkjjxszejj { get; set; }
+		public string xczsq_yybkjjxse { get; set; }
+		public string xczsq_jyflxse { get; set; }
+		public string xczsq_dkkjjejj { get; set; }
+		public string xczsq_yybkjjse { get; set; }
 
 		/// <summary>
 		/// The constructor leaves every cell null. Any value a read-only cell should show would

@@ -109,5 +109,25 @@ namespace Solritix.Api
         public string Group13Item6 { get; set; }
 
         public string Group13Item7 { get; }
+
+        /// <summary>
+        /// 附表三的扣除项目字段
+        /// </summary>
+        public string yshwywfw_kcxmGridData { get; set; }
+        public string xtdk_dqzsklj { get; set; }
+        public string xtdk_byqzsk { get; set; }
+        public string xtdk_dqsjzsklj { get; set; }
+        public string xtdk_sqssljzsk { get; set; }
+        public string xtdk_sqlxssljzsk { get; set; }
+        public string bdcxmkc_dqybdcxmkclj { get; set; }
+        public string bdcxmkc_dqyzsklj { get; set; }
+        public string bdcxmkc_dqzsklj { get; set; }
+        public string bdcxmkc_byqzsk { get; set; }
+        public string szhdcsy_xmGridData { get; set; }
+        public string dqzsqjxjlj { get; set; }
+        public string dqsjzsqjxjlj { get; set; }
+        public string byqzskxjlj { get; set; }
+        public string sqssqjxjlj { get; set; }
+        public string sqlxssljzsk { get; set; }
     }
 }

@@ -673,6 +673,80 @@ namespace Solritix.Api
 		}
 
 		/// <summary>
+		/// 附表二按税率分组的保存字段（与上面按行排列的格子并存）
+		/// </summary>
+		public string zzsbzfpbygjyhwj { get; set; }
+		public string zzsbzfpbq_slt3 { get; set; }
+		public string zzsbzfpbq_slt2 { get; set; }
+		public string zzsbzfpbq_gsqry { get; set; }
+		public string dk17_hjyesb { get; set; }
+		public string slt17_dkxxkjjejjpefpyy { get; set; }
+		public string slt7_dkxxqtdkpz { get; set; }
+		public string slti_dkxxkzdkpz { get; set; }
+		public string slta_dkxxkcshhytjdpz { get; set; }
+		public string sltb_dkxxccgfajccsbhaqdkpz { get; set; }
+		public string sltc_dkxxyktlpepbbxysldkpz { get; set; }
+		public string sltxj_dkxxsjdk { get; set; }
+		public string dk13_hjyesb { get; set; }
+		public string dkxx13dkpzslhj { get; set; }
+		public string sltqjxx13xxkjjejjpepfpy { get; set; }
+		public string sltqjxx13xxncpgmjpgfpy { get; set; }
+		public string sltqjxx13xxkphxxkdpz { get; set; }
+		public string sltqjxx13xxkzdkpz { get; set; }
+		public string sltqjxx13xxcshhytjdpz { get; set; }
+		public string sltqjxx13xxgfjcsbhzhsqdkpz { get; set; }
+		public string sltqjxx13xxhnklpepyylsdshedpz { get; set; }
+		public string dkxx11dkpzslhj { get; set; }
+		public string sltqjxx11sgbxehdk { get; set; }
+		public string sltqjxx11zydkpz { get; set; }
+		public string sltqjxx11cshhytjdpz { get; set; }
+		public string sltqjxx11fjcsbhzhsqdkpz { get; set; }
+		public string sltqjxx11hnklpepyylsdshedpz { get; set; }
+		public string dkxx10dkpzslhj { get; set; }
+		public string sltqjxx10kdpz { get; set; }
+		public string sltqjxx10ncpgmdk { get; set; }
+		public string sltqjxx10zydkpz { get; set; }
+		public string sltqjxx10fjcsbhzhsqdkpz { get; set; }
+		public string sltqjxx10hnklpepyylsdshedpz { get; set; }
+		public string dkxx9dkpzslhj { get; set; }
+		public string sltqjxx9ncpgmpgfpy { get; set; }
+		public string sltqjxx9phxkdpz { get; set; }
+		public string sltqjxx9syyhcpg { get; set; }
+		public string sltqjxx6kdpz { get; set; }
+		public string sltqjxx6zydkpz { get; set; }
+		public string sltqjxx6fjcsbhzhsqdkpz { get; set; }
+		public string sltqjxx6hnklpepyylsdshedpz { get; set; }
+		public string dkxx5dkpzslhj { get; set; }
+		public string sltqjxx5kdpz { get; set; }
+		public string sltqjxx5zydkpz { get; set; }
+		public string sltqjxx5fjcsbhzhsqdkpz { get; set; }
+		public string sltqjxx5hnklpepyylsdshedpz { get; set; }
+		public string dkxx3dkpzslhj { get; set; }
+		public string sltqjxx3kdgjhqdkpz { get; set; }
+		public string sltqjxx3fcc { get; set; }
+		public string sltqjxx3jjcs { get; set; }
+		public string sltqjxx3zydkpz { get; set; }
+		public string sltqjxx3cshhytjdpz { get; set; }
+		public string sltqjxx3fjcsbhzhsqdkpz { get; set; }
+		public string dkxx7dkpzslhj { get; set; }
+		public string dk15_bqyykcdj { get; set; }
+		public string dkxxyykcdj { get; set; }
+		public string b_15_14_sbsj { get; set; }
+		public string dkxx1slhjbqd { get; set; }
+		public string dkxx2slhjbqd { get; set; }
+		public string dkxx18bqsjthdk { get; set; }
+		public string dkxx17dkpzhj { get; set; }
+		public string bagzxxjxsed { get; set; }
+		public string ekzkkxjbdk { get; set; }
+		public string dkxx16zkzddkjsqj_xyqwhthdk { get; set; }
+		public string dkxx16zkzddkjsqj_lxzsthdk { get; set; }
+		public string dkxx16jzdddksj { get; set; }
+		public string dkxx16jmyjcjygzcbdk { get; set; }
+		public string dkxx14slhjbqd { get; set; }
+		public string dkxx17hjje { get; set; }
+		public string b_7_16 { get; set; }
+
+		/// <summary>
 		/// The parameterless constructor lets Json.NET and form binders create an instance before
 		/// assigning properties. Adding required constructor parameters would break that creation
 		/// path.

@@ -10,12 +10,37 @@ namespace Solritix.Api
         /// <summary>
         /// 报表首
         /// </summary>
-        public sbbhead sbbhead { get; set; }
+        public TaxReturnHeader sbbhead { get; set; }
 
         /// <summary>
         /// Null until assigned, like the rows of the other sections.
         /// </summary>
         public List<DeclarationSectionThreeRow> Rows { get; set; }
+
+        /// <summary>
+        /// 附表三的保存字段（平铺）
+        /// </summary>
+        public string nsrsbh { get; set; }
+        public string nsrmc { get; set; }
+        public int skssqq { get; set; }
+        public int skssqz { get; set; }
+        public string yshwywfw_kcxmGridData { get; set; }
+        public string xtdk_dqzsklj { get; set; }
+        public string xtdk_byqzsk { get; set; }
+        public string xtdk_dqsjzsklj { get; set; }
+        public string xtdk_sqssljzsk { get; set; }
+        public string xtdk_sqlxssljzsk { get; set; }
+        public string bdcxmkc_dqybdcxmkclj { get; set; }
+        public string bdcxmkc_dqyzsklj { get; set; }
+        public string bdcxmkc_dqzsklj { get; set; }
+        public string bdcxmkc_byqzsk { get; set; }
+        public string szhdcsy_xmGridData { get; set; }
+        public string dqzsqjxjlj { get; set; }
+        public string dqsjzsqjxjlj { get; set; }
+        public string byqzskxjlj { get; set; }
+        public string sqssqjxjlj { get; set; }
+        public string sqlxssljzsk { get; set; }
+        public string b_xw_heji { get; set; }
 
     }
 

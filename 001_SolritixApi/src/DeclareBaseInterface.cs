@@ -13,7 +13,7 @@ namespace Solritix.Api
     /// <summary>
     /// 申报接口基类
     /// </summary>
-    public class DeclareBaseInterface
+    public class DeclareBaseInterface : InterfaceDeclare.Interface_DeclareBase.Model.AbstractReportInterface
     {
         /// <summary>
         /// 征管申报地区

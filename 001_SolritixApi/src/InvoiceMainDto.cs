@@ -15,6 +15,11 @@ namespace Solritix.Api
 
         private OtherData otherDataField;
 
+        /// <summary>
+        /// 附表一：由销项发票按税率汇总
+        /// </summary>
+        public AttMateriaOnePostData attMateriaOnePostData { get; set; }
+
         /// <remarks/>
         public System.Collections.Generic.List<saleInvoiceXxgj> SaleInvoices
         {
@@ -291,6 +296,18 @@ namespace Solritix.Api
         /// </summary>
         private System.Collections.Generic.List<InComeInvoieJxgj> inputItemsField;
 
+        /// <summary>
+        /// 查询是否成功；失败时 ErrMsg 为服务的说明
+        /// </summary>
+        public bool Succ { get; set; }
+
+        public string ErrMsg { get; set; }
+
+        /// <summary>
+        /// 其他扣税凭证与抵减（税控设备费、固定资产）
+        /// </summary>
+        public OtherData other_fee { get; set; }
+
         /// <remarks/>
         public int InvoiceCount
         {
@@ -370,7 +387,7 @@ namespace Solritix.Api
         }
 
         /// <remarks/>
-        public System.Collections.Generic.List<InComeInvoieJxgj> InputItems
+        public System.Collections.Generic.List<InComeInvoieJxgj> invoices
         {
             get
             {

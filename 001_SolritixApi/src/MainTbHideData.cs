@@ -89,5 +89,10 @@ namespace Solritix.Api
         public string ProvisionalCode { get; set; }
         public string TaxpayerName { get; set; }
         public string FillDate { get; set; }
+
+        /// <summary>
+        /// 隐藏域按名称存放的其余值
+        /// </summary>
+        public System.Collections.Generic.Dictionary<string, string> dicada { get; set; }
     }
 }

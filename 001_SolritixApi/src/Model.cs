@@ -2,9 +2,10 @@ namespace Solritix.Api
 {
     #region CorNode
     /// <summary>
-    /// An immutable value type: fields are set only in the constructor and exposed through getters.
+    /// The three names are fixed in the constructor and exposed through getters; the amounts of a
+    /// schedule row (hjys, jxsejebqd, jxsshuiebqyd) are set afterwards.
     /// </summary>
-    struct CorNode
+    class CorNode
     {
         private string _xh;
         private string _mc;
@@ -19,7 +20,7 @@ namespace Solritix.Api
             _mc = mc;
             _mc2 = mc2;
         }
-        public string XH
+        public string xh
         {
             get
             {
@@ -33,6 +34,9 @@ namespace Solritix.Api
                 return _mc;
             }
         }
+        public string hjys { get; set; }
+        public string jxsejebqd { get; set; }
+        public string jxsshuiebqyd { get; set; }
         public string MC2
         {
             get
@@ -45,10 +49,10 @@ namespace Solritix.Api
 
     #region CodeNameCodeEntry
     /// <summary>
-    /// Like CorNode, but the third value BM must always be supplied; every field is fixed at
-    /// construction.
+    /// Like CorNode, but the third value BM must always be supplied; XH, MC and BM are fixed at
+    /// construction. A relief-code entry also carries its number, code and detail type.
     /// </summary>
-    struct CodeNameCodeEntry
+    class CodeNameCodeEntry
     {
         private string _xh;
         private string _mc;
@@ -81,6 +85,11 @@ namespace Solritix.Api
                 return _bm;
             }
         }
+        public int xh { get; set; }
+        public string dm { get; set; }
+        public string mxsxlx_dm { get; set; }
+        public string mxsxlx_mc { get; set; }
+        public string szsmdm { get; set; }
     }
     #endregion
 }

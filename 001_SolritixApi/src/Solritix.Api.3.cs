@@ -66,6 +66,16 @@ namespace Solritix.Api
 		/// </summary>
 		[JsonProperty("fjsqcxxGrid")]
 		public List<FjsqItemRow> FjsqItems { get; set; }
+
+		/// <summary>
+		/// 各表的期初表格
+		/// </summary>
+		public YbnsrQcTypeOne typeOne { get; set; }
+
+		/// <summary>
+		/// 主表期初
+		/// </summary>
+		public YbnsrMainTbQcData mainQcData { get; set; }
 	}
 
 	public class DeclarationSection

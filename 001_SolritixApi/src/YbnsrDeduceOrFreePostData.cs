@@ -13,7 +13,7 @@ namespace Solritix.Api
     /// sbb xml：SBXT12
     /// </remarks>
     [XmlRoot(ElementName = "jsxm")]
-    public class DeductionItemModel
+    public class DeductionItemModel : BaseModel
     {
         /// <summary>
         /// One field backs both DmForXml, which the XmlSerializer uses, and DeductionNatureCode,
@@ -124,7 +124,7 @@ namespace Solritix.Api
     /// sbb xml：SBXT13
     /// </remarks>
     [XmlRoot(ElementName = "msxm")]
-    public class ExemptionItemModel
+    public class ExemptionItemModel : BaseModel
     {
         /// <summary>
         /// One field backs both DmForXml, used by serialization, and ExemptionNatureCode, so the
@@ -254,6 +254,35 @@ namespace Solritix.Api
         /// sbb xml：SBXT13
         /// </remarks>
         public List<ExemptionItemModel> ExemptionItems { get; set; }
+
+        /// <summary>
+        /// 税务机关批准文号，写入报文头
+        /// </summary>
+        public string ssjdjgpzh { get; set; }
+
+        /// <summary>
+        /// 减免税明细表：减税项目
+        /// </summary>
+        public List<sbYbsrZzsjmssbmxbjmxxqcsxxGridlb> sbsjmssbmxb_grid_lb { get; set; }
+
+        /// <summary>
+        /// 减免税明细表：免税项目
+        /// </summary>
+        public List<FilingRow> sbsjmssbmxb_tzxxmxb_grid_lb { get; set; }
+
+        /// <summary>
+        /// 减免税主表
+        /// </summary>
+        public string jmzb { get; set; }
+
+        /// <summary>
+        /// 一个报文段：每行按其序号（从 1 起）写成 tag 元素，外面包上 section 元素
+        /// </summary>
+        private string ToSbbXml(string section, string tag, IEnumerable<BaseModel> rows)
+        {
+            var items = rows.Select((row, i) => (string)((dynamic)row).ToString(i + 1));
+            return string.Format("<{0}>{1}</{0}>", section, string.Concat(items));
+        }
 
         public override string ToString()
         {

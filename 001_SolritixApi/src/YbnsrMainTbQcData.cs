@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace Solritix.Api
 {
     /// <summary>
@@ -92,5 +94,28 @@ namespace Solritix.Api
         public YbnsrMainTbQcData()
         {
         }
+
+        /// <summary>
+        /// 从期初表格文本（一行对象或多行数组）读出同名字段；空文本时各值为 null
+        /// </summary>
+        public YbnsrMainTbQcData(string gridJson, bool rowsByName)
+        {
+            if (string.IsNullOrWhiteSpace(gridJson))
+            {
+                return;
+            }
+            var grid = Newtonsoft.Json.Linq.JToken.Parse(gridJson);
+            foreach (var row in grid is Newtonsoft.Json.Linq.JArray ? grid.Children().ToArray() : new[] { grid })
+            {
+                Newtonsoft.Json.JsonConvert.PopulateObject(row.ToString(), this);
+            }
+        }
+
+        /// <summary>
+        /// 期末未缴回的小额留抵退税款、待抵扣本月已扣除待抵、应退增值税一般纳税人抵扣的限额扣除额
+        /// </summary>
+        public string qmwjhxejlkhje { get; set; }
+        public string dkbdyykcdj { get; set; }
+        public string ybtzzsybnsrdkdxykce { get; set; }
     }
 }

@@ -45,6 +45,16 @@ namespace Solritix.Api
 
         private Dictionary<int, CorNode> xhMcSheetJs = null;
 
+        /// <summary>
+        /// 接口结果（Status 1 成功，Content 为 JSON 文本）
+        /// </summary>
+        private readonly ResultBuilder result = new ResultBuilder();
+
+        /// <summary>
+        /// 本地数据：纳税人、托收记录、银行账户、标签、企业信息
+        /// </summary>
+        protected DeclareDbService service = new DeclareDbService();
+
         #endregion
 
         #region 公共方法
@@ -318,6 +328,15 @@ namespace Solritix.Api
 
             this.xhMcSheetMs = convertDic(qcData.typeOne.jmsbmxb_grid_lb);
             this.xhMcSheetJs = convertDic(qcData.typeOne.fjsqcxxGridlbUntil);
+        }
+
+        /// <summary>
+        /// 期初表格（JSON 文本或对象，行的数组）按序号 xh 转成行；同一序号取第一行
+        /// </summary>
+        private Dictionary<int, CorNode> convertDic(object grid)
+        {
+            var rows = (grid as string ?? grid.ToJsonString()).ToMyObject<List<CorNode>>() ?? new List<CorNode>();
+            return rows.GroupBy(e => e.xh.toint()).ToDictionary(g => g.Key, g => g.First());
         }
 
         /// <summary>

@@ -53,6 +53,15 @@ namespace Solritix.Api
         /// </summary>
         public string showData { get { return declareData; } set { declareData = value; } }
         public string HttpData { get { return declareData; } set { declareData = value; } }
+        /// <summary>
+        /// 一般纳税人增值税的附表一至五和减免税表
+        /// </summary>
+        public AttMateriaOnePostData attOne { get; set; }
+        public AttMateriaTwoPostData attTwo { get; set; }
+        public AttMateriaThreePostData attThree { get; set; }
+        public AttMateriaFourPostData attFour { get; set; }
+        public AttMateriaFivePostData attFive { get; set; }
+        public YbnsrDeduceOrFreePostData deduceOrFree { get; set; }
         public string Nsrsbh { get { return nsrsbh; } set { nsrsbh = value; } }
         public string Djxh { get { return djxh; } set { djxh = value; } }
         public string SkssqQ { get { return skssqq; } set { skssqq = value; } }

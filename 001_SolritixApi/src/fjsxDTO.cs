@@ -188,5 +188,13 @@ namespace Solritix.Api
         /// 附加税费应补（退）金额
         /// </summary>
         public string FjsTaxAmount { get; set; }
+        /// <summary>
+        /// 抵减期初余额合计
+        /// </summary>
+        public string qc_jmmxb { get; set; }
+        /// <summary>
+        /// 抵减期末余额合计
+        /// </summary>
+        public string qmc_jmmxb { get; set; }
     }
 }

@@ -15,11 +15,15 @@
 //       .sbb                       filing-form JSON getSzDeclareInfo hands out as jsonData
 //       .saved                     set by saveData: {czBw, szsbbzxtxh}; czBw comes back as data.declareData
 //       .filed                     set true by declare (or an agent-channel filing); then cxsHaveApply "0"
+//       .ybnsrQc                   opening data of the VAT general-taxpayer return (GetApply, VatRoutes.cs)
+//     .ybnsr.sales[], .incomes[]   sales / purchase invoices by date (kprq / rzrq), VatRoutes.cs
+//     .ybnsr.other_fee, .bank      other deduction figures and the filing bank account, VatRoutes.cs
 //   params.<csbm>                  parameter values of the agent channel (InterfaceVisit.GetParamValue)
 //   signkey                        key the upload service checks signatures with (default "signkey")
 //   agentDeclares[]                bodies posted to sendNewEtaxData.action that are filings
 //   clicks[]                       button records posted to queryAllUploadBtn.action
 //   seq                            last serial number handed out
+//   bankInfoRequests[]             bank-account look-ups of the VAT return {nsrsbh, postCount}
 namespace Stubs.TaxService
 {
     public static class Program

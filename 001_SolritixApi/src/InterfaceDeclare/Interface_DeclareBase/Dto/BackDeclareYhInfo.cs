@@ -154,6 +154,14 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
             set;
         }
 
+        /// <summary>
+        /// 反馈的银行账户：账号、银行名称、银行行别代码和名称
+        /// </summary>
+        public string ThirdBankNo { get; set; }
+        public string BankName { get; set; }
+        public string BankTypeCode { get; set; }
+        public string BankTypeName { get; set; }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ReceiveYhInfo()
         {
