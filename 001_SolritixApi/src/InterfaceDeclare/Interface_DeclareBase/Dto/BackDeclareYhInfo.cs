@@ -155,13 +155,12 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         }
 
         /// <summary>
-        /// 反馈的银行账户：账号、银行名称、银行行别代码和名称
+        /// 银行账号（yhzh）、银行名称（yhmc）、银行类型代码（yhlx_dm）及名称（yhlx_mc）
         /// </summary>
         public string ThirdBankNo { get; set; }
         public string BankName { get; set; }
         public string BankTypeCode { get; set; }
         public string BankTypeName { get; set; }
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ReceiveYhInfo()
         {
