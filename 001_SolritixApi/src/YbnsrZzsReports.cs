@@ -17,7 +17,7 @@ namespace Solritix.Api
 {
     /// <summary>
     /// 附表二（本期进项税额明细）：由本期认证的进项专用发票汇总。格子 Segment{行}{Three 份数, Four 金额, Five 税额}，
-    /// 第 7-13 行为第 1-7 栏，第 18 行为第 12 栏，第 47 行为第 35 栏
+    /// 第 7-13 行为第 1-7 栏，第 47 行为第 35 栏
     /// </summary>
     internal class DeclareYbnsrFlzlbTwo
     {
@@ -32,9 +32,8 @@ namespace Solritix.Api
             Set(two, 9, 0, 0, 0);
             Set(two, 7, count, amount, tax);
             Set(two, 47, count, amount, tax);
-            // 第 4 栏 其他扣税凭证（无）；第 12 栏 当期申报抵扣进项税额合计 = 第 1 + 4 + 11 栏
+            // 第 4 栏 其他扣税凭证（无）；第 12 栏（第 18 行）由页面合计，不在这里填
             Set(two, 10, 0, 0, 0);
-            Set(two, 18, count, amount, tax);
             // 第 13 栏 本期进项税额转出额（无）
             two.Segment21Three = 0m.ToStr();
             return two;
