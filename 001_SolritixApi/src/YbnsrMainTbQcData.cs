@@ -98,7 +98,9 @@ namespace Solritix.Api
         /// <summary>
         /// 从期初表格文本（一行对象或多行数组）读出同名字段；空文本时各值为 null
         /// </summary>
-        public YbnsrMainTbQcData(string gridJson, bool rowsByName)
+        /// <param name="gridJson">期初表格文本</param>
+        /// <param name="isMainGrid">调用方的标志；两种表格读法相同</param>
+        public YbnsrMainTbQcData(string gridJson, bool isMainGrid)
         {
             if (string.IsNullOrWhiteSpace(gridJson))
             {
