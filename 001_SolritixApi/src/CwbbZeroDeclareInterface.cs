@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Solritix.Api.DataObject;
 using Solritix.Api.InterfaceDeclare.Interface_CwbbNb;
 
 namespace Solritix.Api
@@ -42,6 +41,8 @@ namespace Solritix.Api
         /// </summary>
         protected override void getBtnCode(out string btnCode, out string btnName)
         {
+            btnCode = null;
+            btnName = null;
         }
 
         internal override string getDeclareListCode()

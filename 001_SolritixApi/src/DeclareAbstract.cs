@@ -22,9 +22,11 @@ namespace Solritix.Api
         private string declareMonth = null;
 
         /// <summary>
-        /// Static and never assigned here, so every instance records clicks with the same value.
+        /// 当前登录用户，点击记录带上
         /// </summary>
         private static string userId = "";
+
+        public static string UserId { set { userId = value; } }
 
         #region 处理前端申报页面接口
         public void DoGetData(ProductType productType, String nsrsbh, string djxh, CusType cusType, string declareState)
@@ -39,8 +41,8 @@ namespace Solritix.Api
                 // 0 检查缴款状态(应缴、欠缴)
                 checkDeclareState(productType, nsrsbh, djxh, cusType, declareState, out skssqq, out skssqz, out nsqxdm, out declareData);
 
-                // declareData is always set from the serialized state response, so the
-                // local/service load below runs only if that serialization yields null or empty.
+                // declareData is the service's saved declare data for the period; while it is
+                // empty the page is loaded locally or from the service below.
                 if (string.IsNullOrEmpty(declareData))
                 {
                     // 2 初始化页面(从本地获取)
@@ -155,8 +157,11 @@ namespace Solritix.Api
         {
             // Only OK counts as confirmed; closing the form any other way is recorded as
             // cancelled.
-            if (DialogResult.OK == new PageView().initPage(form, convertToModel(showData)))
+            PageView view = new PageView();
+            if (DialogResult.OK == view.initPage(form, convertToModel(showData)))
             {
+                // 修改后的数据作为本地申报数据，申报时读取
+                saveDeclareDataToLocalWhenGetData(nsrsbh, convertPageModelToString(view.returnModels), declareMonth);
                 return DialogResult.OK;
             }
 
@@ -386,7 +391,7 @@ namespace Solritix.Api
         /// <summary>
         /// 根据登记序号查询本地企业备案信息
         /// </summary>
-        private NsrRecrodDto getNsrRecordInfo(string nsrsbh, string djxh)
+        protected NsrRecrodDto getNsrRecordInfo(string nsrsbh, string djxh)
         {
             // 获取企业备案信息
             NsrReocrdDal dal = new NsrReocrdDal();
@@ -420,7 +425,7 @@ namespace Solritix.Api
 
             // 1 获取申报属期
             nsqxdm = jObject.data.nsqxdm;
-            declareData = JsonConvert.SerializeObject(jObject);
+            declareData = jObject.data.declareData;
             skssqq = jObject.data.skssqq;
             // Strips dashes and keeps the first six characters, e.g. "2023-04-01" becomes
             // "20230401" and then "202304".
