@@ -1,34 +1,22 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Dbo_DeclareBase.Model;
-using Newtonsoft.Json;
 using Solritix.Api;
-using Solritix.Api.FrameWork.INI;
 
 namespace DbUtils
 {
     /// <summary>
-    /// 本地数据：[Setting] dataPath 文件夹下每张表一个 JSON 数组文件（表名.json），没有文件时为空表。
-    /// 表：nsrRecrod（纳税人，NsrRecrodDto）、taxi（托收记录）、bankAccount（银行账户）、labels（标签）、
-    /// comInfo（企业信息，按所属期）、ysxx（应申报信息，DeclareRecord 加 nsrsbh）
+    /// 本地数据（LocalStore 的表，没有文件时为空表）：纳税人备案信息（NsrReocrdDal）、taxi（托收记录）、
+    /// bankAccount（银行账户）、labels（标签）、comInfo（企业信息，按所属期）、ysxx（应申报信息，DeclareRecord 加 nsrsbh）
     /// </summary>
     public class DeclareDbService
     {
-        public static List<T> Read<T>(string table)
-        {
-            string dataPath = INIHelper.ReadString("Setting", "dataPath", "data/");
-            string file = Path.Combine(Path.IsPathRooted(dataPath) ? dataPath : AppDomain.CurrentDomain.BaseDirectory + dataPath, table + ".json");
-            return File.Exists(file) ? JsonConvert.DeserializeObject<List<T>>(File.ReadAllText(file)) ?? new List<T>() : new List<T>();
-        }
-
         /// <summary>
-        /// 纳税人登记信息（所属期不限）
+        /// 纳税人备案信息（NsrReocrdDal 登记的，所属期不限）
         /// </summary>
         public NsrRecrodDto GetNsrRecrod(string nsrsbh, string skssqq, string skssqz)
         {
-            return Read<NsrRecrodDto>("nsrRecrod").FirstOrDefault(e => e.nsrsbh == nsrsbh);
+            return new NsrReocrdDal().getNsrxxMap(nsrsbh).Values.FirstOrDefault();
         }
 
         /// <summary>
@@ -36,17 +24,17 @@ namespace DbUtils
         /// </summary>
         public List<TaxiRecord> Get_Taxi_WithSkssq(string nsrsbh, string skssqq, string skssqz)
         {
-            return Read<TaxiRecord>("taxi").Where(e => e.nsrsbh == nsrsbh && e.skssqq == skssqq && e.skssqz == skssqz).ToList();
+            return LocalStore.Read<TaxiRecord>("taxi").Where(e => e.nsrsbh == nsrsbh && e.skssqq == skssqq && e.skssqz == skssqz).ToList();
         }
 
         public List<BankAccount> GetBankAccountApi()
         {
-            return Read<BankAccount>("bankAccount");
+            return LocalStore.Read<BankAccount>("bankAccount");
         }
 
         public List<LabelRecord> GetLabels()
         {
-            return Read<LabelRecord>("labels");
+            return LocalStore.Read<LabelRecord>("labels");
         }
 
         /// <summary>
@@ -54,12 +42,12 @@ namespace DbUtils
         /// </summary>
         public ComInfo getComInfo(string skssqq, string skssqz)
         {
-            return Read<ComInfo>("comInfo").FirstOrDefault(e => e.skssqq == skssqq && e.skssqz == skssqz) ?? new ComInfo();
+            return LocalStore.Read<ComInfo>("comInfo").FirstOrDefault(e => e.skssqq == skssqq && e.skssqz == skssqz) ?? new ComInfo();
         }
     }
 
     /// <summary>
-    /// 登记序号：本地纳税人表中的 djxh
+    /// 登记序号：本地纳税人备案信息中的 djxh
     /// </summary>
     public static class GetBscj
     {
@@ -76,7 +64,7 @@ namespace DbUtils
     {
         public static List<DeclareRecord> get(string nsrsbh)
         {
-            return DeclareDbService.Read<YsxxRecord>("ysxx").Where(e => e.nsrsbh == nsrsbh).Cast<DeclareRecord>().ToList();
+            return LocalStore.Read<YsxxRecord>("ysxx").Where(e => e.nsrsbh == nsrsbh).Cast<DeclareRecord>().ToList();
         }
     }
 }
