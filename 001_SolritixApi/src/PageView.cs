@@ -26,6 +26,7 @@ namespace Solritix.Api
             grid.AllowUserToAddRows = false;
             grid.AllowUserToDeleteRows = false;
             grid.RowHeadersVisible = false;
+            grid.BackgroundColor = SystemColors.Window;
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             grid.Columns.Add("sheet", "报表");
             grid.Columns.Add("item", "项目");

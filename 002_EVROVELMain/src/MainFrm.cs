@@ -26,6 +26,7 @@ namespace EVROVEL.Main
             AddEntry("更换手机号", () => { using (var form = new updatePhoneNumForm(null)) form.ShowDialog(this); });
             AddEntry("修改密码", () => { using (var form = new UpdatePwdForm(null)) form.ShowDialog(this); });
             AddEntry("变更邀请码", () => { using (var form = new UpdateInvitedCodeForm(null)) form.ShowDialog(this); });
+            AddEntry("申报", ShowFiling);
         }
 
         /// <summary>Adds a menu entry that runs the action when picked.</summary>
