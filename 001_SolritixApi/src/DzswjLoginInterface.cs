@@ -1,5 +1,6 @@
 using System;
 using Newtonsoft.Json;
+using Solritix.Api.FrameWork.Http;
 namespace Solritix.Api
 {
     // 该类主要与税务网站交互
@@ -26,7 +27,14 @@ namespace Solritix.Api
         /// <returns></returns>
         public Result DzswjNewLoginCheck(string nsrsbh, string sfxx, string dlmm)
         {
-            return null;
+            Result result = PostLogin("dzswj/loginCheck", new { nsrsbh, sfxx, dlmm });
+            if (result.Success)
+            {
+                // 登录成功的纳税人记入 GlobalParameters.LoginTrueNsrinfos
+                GlobalParameters.LoginTrueNsrinfos.RemoveAll(e => e.Nsrsbh == nsrsbh);
+                GlobalParameters.LoginTrueNsrinfos.Add(new EtaxLoginDto { Nsrsbh = nsrsbh, Sfxx = sfxx, Mmxx = dlmm });
+            }
+            return result;
         }
 
         /// <summary>
@@ -38,7 +46,18 @@ namespace Solritix.Api
         /// <returns></returns>
         public Result DzswjNewLoginTypeCheck(string nsrsbh, string sfxx, string dlmm)
         {
-            return null;
+            return PostLogin("dzswj/loginTypeCheck", new { nsrsbh, sfxx });
+        }
+
+        /// <summary>
+        /// 电子税务局返回 {code, msg}，code 为 0 时成功
+        /// </summary>
+        private Result PostLogin(string api, object body)
+        {
+            string html = http.GetHtml(new HttpItem { URL = LoginUrlModel.WebsitDomain + api, Postdata = JsonConvert.SerializeObject(body) }).Html;
+            var reply = JsonConvert.DeserializeObject<Result>(html);
+            reply.Success = reply.Code == "0";
+            return reply;
         }
         /// <summary>
         /// 生成代理户的登陆URL
@@ -74,8 +93,8 @@ namespace Solritix.Api
         /// <returns></returns>
         public string GetDzswjLoginUrl(String yhdm, String czrydm, String yhmm)
         {
-            // Returns null, so both URL helpers above also return null.
-            return null;
+            return LoginUrlModel.WebsitDomain + "dzswj/login?yhdm=" + Uri.EscapeDataString(yhdm ?? "")
+                + "&czrydm=" + Uri.EscapeDataString(czrydm ?? "") + "&yhmm=" + Uri.EscapeDataString(yhmm ?? "");
         }
         /// <summary>
         /// 生成当前机构的报税结束时间
@@ -84,7 +103,9 @@ namespace Solritix.Api
         /// <returns></returns>
         public static String GetDefaultEndData(String Month)
         {
-            return null;
+            // 默认征期截止日为所给月份（yyyyMM 或 yyyy-MM）的15日
+            string digits = Month.Replace("-", "");
+            return digits.Substring(0, 4) + "-" + digits.Substring(4, 2) + "-15";
         }
         /// <summary>
         /// 通过URL获取Cookie信息
@@ -93,8 +114,18 @@ namespace Solritix.Api
         /// <returns></returns>
         public string getLoginCookie(string loginUrl)
         {
-            // Returns null; callers must handle a missing cookie.
-            return null;
+            // null when the site sets no cookie (login refused).
+            var cookies = http.GetHtml(new HttpItem { URL = loginUrl }).CookieCollection;
+            if (cookies == null || cookies.Count == 0)
+            {
+                return null;
+            }
+            var pairs = new System.Collections.Generic.List<string>();
+            foreach (System.Net.Cookie c in cookies)
+            {
+                pairs.Add(c.Name + "=" + c.Value);
+            }
+            return string.Join("; ", pairs);
         }
     }
 }

@@ -496,6 +496,7 @@ namespace Solritix.Api
         private string periodEndField;
 
         /// <remarks/>
+        [Newtonsoft.Json.JsonProperty("nsrsbh")]
         public string TaxpayerId
         {
             get
@@ -509,6 +510,7 @@ namespace Solritix.Api
         }
 
         /// <remarks/>
+        [Newtonsoft.Json.JsonProperty("skssqq")]
         public string PeriodStart
         {
             get
@@ -522,6 +524,7 @@ namespace Solritix.Api
         }
 
         /// <remarks/>
+        [Newtonsoft.Json.JsonProperty("skssqz")]
         public string PeriodEnd
         {
             get
@@ -544,6 +547,7 @@ namespace Solritix.Api
         private InvoiceGrid invoiceGridField;
 
         /// <remarks/>
+        [Newtonsoft.Json.JsonProperty("dkfpxxGrid")]
         public InvoiceGrid InvoiceGrid
         {
             get
@@ -566,6 +570,7 @@ namespace Solritix.Api
         private System.Collections.Generic.List<InvoiceGridRow> recordsField;
 
         /// <remarks/>
+        [Newtonsoft.Json.JsonProperty("dkfpxxGridlb")]
         public System.Collections.Generic.List<InvoiceGridRow> Records
         {
             get

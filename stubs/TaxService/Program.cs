@@ -31,6 +31,11 @@
 //                                  fplytz[] (by lyrq), sfjntz.<yyyy-MM>{jsyj,ynse,yhje,sjje}, sfjjfa[] (with obj[],
 //                                  files[]), ssfxtxtz[] (with mx[]), yhxs[] (with yh.<yyyy-MM> amounts)
 //   fjs.sfzrd.<nsrsbh>[]           FJS investor shares with validity (FjsRoutes.cs)
+//   invoices[]                     issued invoices {fpdm, fphm, fplx, kprq, xfsbh/xfmc seller, gfsbh/gfmc buyer, jym,
+//                                  bz, zt, dk (agent-issued), rzsj (certified), mx[] lines}: the gateway's invoice
+//                                  queries (InvoiceRoutes.cs) and the e-tax site's invoice pages (EtaxSiteRoutes.cs)
+//   dzswjPageSize                  rows per invoice page of the e-tax site (default 10)
+//   etaxAccounts.<nsrsbh>          e-tax site login {sfxx, dlmm}; a good login sets the cookie DZSWJ_TGC (LoginRoutes.cs)
 namespace Stubs.TaxService
 {
     public static class Program

@@ -21,6 +21,18 @@ namespace Solritix.Api.AssemblyManage
         public const string JmxzDmCx = "JmxzDmCx";
         /// <summary>一户一策查询（按请求中的 meth 分派）</summary>
         public const string Yhyc = "Yhyc";
+        /// <summary>小规模纳税人自开发票按货物服务、专普票、征收率汇总</summary>
+        public const string XgmFpxxCx = "XgmFpxxCx";
+        /// <summary>小规模纳税人代开发票按货物服务、专普票、征收率汇总</summary>
+        public const string XgmDkfpxxCx = "XgmDkfpxxCx";
+        /// <summary>自开发票按开票月份的金额</summary>
+        public const string ZkfpxxCx = "ZkfpxxCx";
+        /// <summary>代开发票按开票日期的金额</summary>
+        public const string DkfpxxCx = "DkfpxxCx";
+        /// <summary>发票查验（票面及明细）</summary>
+        public const string Fpcy = "Fpcy";
+        /// <summary>所属月份已认证的进项发票</summary>
+        public const string YrzfpxxCx = "YrzfpxxCx";
     }
 
     /// <summary>

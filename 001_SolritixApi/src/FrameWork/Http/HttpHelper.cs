@@ -66,7 +66,8 @@ namespace Solritix.Api.FrameWork.Http
             request.CookieContainer = new CookieContainer();
             if (!string.IsNullOrEmpty(item.Cookie))
             {
-                request.Headers[HttpRequestHeader.Cookie] = item.Cookie;
+                // 有 CookieContainer 时请求头里的 Cookie 会被它替换，所以给定的 Cookie 放进容器
+                request.CookieContainer.SetCookies(request.RequestUri, item.Cookie.Replace(';', ','));
             }
             if (body != null)
             {
