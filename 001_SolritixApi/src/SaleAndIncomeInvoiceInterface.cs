@@ -45,6 +45,7 @@ namespace Solritix.Api
         /// <summary>
         /// 代征网关查询：应答按 AgentChannelResult 转为 Result，data 为 TBack
         /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static Result Call<TBack>(string url, object send)
         {
             var raw = Drarotra_WebApi.PostRequestRaw(url, Global_Variable.SerializeToJson(send));
@@ -53,6 +54,7 @@ namespace Solritix.Api
             return result;
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static decimal Amount(string text)
         {
             return decimal.Parse(text, CultureInfo.InvariantCulture);
@@ -179,6 +181,7 @@ namespace Solritix.Api
         /// <summary>
         /// 查验的附加项：专用发票（01、08）为金额，其余为校验码后6位
         /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private string checkOther(string fplx, string je, string jym)
         {
             return fplx == "01" || fplx == "08" ? je : getLastStr(jym, 6);

@@ -52,12 +52,13 @@ namespace Solritix.Api.Tests
         }
 
         [Fact]
-        [Obsolete("GetXgmDkInvoice is obsolete")]
         public void GetXgmDkInvoiceSumsTheAgentIssuedSalesOfThePeriod()
         {
             using (new TaxStand())
             {
+#pragma warning disable 618 // the job is marked obsolete; it still runs
                 var row = (InvoiceGridRow)SaleAndIncomeInvoiceInterface.GetXgmDkInvoice(Small, "2024-04-01", "2024-06-30").obj;
+#pragma warning restore 618
 
                 // fwzp3, fwzp5, hwpp1
                 Assert.Equal(new[] { "4000.00", "6000.00", "0.00" }, new[] { row.Column10, row.Column8, row.Column9 });
