@@ -23,6 +23,7 @@ namespace EVROVEL.Main
             AddEntry("地域設定", () => new LoginForm.AreaSetFrm().Show());
             AddEntry("地区定位", () => new LoginForm.InvitedCodeAreaSetFrm(KG.Common.AreaHelper.GetCusAreaDir()).Show());
             AddEntry("个人中心", () => new PersonalCenterFrm().Show());
+            AddEntry("申报", ShowFiling);
         }
 
         /// <summary>Adds a menu entry that runs the action when picked.</summary>

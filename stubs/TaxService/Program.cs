@@ -15,11 +15,15 @@
 //       .sbb                       filing-form JSON getSzDeclareInfo hands out as jsonData
 //       .saved                     set by saveData: {czBw, szsbbzxtxh}; czBw comes back as data.declareData
 //       .filed                     set true by declare (or an agent-channel filing); then cxsHaveApply "0"
+//       .ybnsrQc                   opening data of the VAT general-taxpayer return (GetApply, VatRoutes.cs)
+//     .ybnsr.sales[], .incomes[]   sales / purchase invoices by date (kprq / rzrq), VatRoutes.cs
+//     .ybnsr.other_fee, .bank      other deduction figures and the filing bank account, VatRoutes.cs
 //   params.<csbm>                  parameter values of the agent channel (InterfaceVisit.GetParamValue)
 //   signkey                        key the upload service checks signatures with (default "signkey")
 //   agentDeclares[]                bodies posted to sendNewEtaxData.action that are filings
 //   clicks[]                       button records posted to queryAllUploadBtn.action
 //   seq                            last serial number handed out
+//   bankInfoRequests[]             bank-account look-ups of the VAT return {nsrsbh, postCount}
 //   gateway.taxpayers.<nsrsbh>     agent-gateway taxpayers (GatewayRoutes.cs): sfxx/mmxx, zsfs, kkfs, sfzgpb,
 //                                  dqdehd[] quotas, djlb[] categories, sbjl[] filings, jmxz[] relief codes;
 //                                  posts add taxpayerType/businessType and lfdxx[] commitments
@@ -37,6 +41,11 @@
 //   arrears.<djxh>[]               assessed items {yzpzxh, zsxmDm, skssqq, skssqz, ybtse, sjje (paid), yjse...};
 //                                  the unpaid rest is owed, due 15 days after skssqz
 //   etaxAccounts.<nsrsbh>          {sfxx, dlmm}: the e-tax website login (LoginRoutes)
+//   invoices[]                     issued invoices {fpdm, fphm, fplx, kprq, xfsbh/xfmc seller, gfsbh/gfmc buyer, jym,
+//                                  bz, zt, dk (agent-issued), rzsj (certified), mx[] lines}: the gateway's invoice
+//                                  queries (InvoiceRoutes.cs) and the e-tax site's invoice pages (EtaxSiteRoutes.cs)
+//   dzswjPageSize                  rows per invoice page of the e-tax site (default 10)
+//   etaxAccounts.<nsrsbh>          e-tax site login {sfxx, dlmm}; a good login sets the cookie DZSWJ_TGC (LoginRoutes.cs)
 namespace Stubs.TaxService
 {
     public static class Program
