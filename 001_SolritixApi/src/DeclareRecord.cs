@@ -42,7 +42,7 @@ namespace Solritix.Api
         public string TaxPeriodEnd { get; set; }
 
         [JsonProperty("Sbzt")]
-        public string DeclareStatus { get; set; }
+        public string cxsStatus { get; set; }
 
         [JsonProperty("Jkzt")]
         public string PaymentStatus { get; set; }
@@ -65,5 +65,11 @@ namespace Solritix.Api
 
         [JsonProperty("KjzdzzDm")]
         public string AccountingAttributeCode { get; set; }
+
+        /// <summary>
+        /// 申报表（sbb）JSON
+        /// </summary>
+        [JsonProperty("jsonData")]
+        public string jsonData { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 
 namespace Solritix.Api
@@ -27,6 +28,23 @@ namespace Solritix.Api
                     to.SetValue(dst, from.GetValue(src));
                 }
             }
+        }
+
+        /// <summary>
+        /// 本地是否有该纳税人税款所属期（skssqq 所在月）的申报数据
+        /// </summary>
+        public static bool checkDeclareData(string nsrsbh, string skssqq, ProductType productId)
+        {
+            string month = CommonStrings.sliceFrom(0, (skssqq ?? "").Replace("-", ""), 6);
+            return LocalStore.Read<DeclareLocalStore.Row>(DeclareLocalStore.TABLE).Any(r => r.Kind == DeclareLocalStore.DECLARE && r.Nsrsbh == nsrsbh && r.DeclareMonth == month);
+        }
+
+        /// <summary>
+        /// 该纳税人最近保存的本地申报数据
+        /// </summary>
+        public static string getDeclareData(string nsrsbh, ProductType productId)
+        {
+            return LocalStore.Read<DeclareLocalStore.Row>(DeclareLocalStore.TABLE).Where(r => r.Kind == DeclareLocalStore.DECLARE && r.Nsrsbh == nsrsbh).OrderBy(r => r.Time).LastOrDefault()?.Data;
         }
     }
 }
