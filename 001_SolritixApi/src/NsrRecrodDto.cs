@@ -63,6 +63,10 @@ namespace Solritix.Api
         /// 登记信息：证件号码、联系电话、生产经营地址及电话、财务负责人、法人身份证件号码、行业名称、政府代码
         /// </summary>
         public string zjhm { get; set; }
+        /// <summary>
+        /// 纳税人状态代码（"03" 为已注销）
+        /// </summary>
+        public string nsrzt { get; set; }
         public string phone { get; set; }
         public string scjydz { get; set; }
         public string scjydh { get; set; }

@@ -29,6 +29,7 @@ namespace EVROVEL.Main
             new FilingProduct { Name = "印花税", Create = () => new YhsDeclare(), Report = reportType.SZ_YHS },
             new FilingProduct { Name = "财务报表", Create = () => new CwbbDeclare(), Report = reportType.SZ_CWBB },
             new FilingProduct { Name = "财务报表（零申报）", Create = () => new CwbbZeroDeclare(), Report = reportType.SZ_CWBB },
+            new FilingProduct { Name = "财务报表（年报）", Create = () => new CwbbNbDeclare(), Report = reportType.SZ_CWBB_NB, Type = ProductType.DES },
         };
 
         /// <summary>One instance per product, so a fetch and the view or filing after it share their period.</summary>

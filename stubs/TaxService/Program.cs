@@ -15,6 +15,8 @@
 //       .sbb                       filing-form JSON getSzDeclareInfo hands out as jsonData
 //       .saved                     set by saveData: {czBw, szsbbzxtxh}; czBw comes back as data.declareData
 //       .filed                     set true by declare (or an agent-channel filing); then cxsHaveApply "0"
+//       .cwbbQc                    opening figures of the annual financial statements (CwbbRoutes.cs):
+//                                  zcfzb[], lrb[], xjllb[] rows in the data-exchange service's keys
 //   params.<csbm>                  parameter values of the agent channel (InterfaceVisit.GetParamValue)
 //   signkey                        key the upload service checks signatures with (default "signkey")
 //   agentDeclares[]                bodies posted to sendNewEtaxData.action that are filings

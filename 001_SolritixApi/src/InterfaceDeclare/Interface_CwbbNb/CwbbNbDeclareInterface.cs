@@ -9,14 +9,17 @@ using Solritix.Api.Client.Utils.NCommon.Shiguan;
 using Solritix.Api.Dal;
 using Solritix.Api.Dal.Model.Dto;
 using Newtonsoft.Json;
+using JsonUtils = Newtonsoft.Json.JsonConvert;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
 {
+    using ResultType = Solritix.Api.Client.HttpUtils.HttpService.ResultType;
+
     /// <summary>
     /// Base for the annual financial statement declaration; builds the balance sheet, income
     /// statement and cash-flow statement and turns them into XML.
     /// </summary>
-    public abstract class CwbbNbDeclareInterface : DeclareAbstract
+    public abstract partial class CwbbNbDeclareInterface : DeclareAbstract
     {
         /// <summary>
         /// 所有的映射规则
@@ -49,9 +52,10 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
             var skssqq = declareMonth.GetFirstDayMonth();
             var skssqz = declareMonth.GetLastDayMonth();
             // Only the first element is used, so an empty list throws here; the data is expected
-            // to hold exactly one set of three statements.
-            var convertModels = JsonUtils.DeserializeObject<List<CwbbNbPostData>>(declareData);
-            return saveDeclareDataByXml(nsrsbh, nsrRecord, convertModels[0], skssqq, skssqz);
+            // to hold exactly one set of three statements. Without declare data it is built from
+            // the opening data, and it is kept as the page data that convertToModel reads.
+            var convertModels = JsonUtils.DeserializeObject<List<CwbbNbPostData>>(string.IsNullOrEmpty(declareData) ? qcData : declareData);
+            return JsonUtils.SerializeObject(new List<CwbbNbPostData> { convertModels[0] });
         }
 
         internal override string toDeclareXmlBw(ProductType productId, DeclareToXmlParam param)
@@ -106,7 +110,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
                 return "";
             }
 
-            var model = new CwbbNbPostData
+            var model = new CwbbNbSaveData
             {
                 nsrsbh = param.Nsrsbh,
                 nsrmc = param.Nsrmc,
@@ -318,9 +322,9 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
         {
             foreach (var model in models)
             {
-                // The whole list is serialized as soon as it contains at least one PageModel; if
-                // it contains none, the result is an empty string.
-                if (model is PageModel) return JsonUtils.SerializeObject(models);
+                // The whole list is serialized as soon as it contains at least one model; if it
+                // contains none, the result is an empty string.
+                if (model != null) return JsonUtils.SerializeObject(models);
             }
             return "";
         }

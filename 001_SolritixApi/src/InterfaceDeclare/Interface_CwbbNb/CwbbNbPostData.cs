@@ -1,3 +1,5 @@
+using Solritix.Api.InterfaceDeclare.Interface_CwbbPost.Model;
+
 namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
 {
 	/// <summary>
@@ -6,11 +8,11 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
 	/// </summary>
 	public class CwbbNbPostData
 	{
-		public ReportPostData BalanceSheet { get; set; }
+		public ZcfzbSheet zcfzb { get; set; }
 
-		public LrbnbPostData LrbnbPostData { get; set; }
+		public LrbSheet lrb { get; set; }
 
-		public GridPostData CashFlow { get; set; }
+		public XjllbSheet xjllb { get; set; }
 
 		public CwbbNbPostData()
 		{

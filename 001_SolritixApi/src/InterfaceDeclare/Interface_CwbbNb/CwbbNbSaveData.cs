@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Xml.Serialization;
+using Newtonsoft.Json;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
 {
@@ -10,6 +12,22 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
         public BalanceSheetReport BalanceSheet { get; set; }
         public IncomeStatementReport IncomeStatement { get; set; }
         public CashFlowStatementReport CashFlowStatement { get; set; }
+        /// <summary>
+        /// 纳税人识别号、名称、纳税人状态（"03" 已注销）及其文字
+        /// </summary>
+        public string nsrsbh { get; set; }
+        public string nsrmc { get; set; }
+        public string nsrzt { get; set; }
+        public string nsrztText { get; set; }
+        /// <summary>
+        /// 三张表的另一叫法（资产负债表、利润表、现金流量表）
+        /// </summary>
+        [XmlIgnore, JsonIgnore]
+        public BalanceSheetReport zcfzb { get { return BalanceSheet; } set { BalanceSheet = value; } }
+        [XmlIgnore, JsonIgnore]
+        public IncomeStatementReport lrb { get { return IncomeStatement; } set { IncomeStatement = value; } }
+        [XmlIgnore, JsonIgnore]
+        public CashFlowStatementReport xjllb { get { return CashFlowStatement; } set { CashFlowStatement = value; } }
     }
 
     public class BalanceSheetReport

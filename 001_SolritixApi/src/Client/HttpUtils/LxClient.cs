@@ -1,0 +1,13 @@
+namespace Solritix.Api.Client.HttpUtils
+{
+    /// <summary>
+    /// 数据交换服务（HttpSevice）的业务类型代码
+    /// </summary>
+    public static class LxClient
+    {
+        /// <summary>
+        /// 年度财务报表期初数据（资产负债表、利润表、现金流量表）
+        /// </summary>
+        public const string CWBB_NB_YEAR_QC = "CWBB_NB_YEAR_QC";
+    }
+}
