@@ -18,6 +18,8 @@
 //       .ybnsrQc                   opening data of the VAT general-taxpayer return (GetApply, VatRoutes.cs)
 //     .ybnsr.sales[], .incomes[]   sales / purchase invoices by date (kprq / rzrq), VatRoutes.cs
 //     .ybnsr.other_fee, .bank      other deduction figures and the filing bank account, VatRoutes.cs
+//       .cwbbQc                    opening figures of the annual financial statements (CwbbRoutes.cs):
+//                                  zcfzb[], lrb[], xjllb[] rows in the data-exchange service's keys
 //   params.<csbm>                  parameter values of the agent channel (InterfaceVisit.GetParamValue)
 //   signkey                        key the upload service checks signatures with (default "signkey")
 //   agentDeclares[]                bodies posted to sendNewEtaxData.action that are filings
