@@ -48,10 +48,17 @@ namespace Solritix.Api
             return this;
         }
 
+        /// <summary>
+        /// 保存；点击记录同时上传（UploadClickHelper）
+        /// </summary>
         public void save()
         {
             Time = DateTime.Now;
             LocalStore.Add(TABLE, this);
+            if (Code == null)
+            {
+                UploadClickHelper.UploadClick(UserId, int.Parse(ProductId), BtnCode, BtnName, Nsrsbh, new NsrReocrdDal().getNsrxxMap(Nsrsbh).Values.FirstOrDefault(r => r.djxh == Djxh));
+            }
         }
 
         public void Dispose()
