@@ -1,5 +1,3 @@
-using System.Xml;
-
 namespace Solritix.Api
 {
     /// <summary>
@@ -14,7 +12,7 @@ namespace Solritix.Api
     }
 
     /// <summary>
-    /// 申报报文校验：报文不能为空且须为合法 XML
+    /// 申报报文校验：报文不能为空（报文格式由各产品的 toDeclareXmlBw 决定）
     /// </summary>
     public class DataCheck
     {
@@ -23,14 +21,6 @@ namespace Solritix.Api
             if (string.IsNullOrWhiteSpace(xml))
             {
                 throw new MsgException("申报报文为空");
-            }
-            try
-            {
-                new XmlDocument().LoadXml(xml);
-            }
-            catch (XmlException e)
-            {
-                throw new MsgException("申报报文格式错误：" + e.Message);
             }
         }
     }
