@@ -165,7 +165,7 @@ namespace Solritix.Api
                 return DialogResult.OK;
             }
 
-            new SbResult().convertSbInfo(MessageResource.TY_JK_VIEW_DATA_CANCEL, "修改数据", 0);
+            new SbResult().convertSbInfo(MessageResource.TY_JK_VIEW_DATA_CANCEL, "修改数据", 0).save();
             return DialogResult.Cancel;
         }
 
@@ -280,7 +280,7 @@ namespace Solritix.Api
             {
                 try
                 {
-                    new SbResult().convertSbInfo(MessageResource.TY_JK_GET_DATA_FAIL, "申报", 0);
+                    new SbResult().convertSbInfo(MessageResource.TY_JK_GET_DATA_FAIL, "申报", 0).save();
 
                     using (SolritixTipDao solritixTipDao = new SolritixTipDao())
                     {

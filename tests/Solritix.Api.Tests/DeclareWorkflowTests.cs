@@ -93,6 +93,7 @@ namespace Solritix.Api.Tests
                 Assert.Equal("a", JsonConvert.DeserializeObject<MainTbParamAreaData>(store.LatestDeclareData(Nsrsbh)).InputField1);
 
                 Assert.Equal(DialogResult.Cancel, View(job, showData, "999", "cancelBtn"));
+                Assert.Equal(MessageResource.TY_JK_VIEW_DATA_CANCEL, SbResult.Latest().Message);
                 Assert.Equal("250", JsonConvert.DeserializeObject<MainTbParamAreaData>(store.LatestDeclareData(Nsrsbh)).InputField2);
             }
         }
