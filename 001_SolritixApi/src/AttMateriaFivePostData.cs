@@ -8,7 +8,7 @@ namespace Solritix.Api {
     /// the same slot in the other two to keep them parallel.
     /// </summary>
     [DspIndex(7)]
-    public class AttMateriaFivePostData : BaseModel {
+    public class AttMateriaFivePostData : BaseModel_YbnsrZzs {
 		public string Section1Item1 { get; set; }
 		public string Section1Item2 { get; set; }
 		public string Section1Item3 { get; set; }

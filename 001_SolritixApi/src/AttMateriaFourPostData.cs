@@ -9,7 +9,7 @@ namespace Solritix.Api
 	/// here, one string per cell.
 	/// </summary>
 	[DspIndex(4)]
-	public class AttMateriaFourPostData : BaseModel
+	public class AttMateriaFourPostData : BaseModel_YbnsrZzs
 	{
 		/// <summary>
 		/// Each backing field is hidden from the debugger view, so inspect the public property

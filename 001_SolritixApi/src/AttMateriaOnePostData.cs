@@ -4,7 +4,7 @@ namespace Solritix.Api
     /// 附表一（本期销售情况明细）页面数据：按税率/征收率分列的销售额、税额及扣除项目
     /// </summary>
     [DspIndex(0)]
-    public class AttMateriaOnePostData : BaseModel
+    public class AttMateriaOnePostData : BaseModel_YbnsrZzs
     {
         public string zti_sl17_bqyshwywfwjxse { get; set; }
         public string zti_slt7_bqyshwywfwxxse { get; set; }

@@ -2,7 +2,7 @@
 namespace Solritix.Api
 {
     [DspIndex(2)]
-    public class AttMateriaThreePostData : BaseModel
+    public class AttMateriaThreePostData : BaseModel_YbnsrZzs
     {
         /// <summary>
         /// Each group, from Group6 to Group13, has six fields in the same order: Item2, Item3,

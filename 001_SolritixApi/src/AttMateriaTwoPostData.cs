@@ -11,7 +11,7 @@ namespace Solritix.Api
 	/// gives it a default.
 	/// </summary>
 	[DspIndex(1)]
-	public class AttMateriaTwoPostData : BaseModel
+	public class AttMateriaTwoPostData : BaseModel_YbnsrZzs
 	{
 		/// <summary>
 		/// Most document rows use a Three, Four and Five suffix for one entry of the checklist.

@@ -14,7 +14,7 @@ namespace Solritix.Api
     }
 
     /// <summary>
-    /// 申报报文校验：报文不能为空且须为合法 XML
+    /// 申报报文校验：报文不能为空且须为合法 XML（申报请求 JSON 时为其 xml）
     /// </summary>
     public class DataCheck
     {
@@ -26,6 +26,9 @@ namespace Solritix.Api
             }
             try
             {
+                // A filing request (JSON) carries its return in the xml member.
+                if (xml.TrimStart().StartsWith("{"))
+                    xml = (string)Newtonsoft.Json.Linq.JObject.Parse(xml)["xml"] ?? "";
                 new XmlDocument().LoadXml(xml);
             }
             catch (XmlException e)

@@ -49,7 +49,7 @@ namespace Solritix.Api
             for (int i = 0; i < returnModels.Count; i++)
             {
                 BaseModel model = returnModels[i];
-                if (model == null)
+                if (model == null || model.ToDictionary() == null)
                 {
                     continue;
                 }
@@ -59,7 +59,7 @@ namespace Solritix.Api
                     int row = grid.Rows.Add(model.GetType().Name, cell.Key, Convert.ToString(((dynamic)cell.Value).value, CultureInfo.InvariantCulture));
                     grid.Rows[row].Tag = model;
                     grid.Rows[row].Cells[2].Tag = grid.Rows[row].Cells[2].Value;
-                    grid.Rows[row].ReadOnly = tag.TypeEnum != ElementTypeEnum.input;
+                    grid.Rows[row].ReadOnly = tag != null && tag.TypeEnum != ElementTypeEnum.input;
                     grid.Rows[row].DefaultCellStyle.BackColor = grid.Rows[row].ReadOnly ? SystemColors.Control : SystemColors.Window;
                 }
             }

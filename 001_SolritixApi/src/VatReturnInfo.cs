@@ -279,6 +279,11 @@ namespace Solritix.Api
 			get;
 			set;
 		}
+		/// <summary>
+		/// VatRate 的小写叫法
+		/// </summary>
+		[Newtonsoft.Json.JsonIgnore]
+		public string vatRate { get { return VatRate; } }
 		public string StartTimeFlag
 		{
 			get;

@@ -237,7 +237,7 @@ namespace Solritix.Api
     /// 增值税YBNSRDeduceOrFreePage.
     /// </remarks>
     [DspIndex(5)]
-    public class YbnsrDeduceOrFreePostData : BaseModel
+    public class YbnsrDeduceOrFreePostData : BaseModel_YbnsrZzs
     {
         /// <summary>
         /// 减税性质list

@@ -55,6 +55,30 @@ namespace Solritix.Api
         /// </summary>
         protected DeclareDbService service = new DeclareDbService();
 
+        /// <summary>
+        /// 反馈银行账户信息的请求次数
+        /// </summary>
+        private int postCount;
+
+        /// <summary>
+        /// 申报的产品（toDeclareXmlBw 的参数）
+        /// </summary>
+        private ProductType productId;
+
+        /// <summary>
+        /// 期初的其他信息（税率等，GetInitData 取自期初数据）和附加税费表用过的税率
+        /// </summary>
+        private VatReturnInfo qcInfo = new VatReturnInfo();
+
+        private string vatRateVariable;
+
+        /// <summary>
+        /// 减税、免税性质代码表
+        /// </summary>
+        private List<CodeNameCodeEntry> jmList = new List<CodeNameCodeEntry>();
+
+        private List<CodeNameCodeEntry> msList = new List<CodeNameCodeEntry>();
+
         #endregion
 
         #region 公共方法
@@ -168,6 +192,7 @@ namespace Solritix.Api
             // Purchase invoices are fetched first. GetInComeInvoiceData throws on a failed call,
             // and GetSaleInvoiceData also throws when there are no sales invoices, so an error
             // ends the whole build.
+            this.GetInitData(qcBack);
             var inComes = YbnsrZzsDeclareInterface.GetInComeInvoiceData(taxNo, skssqq, skssqz);
 
             var sales = YbnsrZzsDeclareInterface.GetSaleInvoiceData(taxNo, skssqq, skssqz);
@@ -267,6 +292,16 @@ namespace Solritix.Api
        string qcData, string declareData)
         {
 
+            // Without saved declare data the return is built from the opening-data query (qcData)
+            // through getDeclareSourceData.
+            if (string.IsNullOrEmpty(declareData))
+            {
+                var query = qcData.ToMyObject<GetQcSevInterfaceParam>();
+                var source = getDeclareSourceData(nsrsbh, query.skssqq, query.skssqz).ToMyObject<Result>();
+                if (source.Status != DeclareFrom.Status_Succ.toint())
+                    throw new MsgException(source.Msg);
+                declareData = source.Content.ToMyString();
+            }
             var declareData_Back = declareData.ToMyObject<YbnsrDeclareDataBack>();
 
 
@@ -318,6 +353,7 @@ namespace Solritix.Api
         {
             // 三栏要用的
             this.mainQcData = qcData.mainQcData;
+            this.qcInfo = qcData.OtherItemsGrid ?? new VatReturnInfo();
             // The same schedule-two grid string is kept raw here for YbnsrMainTbQcData and also
             // converted into a dictionary on the next line.
             this.fb2QcC31_3 = qcData.typeOne.bqjxsemxbGridlbUntil;
@@ -405,6 +441,19 @@ namespace Solritix.Api
         internal override string toDeclareXmlBw(ProductType productId,DeclareToXmlParam param)
         {
             var zzsybsb = this.initZzssyyybnsr_zb();
+            this.productId = productId;
+            // The local declare data is the whole return: the main form goes on as showData, the
+            // schedules as attOne..attFive and deduceOrFree; period bounds become yyyyMMdd.
+            var back = param.declareData.ToMyObject<YbnsrDeclareDataBack>();
+            param.showData = back.declareFrom.ToJsonString();
+            param.attOne = back.attMateria_one;
+            param.attTwo = back.attMateria_two;
+            param.attThree = back.attMateria_three;
+            param.attFour = back.attMateria_four;
+            param.attFive = back.attMateria_five;
+            param.deduceOrFree = back.deduceOrFree;
+            param.skssqq = param.skssqq.Replace("-", "");
+            param.skssqz = param.skssqz.Replace("-", "");
 
 
 
@@ -1228,9 +1277,7 @@ namespace Solritix.Api
         /// <returns></returns>
         internal override List<PageModel> convertToModel(string showData)
         {
-            // showData is not read. The page model comes from the configured database code and
-            // this instance.
-            return YbnsrZzsPageModelHelper.convertDataUtilPageModel(ComSet.cs_db_code,inter: this);
+            return YbnsrZzsPageModelHelper.convertDataUtilPageModel(ComSet.cs_db_code,inter: this, showData: showData);
         }
 
         internal override string convertPageModelToString(List<BaseModel> models)
@@ -1239,6 +1286,88 @@ namespace Solritix.Api
             // cast.
             var modelss = models.Select(e => e as BaseModel_YbnsrZzs).ToList();
             return YbnsrZzsPageModelHelper.convertModelToJson(modelss);
+        }
+
+        internal override YbnsrMainTbQcData getMainQcData()
+        {
+            return this.mainQcData;
+        }
+
+        /// <summary>
+        /// 主表的表头：所属期、申报日期、纳税人信息（登记的备案信息）、申报来源 sbly 和是否为补报（bbx 为 1）；
+        /// 金额各栏取 main 的
+        /// </summary>
+        private YbnsrMainTbPostData inputMainData(string nsrsbh, string djxh, string skssqq, string skssqz, string declareMonth,
+            CusType cusType, string qcData, YbnsrMainTbPostData main, int sbly, int bbx)
+        {
+            var data = main.ToJsonString().ToMyObject<YbnsrMainTbPostData>();
+            var nsr = this.service.GetNsrRecrod(nsrsbh, skssqq, skssqz) ?? new NsrRecrodDto();
+            data.sbrq1Convert = DateTime.Today.ToString("yyyy-MM-dd");
+            data.sbrq2Convert = data.sbrq1Convert;
+            data.ssjdrq1Convert = skssqq.skssDateConvertEn();
+            data.ssjdrq2Convert = skssqz.skssDateConvertEn();
+            data.fddbr = data.fddbr.value(nsr.frdbxm);
+            data.scjydz = data.scjydz.value(nsr.scjydz);
+            data.cwfzr = data.cwfzr.value(nsr.cwfzr);
+            data.tbr_sj = data.tbr_sj.value(nsr.phone);
+            data.sbly = sbly.ToString();
+            data.isBbxOrDdxzsb = bbx == 1;
+            data.ztmxbGridData_Main = data.ztmxbGridData_Main ?? new YbnsrMainTbZtmxbData();
+            data.zjxxmxgridlb = data.zjxxmxgridlb ?? new List<YbnsrMainTbZjxxRow>();
+            return data;
+        }
+
+        /// <summary>
+        /// 附表二的宿主名，合并时附表二的提示用它
+        /// </summary>
+        private string hostZzssyyybnsr_bqxscqkxffpmxb()
+        {
+            return "zzssyyybnsr_bqxscqkxffpmxb";
+        }
+
+        /// <summary>
+        /// 合并各表：减免税表和附表四的本期实际抵减税额按应纳税额（主表第 19 + 21 栏）依次抵减，合计为主表第 23 栏；
+        /// 重算主表和附表五。提示：有期末留抵税额时（附表二）、抵减后仍有余额时
+        /// </summary>
+        private YbnsrMergedBills incorporateBills(YbnsrMainTbPostData mainEN, YbnsrMainTbPostData mainTwo, AttMateriaOnePostData one,
+            AttMateriaTwoPostData two, AttMateriaThreePostData three, AttMateriaFourPostData four, AttMateriaFivePostData five,
+            YbnsrDeduceOrFreePostData jm)
+        {
+            var alerts = new List<AlertModel>();
+            decimal left = mainEN.ynse.ToDecimal() + mainEN.jyjsynse.ToDecimal(), reduced = 0;
+            foreach (var row in jm?.DeductionItems ?? new List<DeductionItemModel>())
+            {
+                decimal used = Math.Min(row.ColumnFour.ToDecimal(), left);
+                row.ColumnFive = used.ToStr();
+                row.ColumnSix = (row.ColumnFour.ToDecimal() - used).ToStr();
+                if (row.DeductionNatureCode == DeclareYbnsrFlzlbFour.TaxControlCode && four != null)
+                {
+                    four.Section6Item5 = used.ToStr();
+                }
+                if (row.ColumnSix.ToDecimal() > 0)
+                    alerts.Add(new AlertModel { host = "jmsbmxb", msg = $"减免性质{row.DeductionNatureCode}尚有{row.ColumnSix}元结转下期抵减" });
+                left -= used;
+                reduced += used;
+            }
+            mainEN.ynsejze = reduced.ToStr();
+            DeclareYbnsrMainTbInterface.Compute(mainEN);
+            DeclareYbnsrFlzlbFive.Apply(five, mainEN);
+            if (mainEN.qmldse.ToDecimal() > 0)
+                alerts.Add(new AlertModel { host = hostZzssyyybnsr_bqxscqkxffpmxb(), msg = $"进项税额大于销项税额，期末留抵税额{mainEN.qmldse}元结转下期" });
+            return new YbnsrMergedBills
+            {
+                pages = new List<BaseModel_YbnsrZzs> { mainEN, one, two, three, four, five, jm },
+                alerts = alerts
+            };
+        }
+
+        /// <summary>
+        /// 把合并时的提示交给 alert，再返回合并后的申报数据
+        /// </summary>
+        private string ResultAdjustExc(Action<System.Collections.IEnumerable> alert, YbnsrMergedBills merged)
+        {
+            alert(merged.alerts);
+            return YbnsrZzsPageModelHelper.convertModelToJson(merged.pages);
         }
 
         /// <summary>
