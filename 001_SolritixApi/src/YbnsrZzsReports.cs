@@ -296,7 +296,7 @@ namespace Solritix.Api
     /// <summary>
     /// 减免税申报明细表：减税项目每行取期初（jmsbmxb_grid_lb 的 xh、jmxzdm、qcye），ColumnTwo 期初余额、
     /// ColumnThree 本期发生额（税控设备费那一行为本期的 SksbFee）、ColumnFour 本期应抵减税额 = 2 + 3、
-    /// ColumnFive 本期实际抵减税额（合并各表时填）、ColumnSix 期末余额 = 4 − 5
+    /// ColumnFive 本期实际抵减税额（合并各表时填）、ColumnSix 期末余额 = 4 − 5；期初没有税控设备费那一行而本期有该费用时添上一行
     /// </summary>
     internal class DeclareYbnsrJmss
     {
@@ -333,6 +333,18 @@ namespace Solritix.Api
                 });
                 data.sbsjmssbmxb_grid_lb.Add(new sbYbsrZzsjmssbmxbjmxxqcsxxGridlb { xh = (string)row["xh"], jmxzdm = code });
             }
+            decimal fee = invoiceMain.OtherData.SksbFee;
+            if (fee > 0 && !data.DeductionItems.Any(e => e.DeductionNatureCode == DeclareYbnsrFlzlbFour.TaxControlCode))
+                data.DeductionItems.Add(new DeductionItemModel
+                {
+                    DeductionNatureCode = DeclareYbnsrFlzlbFour.TaxControlCode,
+                    ItemLineNo = (data.DeductionItems.Count + 1).ToString(),
+                    ColumnTwo = 0m.ToStr(),
+                    ColumnThree = fee.ToStr(),
+                    ColumnFour = fee.ToStr(),
+                    ColumnFive = 0m.ToStr(),
+                    ColumnSix = fee.ToStr()
+                });
             return data;
         }
     }

@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using Dbo_DeclareBase.Model;
+using Newtonsoft.Json.Linq;
+using SolritixUnion.Dbo_DeclareBase.Dto;
 using Xunit;
 
 namespace Solritix.Api.Tests
@@ -118,5 +123,141 @@ namespace Solritix.Api.Tests
                 Assert.Equal("12.50", mainQc.qmwjhxejlkhje);
             }
         }
-    }
+    
+        // Issue 12: the whole return (DoGetData, DoView, DoDeclare) on YbnsrZzsDeclare. Taxpayer 12, May 2024:
+        // sales 20000 at 13% (2600), 10000 at 9% (900), 5000 at 6% (300), 3000 at 3% (90, simple method);
+        // purchases 10000 (1300) and 4000 (360); opening credit (main line 13) 500; tax-control fee 280.
+        const string Nsrsbh12 = "91370000TEST00012X", Djxh12 = "10113700000000000012";
+
+        static string Seed12(string sales, string incomes, string openingCredit)
+        {
+            return @"{ 'taxpayers': { '" + Nsrsbh12 + "': { 'djxh': '" + Djxh12 + @"', 'nsrmc': '测试十二', 'current': '2024-05-01',
+  'periods': { '2024-05-01': { 'skssqz': '2024-05-31', 'nsqxdm': '06', 'ybnsrQc': {
+    'typeOne': { 'bqjxsemxbGridlbUntil': '[]', 'jmsbmxb_grid_lb': [ { 'xh': '1', 'jmxzdm': '0001129914', 'qcye': '0' } ] },
+    'mainQcData': { 'CodeField20Part4': '" + openingCredit + @"' } } } },
+  'ybnsr': { 'sales': [" + sales + "], 'incomes': [" + incomes + @"], 'other_fee': { 'SksbFee': 280 },
+    'bank': { 'ThirdBankNo': '6222000000000000012', 'BankName': '示例银行', 'BankTypeCode': '102', 'BankTypeName': '示例银行' } } } } }";
+        }
+
+        static readonly string Sales12 = @"{ 'id': 1, 'kprq': '2024-05-06', 'SpecialVatSales': 20000, 'SpecialVatTax': 2600 },
+            { 'id': 2, 'kprq': '2024-05-07', 'SpecialVatSales': 10000, 'SpecialVatTax': 900 },
+            { 'id': 3, 'kprq': '2024-05-08', 'OtherVatSales': 5000, 'OtherVatTax': 300 },
+            { 'id': 4, 'kprq': '2024-05-09', 'OtherVatSales': 3000, 'OtherVatTax': 90 }";
+        static readonly string Incomes12 = @"{ 'id': 11, 'rzrq': '2024-05-10', 'SpecialVatSales': 10000, 'SpecialVatTax': 1300 },
+            { 'id': 12, 'rzrq': '2024-05-11', 'SpecialVatSales': 4000, 'SpecialVatTax': 360 }";
+
+        /// <summary>Runs DoGetData and reads back the declare data it stored locally.</summary>
+        static YbnsrDeclareDataBack GetData(YbnsrZzsDeclare vat)
+        {
+            vat.DoGetData(ProductType.LH, Nsrsbh12, Djxh12, CusType.Ybnsr, "");
+            return new DeclareLocalStore(vat).LatestDeclareData(Nsrsbh12).ToMyObject<YbnsrDeclareDataBack>();
+        }
+
+        [Fact]
+        public void DoGetDataStoresTheReturnComputedFromTheInvoicesAndOpeningData()
+        {
+            using (new TaxStand(Seed12(Sales12, Incomes12, "500.00")))
+            {
+                var back = GetData(new YbnsrZzsDeclare());
+                var main = back.declareFrom;
+
+                Assert.Equal("获取数据成功", SbResult.Latest().Message);
+                Assert.Equal(7, JArray.Parse(SbResult.Latest().ShowData).Count);
+                // schedule 1 by rate; schedule 2 lines 1-2
+                Assert.Equal(new[] { "20000.00", "2600.00", "10000.00", "900.00", "5000.00", "300.00", "3000.00", "90.00" }, new[] {
+                    back.attMateria_one.zti_sl13_bqyshwywfwjxse, back.attMateria_one.zti_sl13_dkxx, back.attMateria_one.zti_sl09_bqyshwywfwjxse, back.attMateria_one.zti_sl09_dkxx,
+                    back.attMateria_one.zti_sl06_bqyshwywfwjxse, back.attMateria_one.zti_sl06_dkxx, back.attMateria_one.zti_slt3_bqyshwywfwxxse, back.attMateria_one.zti_slt3_dkxx });
+                Assert.Equal("1660.00", back.attMateria_two.Segment8Five);
+                // main lines 11, 12, 13, 17, 18, 19, 20, 21, 23, 24, 34: 3800 - (1660 + 500) + 90 - 280
+                Assert.Equal(new[] { "3800.00", "1660.00", "500.00", "2160.00", "2160.00", "1640.00", "0.00", "90.00", "280.00", "1450.00", "1450.00" }, new[] {
+                    main.xxse, main.jxse, main.sqldse, main.ydksehj, main.sjdkse, main.ynse, main.qmldse, main.jyjsynse, main.ynsejze, main.ynsehj, main.ybtse });
+                // schedule 4 line 1 and the relief schedule take the tax-control fee; schedule 5: 7%, 3%, 2% of 1450
+                Assert.Equal("280.00", back.attMateria_four.Section6Item5);
+                Assert.Equal("280.00", back.deduceOrFree.DeductionItems.Single().ColumnFive);
+                Assert.Equal(new[] { "101.50", "43.50", "29.00" }, new[] { back.attMateria_five.Section1Item5, back.attMateria_five.Section2Item5, back.attMateria_five.Section3Item5 });
+                Assert.Equal("174.00", main.fjs_ybtse);
+            }
+        }
+
+        [Fact]
+        public void ACarriedForwardCreditLargerThanTheOutputTaxLeavesAClosingCreditAndNoTax()
+        {
+            string sales = "{ 'id': 1, 'kprq': '2024-05-06', 'SpecialVatSales': 1000, 'SpecialVatTax': 130 }";
+            string incomes = "{ 'id': 11, 'rzrq': '2024-05-10', 'SpecialVatSales': 1000, 'SpecialVatTax': 90 }";
+            using (new TaxStand(Seed12(sales, incomes, "100.00")))
+            {
+                var back = GetData(new YbnsrZzsDeclare());
+                var main = back.declareFrom;
+
+                // 17 = 90 + 100, 18 = 130, 19 = 0, 20 = 60; nothing left for the tax-control fee, which carries on
+                Assert.Equal(new[] { "190.00", "130.00", "0.00", "60.00", "0.00", "0.00", "0.00" }, new[] {
+                    main.ydksehj, main.sjdkse, main.ynse, main.qmldse, main.ynsejze, main.ybtse, main.fjs_ybtse });
+                Assert.Equal("280.00", back.deduceOrFree.DeductionItems.Single().ColumnSix);
+                Assert.Contains("期末留抵税额60.00元结转下期", back.attMateria_two.PromptMsgWhenDeclare);
+            }
+        }
+
+        [Fact]
+        public void AnInvoiceAtARateThatIsNoVatRateStopsDoGetData()
+        {
+            string sales = "{ 'id': 7, 'kprq': '2024-05-06', 'SpecialVatSales': 1000, 'SpecialVatTax': 70 }";
+            using (new TaxStand(Seed12(sales, Incomes12, "0")))
+            {
+                new YbnsrZzsDeclare().DoGetData(ProductType.LH, Nsrsbh12, Djxh12, CusType.Ybnsr, "");
+
+                Assert.Equal("销项发票7的税率7%不是适用的税率或征收率", SbResult.Latest().Message);
+            }
+        }
+
+        [Fact]
+        public void DoViewKeepsAnEditedCellOfTheReturn()
+        {
+            using (new TaxStand(Seed12(Sales12, Incomes12, "500.00")))
+            using (var owner = new Form())
+            using (var edit = new Timer { Interval = 100 })
+            {
+                var vat = new YbnsrZzsDeclare();
+                GetData(vat);
+                edit.Tick += (s, e) =>
+                {
+                    var view = Application.OpenForms.OfType<PageView>().FirstOrDefault();
+                    if (view == null || !view.Visible) return;
+                    edit.Stop();
+                    var grid = view.Controls.OfType<DataGridView>().Single();
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "YbnsrMainTbPostData" && (string)r.Cells[1].Value == "ybtse").Cells[2].Value = "1400.00";
+                    ((Button)view.Controls.Find("okBtn", true)[0]).PerformClick();
+                };
+                edit.Start();
+
+                Assert.Equal(DialogResult.OK, vat.DoView(owner, Nsrsbh12, new DeclareLocalStore(vat).LatestDeclareData(Nsrsbh12)));
+                var back = new DeclareLocalStore(vat).LatestDeclareData(Nsrsbh12).ToMyObject<YbnsrDeclareDataBack>();
+                Assert.Equal("1400.00", back.declareFrom.ybtse);
+                Assert.Equal("2600.00", back.attMateria_one.zti_sl13_dkxx);
+            }
+        }
+
+        [Fact]
+        public void DoDeclareFilesTheReturnWithTheStandIn()
+        {
+            using (var stand = new TaxStand(Seed12(Sales12, Incomes12, "500.00")))
+            {
+                NsrReocrdDal.Register(new NsrRecrodDto { nsrsbh = Nsrsbh12, djxh = Djxh12, nsrmc = "测试十二", CusType = CusType.Ybnsr });
+                LocalStore.Add("bankAccount", new BankAccount { id = "12", nsrsbh = Nsrsbh12, kssj = "2024-01-01", jssj = "2024-12-31", yhzh = "6222000000000000012" });
+                var vat = new YbnsrZzsDeclare();
+                GetData(vat);
+
+                vat.DoDeclare(ProductType.LH, Nsrsbh12, "", "", Djxh12, CusType.Ybnsr, "");
+
+                Assert.Equal("申报", SbResult.Latest().Step);
+                Assert.Equal(0, SbResult.Latest().Flag);
+                var period = stand.State.SelectToken("taxpayers." + Nsrsbh12 + ".periods.2024-05-01");
+                Assert.True((bool)period["filed"]);
+                var request = JObject.Parse((string)period.SelectToken("saved.czBw"));
+                Assert.Equal(9, (int)request["productId"]);
+                Assert.Equal("6222000000000000012", (string)request["yhzh"]);
+                Assert.Contains("<ybtse>1450.00</ybtse>", (string)request["xml"]);
+                Assert.Contains("<yhzh>6222000000000000012</yhzh>", (string)request["xml"]);
+            }
+        }
+}
 }
