@@ -29,6 +29,7 @@ namespace EVROVEL.Main
             new FilingProduct { Name = "印花税", Create = () => new YhsDeclare(), Report = reportType.SZ_YHS },
             new FilingProduct { Name = "财务报表", Create = () => new CwbbDeclare(), Report = reportType.SZ_CWBB },
             new FilingProduct { Name = "财务报表（零申报）", Create = () => new CwbbZeroDeclare(), Report = reportType.SZ_CWBB },
+            new FilingProduct { Name = "增值税（一般纳税人）", Create = () => new YbnsrZzsDeclare(), Report = reportType.SZ_ZZS_YBNSR, Type = ProductType.LH },
         };
 
         /// <summary>One instance per product, so a fetch and the view or filing after it share their period.</summary>
