@@ -22,6 +22,7 @@ namespace EVROVEL.Main
             AddEntry("更换手机号", () => { using (var form = new updatePhoneNumForm(null)) form.ShowDialog(this); });
             AddEntry("修改密码", () => { using (var form = new UpdatePwdForm(null)) form.ShowDialog(this); });
             AddEntry("变更邀请码", () => { using (var form = new UpdateInvitedCodeForm(null)) form.ShowDialog(this); });
+            AddEntry("客户档案", () => ShowAssistForm(new ManageCustomFrm { IsDialog = true }));
         }
 
         /// <summary>Adds a menu entry that runs the action when picked.</summary>

@@ -109,6 +109,7 @@ namespace EVROVEL.Main
                 this.btnImport.Enabled = false;
 
                 if (invoker.CallReflection<ImportCustomCommand>()) { }
+                this.btnImport.Enabled = true;
             }
             catch (Exception ex)
             {
@@ -121,7 +122,7 @@ namespace EVROVEL.Main
             DataTable dt = null;
             try
             {
-                dt = this.getExportTable();
+                dt = sender as DataTable;
 
                 if (dt == null || dt.Rows.Count == 0) return;
 
@@ -234,7 +235,7 @@ namespace EVROVEL.Main
                 bool check = (bool)row.Cells["CheckColumn"].Value;
                 if (!check) continue;
 
-                int rowIndex = row.Index;
+                int rowIndex = this.uipageMain.PageIndex * this.uipageMain.PageSize + row.Index;
 
                 PLATFORM_CUSTOM selectCustom = this.viewCustoms[rowIndex];
 
@@ -278,7 +279,7 @@ namespace EVROVEL.Main
                 bool check = (bool)row.Cells["CheckColumn"].Value;
                 if (!check) continue;
 
-                int rowIndex = row.Index;
+                int rowIndex = this.uipageMain.PageIndex * this.uipageMain.PageSize + row.Index;
 
                 PLATFORM_CUSTOM selectCustom = this.viewCustoms[rowIndex];
 
@@ -326,7 +327,7 @@ namespace EVROVEL.Main
                     bool check = (bool)row.Cells["CheckColumn"].Value;
                     if (!check) continue;
 
-                    int rowIndex = row.Index;
+                    int rowIndex = this.uipageMain.PageIndex * this.uipageMain.PageSize + row.Index;
 
                     PLATFORM_CUSTOM selectCustom = this.viewCustoms[rowIndex];
 
@@ -341,7 +342,7 @@ namespace EVROVEL.Main
                     {
                         var custom = allcustom.Where(p => p.ID == s.ID).FirstOrDefault();
 
-                        if (custom != null) allcustom.Remove(custom);
+                        if (custom != null) custom.DELETEFLAG = 1;
                     });
 
                     CustomApp.Instance.UpdateCustom(allcustom);
@@ -388,7 +389,7 @@ namespace EVROVEL.Main
                     return;
                 }
 
-                int rowIndex = e.RowIndex;
+                int rowIndex = this.uipageMain.PageIndex * this.uipageMain.PageSize + e.RowIndex;
 
                 if (rowIndex < 0)
                 {
@@ -426,9 +427,9 @@ namespace EVROVEL.Main
                     return;
                 }
 
-                switch (e.ColumnIndex)
+                switch (this.dgvMain.Columns[e.ColumnIndex].Name)
                 {
-                    case 4:
+                    case "OperatorColumn":
                         if (String.IsNullOrEmpty((String)this.dgvMain.Rows[e.RowIndex].Cells[this.OperatorColumn.Name].Value))
                         {
                             return;
@@ -504,6 +505,7 @@ namespace EVROVEL.Main
                 {
                     return;
                 }
+                rowIndex += this.uipageMain.PageIndex * this.uipageMain.PageSize;
 
                 PLATFORM_CUSTOM selectCustom = this.viewCustoms[rowIndex];
 
@@ -562,7 +564,7 @@ namespace EVROVEL.Main
 
             TimeSpan time = new TimeSpan(0, 0, 1);
             System.Threading.Timer timer = null;
-            timer = new System.Threading.Timer((p) =>
+            timer = new System.Threading.Timer((p) => this.InvokeEx(f =>
             {
                 try
                 {
@@ -626,7 +628,7 @@ namespace EVROVEL.Main
                                     old.UPDATEUSERID = UserInfoHelper.GetUserInfo().USERID;
                                     old.UPDATETIME = System.DateTime.Now;
 
-                                    SaveToData(result.data);
+                                    SaveToData(new List<EVROVEL.Application.DTO.SyncCusRetEntity> { result.data });
                                 }
                             }
                         }
@@ -648,7 +650,7 @@ namespace EVROVEL.Main
                 search(this.allCustoms);
 
                 timer.Dispose();
-            }, null, (int)time.TotalMilliseconds, -1);
+            }), null, (int)time.TotalMilliseconds, -1);
 
             frm.Show();
         }

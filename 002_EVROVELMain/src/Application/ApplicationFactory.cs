@@ -41,6 +41,20 @@ namespace EVROVEL.Application
             return result;
         }
 
+        /// <summary>The registered details of a tax number; an unreachable server gives code "9999".</summary>
+        public CustomerInfoCheckRet CustomerInfoEntryCheck(string taxNo)
+        {
+            var reply = Call<CustomerInfoCheckRet>("api/customer/check", new { taxNo });
+            return reply.Successful ? reply.Result : new CustomerInfoCheckRet { code = "9999", msg = "サーバーに接続できません。" };
+        }
+
+        /// <summary>Sends one customer with what to do with it (ActionArgsDTO), for the logged-in user.</summary>
+        public ReturnType<CodeRetEntry> UploadCustom(ActionArgsDTO args, object custom)
+        {
+            UserInfo user = UserInfoHelper.GetUserInfo();
+            return Call<CodeRetEntry>("api/customer/upload", new { user.USERID, user.TOKEN, args, custom });
+        }
+
         private static CallResult<CodeRetEntry> ToCallResult(ReturnType<CodeRetEntry> reply)
         {
             return new CallResult<CodeRetEntry> { Result = reply.Successful, Value = reply.Result };

@@ -21,6 +21,12 @@ namespace EVROVEL.Main
 
         public Exception ExceptionChain { get; private set; }
 
+        /// <summary>The object the request was about (an upload's PLATFORM_CUSTOM).</summary>
+        public object e { get; set; }
+
+        /// <summary>The server's message ("text^detail").</summary>
+        public string subMsg { get; set; }
+
         public T ToResult<T>()
         {
             return result is T ? (T)result : default(T);

@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using EVROVEL.Main;
 
 namespace EVROVEL.Infrastructure.Observer
 {
@@ -12,6 +14,34 @@ namespace EVROVEL.Infrastructure.Observer
     public class CommandInvoker
     {
         public static readonly CommandInvoker Instance = new CommandInvoker();
+
+        /// <summary>Told when an upload of one object has ended: its reply, success and the error.</summary>
+        public delegate void UploadCompletedEventHandler(TEventEntity entity, bool success, Exception error);
+
+        /// <summary>Raised by ImportCustomCommand with the table read (sender) once a file is imported.</summary>
+        public event EventHandler ImportSuccessEvent;
+
+        /// <summary>Raised by UploadCommand for each object uploaded.</summary>
+        public event UploadCompletedEventHandler UploadSuccessDoingEvent;
+
+        /// <summary>UploadCommand's input: [0] ActionArgsDTO, [1] ExecuteOptionsDTO.</summary>
+        public object[] executeUploadParams;
+
+        /// <summary>True: UploadCommand sends from a worker thread and reports on the caller's thread.</summary>
+        public bool uploadIsAsync;
+
+        /// <summary>True: UploadCommand sends only the first object it is given.</summary>
+        public bool UploadParamOneOnly;
+
+        internal void OnImportSuccess(DataTable table)
+        {
+            ImportSuccessEvent?.Invoke(table, EventArgs.Empty);
+        }
+
+        internal void OnUploadCompleted(TEventEntity entity, bool success, Exception error)
+        {
+            UploadSuccessDoingEvent?.Invoke(entity, success, error);
+        }
 
         public Type GetType<T>() where T : ICommand
         {
