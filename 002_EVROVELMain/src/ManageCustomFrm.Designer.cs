@@ -62,6 +62,7 @@ namespace EVROVEL.Main
             this.BodyPanel.Controls.Add(this.uipageMain);
             this.BodyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.BodyPanel.Name = "BodyPanel";
+            this.BodyPanel.Size = new System.Drawing.Size(1000, 630);
             //
             // label1
             //
@@ -161,7 +162,8 @@ namespace EVROVEL.Main
             this.dgvMain.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMain_CellClick);
             this.dgvMain.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.dgvMain_PreviewKeyDown);
             //
-            // columns: the order of the values ManageCustomFrm adds to each row
+            // columns: the order of the values ManageCustomFrm adds to each row; not sortable, as rows are
+            // matched to the customers by their place
             //
             this.CheckColumn.HeaderText = "";
             this.CheckColumn.Name = "CheckColumn";
@@ -169,6 +171,7 @@ namespace EVROVEL.Main
             this.IndexColumn.HeaderText = "序号";
             this.IndexColumn.Name = "IndexColumn";
             this.IndexColumn.ReadOnly = true;
+            this.IndexColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.IndexColumn.Width = 60;
             this.ID.HeaderText = "ID";
             this.ID.Name = "ID";
@@ -177,9 +180,11 @@ namespace EVROVEL.Main
             this.CusnameColumn.HeaderText = "客户名称";
             this.CusnameColumn.Name = "CusnameColumn";
             this.CusnameColumn.ReadOnly = true;
+            this.CusnameColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.TaxnoColumn.HeaderText = "税号";
             this.TaxnoColumn.Name = "TaxnoColumn";
             this.TaxnoColumn.ReadOnly = true;
+            this.TaxnoColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.TaxnoColumn.Width = 220;
             this.OperatorColumn.HeaderText = "操作";
             this.OperatorColumn.Name = "OperatorColumn";

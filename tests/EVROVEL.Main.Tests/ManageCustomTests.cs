@@ -272,6 +272,32 @@ namespace EVROVEL.Main.Tests
         }
 
         [Fact]
+        public void UploadIsRefusedOnceTheDevicesAuthorisationHasExpired()
+        {
+            string device = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, GetTaxDevice.DeviceFile);
+            string shipped = File.ReadAllText(device);
+            try
+            {
+                File.WriteAllText(device, "MachineID=EV-1\nTaxNo=91310000MA1FL0001X\nEnableDate=" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "\n");
+                var custom = Saved(Custom("上海青松", "91310000MA1FLC0009"))[0];
+                var screen = OpenScreen();
+                Field<List<string>>(screen, "updateIds").Add(custom.ID);
+                Call(screen, "txtSearch_ClickImageEvent");
+                Pump(() => (string)Grid(screen).Rows[0].Cells["OperatorColumn"].Value == "修改");
+
+                Call(screen, "dgvMain_CellClick", new DataGridViewCellEventArgs(Field<DataGridViewColumn>(screen, "OperatorColumn").Index, 0));
+                Pump(() => messages.Count > 0);
+
+                Assert.Contains("到期", Assert.Single(messages));
+                Assert.Null(host.State["customers"]);
+            }
+            finally
+            {
+                File.WriteAllText(device, shipped);
+            }
+        }
+
+        [Fact]
         public void CloseRemovesThePanelFromTheMainWindow()
         {
             Saved(Custom("上海青松", "TAX1"));
