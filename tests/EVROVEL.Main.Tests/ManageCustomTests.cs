@@ -236,22 +236,24 @@ namespace EVROVEL.Main.Tests
         }
 
         [Fact]
-        public void EditSavesTheCustomer()
+        public void EditSavesTheCustomerPickedOnTheSecondPage()
         {
-            Saved(Custom("上海青松", "TAX1"));
+            Saved(Enumerable.Range(1, 20).Select(i => Custom("客户" + i.ToString("D2"), "TAX" + i)).ToArray());
+            Saved(Custom("上海青松", "TAX21"));
             var screen = OpenScreen();
+            Field<BGPagination>(screen, "uipageMain").Controls.OfType<Button>().Single(b => b.Text == ">").PerformClick();
 
             Call(screen, "dgvMain_CellDoubleClick", new DataGridViewCellEventArgs(3, 0));
             var edit = System.Windows.Forms.Application.OpenForms.OfType<EditCustomForm>().Single();
+            Assert.Equal("上海青松", Field<BGTextBox>(edit, "txtName").Text);
             Field<BGTextBox>(edit, "txtName").Text = "上海青松控股";
             Field<BGTextBox>(edit, "txtAddr").Text = "上海市静安区1号";
             Call(edit, "btnSave_Click");
-            Pump(() => Names(screen).Contains("上海青松控股"));
 
             Assert.True(edit.IsDisposed);
-            var saved = CustomApp.Instance.GetCustomList().Single();
-            Assert.Equal(new[] { "上海青松控股", "上海市静安区1号", "TAX1" }, new[] { saved.CUSNAME, saved.CUSADDR, saved.TAXNO });
-            Assert.Equal(new[] { "上海青松控股" }, Names(screen));
+            var saved = CustomApp.Instance.GetCustomList().Single(c => c.TAXNO == "TAX21");
+            Assert.Equal(new[] { "上海青松控股", "上海市静安区1号" }, new[] { saved.CUSNAME, saved.CUSADDR });
+            Assert.Equal("上海青松控股", Field<List<PLATFORM_CUSTOM>>(screen, "viewCustoms").Last().CUSNAME);
         }
 
         [Fact]
