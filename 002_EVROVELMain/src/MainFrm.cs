@@ -24,6 +24,7 @@ namespace EVROVEL.Main
             AddEntry("地区定位", () => new LoginForm.InvitedCodeAreaSetFrm(KG.Common.AreaHelper.GetCusAreaDir()).Show());
             AddEntry("个人中心", () => new PersonalCenterFrm().Show());
             AddEntry("申报", ShowFiling);
+            AddEntry("客户档案", () => ShowAssistForm(new ManageCustomFrm { IsDialog = true }));
         }
 
         /// <summary>Adds a menu entry that runs the action when picked.</summary>
