@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
 
 namespace Solritix.Api
@@ -115,10 +116,10 @@ namespace Solritix.Api
 		private string taxCategoryCode;
 
 		/// <summary>
-		/// Property names are the only names a property-name serializer such as Newtonsoft.Json
-		/// sees here, because no attribute renames them. Renaming a property therefore changes the
-		/// key written and read for that field.
+		/// The JsonProperty names are the service's pinyin keys (the same record as
+		/// CxsYhsinsertCjxxGridlb); timebz has none and is its own key.
 		/// </summary>
+		[JsonProperty("dfslrmc")]
 		public string EntryPersonName
 		{
 			// NoInlining keeps each accessor a real method call, so it appears in stack traces and
@@ -135,6 +136,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("dfslrnsrsbh")]
 		public string EntryTaxpayerId
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -154,6 +156,7 @@ namespace Solritix.Api
 		/// another here. Changing one leaves the others as they were, so the caller must keep them
 		/// consistent.
 		/// </summary>
+		[JsonProperty("dfslrsjje")]
 		public string EntryPaidAmount
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -168,6 +171,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("jmse")]
 		public string TaxReliefAmount
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -182,6 +186,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("jsjehjs")]
 		public string TaxableAmountTotal
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -196,6 +201,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("lrrDm")]
 		public string EntryPersonCode
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -210,6 +216,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("lrrq")]
 		public string EntryDate
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -228,6 +235,7 @@ namespace Solritix.Api
 		/// TaxPeriodCode, TaxPeriodStart and TaxPeriodEnd are independent strings. Nothing here
 		/// checks that the start falls before the end or that they match the code.
 		/// </summary>
+		[JsonProperty("nsqxDm")]
 		public string TaxPeriodCode
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -242,6 +250,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("sbqxlx")]
 		public string DeclarationPeriodType
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -256,6 +265,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("sbsxDm1")]
 		public string DeclarationItemCode1
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -270,6 +280,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("sjjsje")]
 		public string TaxableIncomeAmount
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -284,6 +295,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("sjjsrq")]
 		public string TaxableDate
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -298,6 +310,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("skssqq")]
 		public string TaxPeriodStart
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -312,6 +325,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("skssqz")]
 		public string TaxPeriodEnd
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -330,6 +344,7 @@ namespace Solritix.Api
 		/// Rates are held as text exactly as exchanged, so their format is whatever the sender
 		/// used. Nothing here normalises a rate or fixes it to a range.
 		/// </summary>
+		[JsonProperty("sl1")]
 		public string TaxRate1
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -344,6 +359,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("ssjmxzDm")]
 		public string ReliefNatureCode
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -380,6 +396,7 @@ namespace Solritix.Api
 		/// RecordUuid and MainRecordUuid are both plain strings; nothing here links a line to its
 		/// main record or checks that either is unique.
 		/// </summary>
+		[JsonProperty("uuid")]
 		public string RecordUuid
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -394,6 +411,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("xgrDm")]
 		public string ModifierCode
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -408,6 +426,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("xgrq")]
 		public string ModifiedDate
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -422,6 +441,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("ynse")]
 		public string TaxPayable
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -436,6 +456,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("ynspzbh")]
 		public string PayableVoucherNumber
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -450,6 +471,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("ynspzsllsrq")]
 		public string PayableVoucherDate
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -468,6 +490,7 @@ namespace Solritix.Api
 		/// DeclaredFlag, VoidFlag and timebz are strings, not booleans, so any value is accepted.
 		/// Callers must compare against the exact text the service uses.
 		/// </summary>
+		[JsonProperty("ysbbz")]
 		public string DeclaredFlag
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -482,6 +505,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("yspzmc")]
 		public string TaxVoucherName
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -496,6 +520,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("yspzsl")]
 		public string TaxVoucherQuantity
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -510,6 +535,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("yspzswbh")]
 		public string TaxVoucherNumber
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -524,6 +550,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("zbuuid")]
 		public string MainRecordUuid
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -542,6 +569,7 @@ namespace Solritix.Api
 		/// Setting VoidFlag does not fill VoidPersonCode or VoidDate. The three void fields are set
 		/// and read independently, so a voided line can still lack who voided it or when.
 		/// </summary>
+		[JsonProperty("zfbz1")]
 		public string VoidFlag
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -556,6 +584,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("zfrDm")]
 		public string VoidPersonCode
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -570,6 +599,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("zfrq1")]
 		public string VoidDate
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -584,6 +614,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("zspmDm")]
 		public string CollectionItemCode
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -598,6 +629,7 @@ namespace Solritix.Api
 			}
 		}
 
+		[JsonProperty("zszmDm")]
 		public string TaxCategoryCode
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]

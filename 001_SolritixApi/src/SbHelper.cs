@@ -13,6 +13,7 @@ namespace Solritix.Api
         public const string getSzDeclareInfo = "sb/getSzDeclareInfo";
         public const string saveData = "sb/saveData";
         public const string declare = "sb/declare";
+        public const string checkSixTaxTwoFeeXw = "sb/checkSixTaxTwoFeeXw";
 
         /// <summary>
         /// 把 src 的同名、可写且类型相容的属性值复制到 dst

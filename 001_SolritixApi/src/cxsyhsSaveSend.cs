@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Solritix.Api
 {
@@ -9,6 +10,7 @@ namespace Solritix.Api
   {
     public List<CollectionRecordGridItem> cjkblxxGrid { get; set; }
 
+    [JsonProperty("nsrxxForm")]
     public TaxpayerInfoForm3 TaxpayerInfo { get; set; }
 
     public List<ScoreGridItem> cjxxGrid { get; set; }

@@ -15,6 +15,7 @@
 //       .sbb                       filing-form JSON getSzDeclareInfo hands out as jsonData
 //       .saved                     set by saveData: {czBw, szsbbzxtxh}; czBw comes back as data.declareData
 //       .filed                     set true by declare (or an agent-channel filing); then cxsHaveApply "0"
+//     .yhs                         stamp-duty collection (btxx, cjxx, cjkblxx) and relief qualification: YhsRoutes.cs
 //   params.<csbm>                  parameter values of the agent channel (InterfaceVisit.GetParamValue)
 //   signkey                        key the upload service checks signatures with (default "signkey")
 //   agentDeclares[]                bodies posted to sendNewEtaxData.action that are filings

@@ -1,36 +1,27 @@
-using Solritix.Api.Common;
-using Solritix.Api.InterfaceCenter.Interface.ElectronAccount;
-using Solritix.Api.InterfaceCenter.Interface.ElectronAccount.BankCode;
-using Solritix.Api.InterfaceCenter.Interface.NoDeclareOrZero.DzzzFeeSolve;
-using Solritix.Api.InterfaceCenter.Interface.PayMoneyDetailInfo;
-using Tax.Api.InterfaceDeclare.Interface_PayMoney;
-using Solritix.ApiExtention.NsrUserInfo;
-using Alletro3.Solritix.PublicInterface.Open;
-using Yhs.Api.Common;
-using Yhs.Api.Interface.NoDeclareOrZero.DzzzFeeSolve;
-using ZhsjCore.Interface.SftzSb;
+using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_Yhs
 {
     /// <summary>
-    /// Base for zero stamp-duty declarations. Subclasses supply the data processing, because both
-    /// hooks here return null.
+    /// Base for zero stamp-duty declarations: every row is declared with zero amounts.
     /// </summary>
     public abstract class YhsZeroDeclareInterface : YhsDeclareInterface
     {
         /// <summary>
-        /// Returns null for every input; a subclass must override this to produce declaration data.
+        /// 零申报：采集行的计税金额、应纳税额与减免税额都为零
         /// </summary>
         protected override string processDeclareData(string nsrsbh, string djxh, string declareMonth, CusType cusType, string qcData, string declareData)
         {
-            return null;
+            List<InvoiceLineItem> rows = JsonConvert.DeserializeObject<List<InvoiceLineItem>>(base.processDeclareData(nsrsbh, djxh, declareMonth, cusType, qcData, declareData));
+            rows.ForEach(s => { s.TaxableAmount = "0.00"; s.TaxPayable = "0.00"; s.ReductionAmount = "0.00"; });
+            return JsonConvert.SerializeObject(rows);
         }
 
         /// <summary>
-        /// Returns null by default, so callers must allow for a null check result unless a subclass
-        /// overrides this.
+        /// Returns null: a zero declaration has no tax to relieve, so no relief check is made.
         /// </summary>
-        protected virtual CheckSixTaxTwoFeeXw setSixTaxTwoFeeXw(string nsrsbh)
+        protected override CheckSixTaxTwoFeeXw setSixTaxTwoFeeXw(string nsrsbh)
         {
             return null;
         }
