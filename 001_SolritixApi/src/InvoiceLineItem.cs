@@ -9,26 +9,32 @@ namespace Solritix.Api
     /// TaxAmount (6) sits after 8.
     /// </summary>
     [TableColumn(0)]
+    [HtmlTagName(ElementTypeEnum.td)]
     [JsonProperty("zspmDm")]
     public string GoodsCode { get; set; }
 
     [TableColumn(1)]
+    [HtmlTagName(ElementTypeEnum.input)]
     [JsonProperty("jsjehjs")]
     public string TaxableAmount { get; set; }
 
     [TableColumn(5)]
+    [HtmlTagName(ElementTypeEnum.td)]
     [JsonProperty("ynse")]
     public string TaxPayable { get; set; }
 
     [TableColumn(7)]
+    [HtmlTagName(ElementTypeEnum.td)]
     [JsonProperty("ssjmxzDm")]
     public string PreferentialCode { get; set; }
 
     [TableColumn(8)]
+    [HtmlTagName(ElementTypeEnum.td)]
     [JsonProperty("jmse")]
     public string ReductionAmount { get; set; }
 
     [TableColumn(6)]
+    [HtmlTagName(ElementTypeEnum.td)]
     [JsonProperty("sl1")]
     public string TaxAmount { get; set; }
 

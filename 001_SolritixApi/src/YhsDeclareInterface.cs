@@ -107,14 +107,11 @@ namespace Solritix.Api
                 {
                     row.TaxableAmount = adjustSalesWithoutTax(jsyjShowDto.SaleAmount.ToStr(), yhslist, jsyjShowDto) ?? jsyjShowDto.SaleAmount.ToStr();
                 }
-                decimal ynse = Math.Round(row.TaxableAmount.ToDecimal() * row.TaxAmount.ToDecimal(), 2, MidpointRounding.AwayFromZero);
-                row.TaxPayable = ynse.ToStr();
                 if (sixTaxTwoFee)
                 {
                     row.PreferentialCode = SixTaxTwoFeeJmxzDm;
-                    row.ReductionAmount = Math.Round(ynse * 0.5M, 2, MidpointRounding.AwayFromZero).ToStr();
                 }
-                rows.Add(row);
+                rows.Add(calculateRow(row));
             }
             declareData = JsonConvert.SerializeObject(rows);
             SaveGetStateToLocalWhenGetData(nsrsbh, declareMonth, CommonString.ONE, sixTaxTwoFee ? "六税两费减半征收" : "", CalculateTaxAmount(declareData));
@@ -125,6 +122,20 @@ namespace Solritix.Api
         /// 六税两费印花税减半征收的减免性质代码
         /// </summary>
         private const string SixTaxTwoFeeJmxzDm = "0009049901";
+
+        /// <summary>
+        /// 应纳税额 = 计税金额 × 税率；六税两费减征的行减免税额为应纳税额的一半
+        /// </summary>
+        private static InvoiceLineItem calculateRow(InvoiceLineItem row)
+        {
+            decimal ynse = Math.Round(row.TaxableAmount.ToDecimal() * row.TaxAmount.ToDecimal(), 2, MidpointRounding.AwayFromZero);
+            row.TaxPayable = ynse.ToStr();
+            if (SixTaxTwoFeeJmxzDm.Equals(row.PreferentialCode))
+            {
+                row.ReductionAmount = Math.Round(ynse * 0.5M, 2, MidpointRounding.AwayFromZero).ToStr();
+            }
+            return row;
+        }
 
         /// <param name="nsrsbh"></param>
         /// <param name="skssqq"></param>
@@ -373,7 +384,8 @@ namespace Solritix.Api
 
         internal override string convertPageModelToString(List<BaseModel> models)
         {
-            return JsonConvert.SerializeObject(models.OfType<InvoiceLineItem>().ToList());
+            // 修改后的计税金额重新算出应纳税额与减免税额
+            return JsonConvert.SerializeObject(models.OfType<InvoiceLineItem>().Select(calculateRow).ToList());
         }
     }
 }
