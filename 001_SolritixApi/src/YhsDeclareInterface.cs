@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Xml;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Solritix.Tool;
@@ -212,11 +213,11 @@ namespace Solritix.Api
         }
 
         /// <summary>
-        /// 申报报文：申报数据与纳税人、所属期（JSON，saveAndConfirm 读回）
+        /// 申报报文：&lt;yhssb&gt; 下的纳税人、所属期与申报数据，saveAndConfirm 读回
         /// </summary>
         internal override string toDeclareXmlBw(ProductType productId, DeclareToXmlParam param)
         {
-            return JsonConvert.SerializeObject(new { param.nsrsbh, param.djxh, param.declareData, param.skssqq, param.skssqz, param.nsqxdm });
+            return JsonConvert.DeserializeXmlNode(JsonConvert.SerializeObject(new { param.nsrsbh, param.djxh, param.declareData, param.skssqq, param.skssqz, param.nsqxdm }), "yhssb").OuterXml;
         }
 
         #region  报税静态函数
@@ -351,7 +352,9 @@ namespace Solritix.Api
         internal override void saveAndConfirm(string nsrsbh, string djxh, string declareXml, string skssqq, string skssqz, NsrRecrodDto nsrRecrod)
         {
             // 报文（toDeclareXmlBw）读回参数：保存采集数据，再保存并申报
-            DeclareToXmlParam param = JsonConvert.DeserializeObject<DeclareToXmlParam>(declareXml);
+            XmlDocument bw = new XmlDocument();
+            bw.LoadXml(declareXml);
+            DeclareToXmlParam param = JsonConvert.DeserializeObject<DeclareToXmlParam>(JsonConvert.SerializeXmlNode(bw.DocumentElement, Newtonsoft.Json.Formatting.None, true));
             param.nsrRecrod = nsrRecrod;
             Result result = SaveAndDeclareCxsYhs(param);
             if (!result.success)

@@ -27,6 +27,7 @@ namespace EVROVEL.Main
         private static readonly FilingProduct[] FilingProducts =
         {
             new FilingProduct { Name = "印花税", Create = () => new YhsDeclare(), Report = reportType.SZ_YHS },
+            new FilingProduct { Name = "印花税（零申报）", Create = () => new Solritix.Api.InterfaceDeclare.Interface_Yhs.YhsZeroDeclare(), Report = reportType.SZ_YHS },
             new FilingProduct { Name = "财务报表", Create = () => new CwbbDeclare(), Report = reportType.SZ_CWBB },
             new FilingProduct { Name = "财务报表（零申报）", Create = () => new CwbbZeroDeclare(), Report = reportType.SZ_CWBB },
         };

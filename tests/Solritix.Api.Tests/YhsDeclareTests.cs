@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Solritix.Api.InterfaceDeclare.Interface_Yhs;
 using Xunit;
 
 namespace Solritix.Api.Tests
@@ -13,7 +15,7 @@ namespace Solritix.Api.Tests
     public class YhsDeclareTests
     {
         const string Relief = "91440300YHS0000001", NoRelief = "91440300YHS0000002";
-        const string ReliefDjxh = "10114403000123450011";
+        const string ReliefDjxh = "10114403000123450011", NoReliefDjxh = "10114403000123450012";
 
         static Result Query(string nsrsbh, string djxh)
         {
@@ -80,6 +82,83 @@ namespace Solritix.Api.Tests
                 rows[0].ReliefAmount = "4.50";
 
                 Assert.Equal("19.50", YhsDeclareInterface.CalculateTaxAmount(JsonConvert.SerializeObject(rows)));
+            }
+        }
+
+        /// <summary>Fetches the period's rows on the product for a registered taxpayer; returns the stored declare data.</summary>
+        static List<InvoiceLineItem> GetData(DeclareAbstract job, string nsrsbh, string djxh)
+        {
+            NsrReocrdDal.Register(new NsrRecrodDto { nsrsbh = nsrsbh, djxh = djxh, nsrmc = "样例", CusType = CusType.Xgm });
+            job.DoGetData(ProductType.CSPT, nsrsbh, djxh, CusType.Xgm, "");
+            Assert.Equal(MessageResource.TY_JK_GET_DATA_SUCCESS, SbResult.Latest().Message);
+            return JsonConvert.DeserializeObject<List<InvoiceLineItem>>(new DeclareLocalStore(job).LatestDeclareData(nsrsbh));
+        }
+
+        static JObject Period(TaxStand stand, string nsrsbh)
+        {
+            return (JObject)stand.State["taxpayers"][nsrsbh]["periods"]["2024-01-01"];
+        }
+
+        [Fact]
+        public void YhsDeclareFetchesWithTheReliefLetsTheBasisBeEditedAndFiles()
+        {
+            using (var stand = new TaxStand())
+            {
+                var job = new YhsDeclare();
+                var rows = GetData(job, Relief, ReliefDjxh);
+                Assert.Equal(new[] { "30.00", "25.00" }, rows.Select(r => r.TaxPayable));
+                Assert.Equal(new[] { "15.00", "12.50" }, rows.Select(r => r.ReductionAmount));
+
+                using (var owner = new Form())
+                using (var edit = new Timer { Interval = 100 })
+                {
+                    edit.Tick += (s, e) =>
+                    {
+                        var view = Application.OpenForms.OfType<PageView>().FirstOrDefault();
+                        if (view == null || !view.Visible) return;
+                        edit.Stop();
+                        view.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "TaxableAmount").Cells[2].Value = "200000.00";
+                        ((Button)view.Controls.Find("okBtn", true)[0]).PerformClick();
+                    };
+                    edit.Start();
+                    Assert.Equal(DialogResult.OK, job.DoView(owner, Relief, new DeclareLocalStore(job).LatestDeclareData(Relief)));
+                }
+                Assert.Equal("42.50", YhsDeclareInterface.CalculateTaxAmount(new DeclareLocalStore(job).LatestDeclareData(Relief)));
+
+                job.DoDeclare(ProductType.CSPT, Relief, "", "", ReliefDjxh, CusType.Xgm, "");
+
+                Assert.Equal(MessageResource.DEC_SUCCESS_INFO, SbResult.Latest().Message);
+                Assert.True((bool)Period(stand, Relief)["filed"]);
+                var saved = Rows(Query(Relief, ReliefDjxh));
+                Assert.Equal(new[] { "60.00:30.00", "25.00:12.50" }, saved.Select(r => r.TaxPayable + ":" + r.ReliefAmount));
+            }
+        }
+
+        [Fact]
+        public void ATaxpayerWithoutTheReliefPaysTheFullTax()
+        {
+            using (var stand = new TaxStand())
+            {
+                var rows = GetData(new YhsDeclare(), NoRelief, NoReliefDjxh);
+
+                Assert.Equal("0.00", rows.Single().ReductionAmount);
+                Assert.Equal("24.00", YhsDeclareInterface.CalculateTaxAmount(JsonConvert.SerializeObject(rows)));
+            }
+        }
+
+        [Fact]
+        public void YhsZeroDeclareFilesEveryRowAtZero()
+        {
+            using (var stand = new TaxStand())
+            {
+                var job = new YhsZeroDeclare();
+                Assert.All(GetData(job, Relief, ReliefDjxh), r => Assert.Equal("0.00:0.00:0.00", r.TaxableAmount + ":" + r.TaxPayable + ":" + r.ReductionAmount));
+
+                job.DoDeclare(ProductType.CSPT, Relief, "", "", ReliefDjxh, CusType.Xgm, "");
+
+                Assert.Equal(MessageResource.DEC_SUCCESS_INFO, SbResult.Latest().Message);
+                Assert.True((bool)Period(stand, Relief)["filed"]);
+                Assert.All(Rows(Query(Relief, ReliefDjxh)), r => Assert.Equal("0.00", r.TaxPayable));
             }
         }
     }
