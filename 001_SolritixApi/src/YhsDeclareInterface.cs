@@ -22,11 +22,11 @@ namespace Solritix.Api
         protected Dictionary<string, string> taxItemDict = new Dictionary<string, string>() { { "13", "030109999/其他简单数字产品(不含点卡)" }, { "16", "030107999/其他技术服务费" } };
 
         /// <summary>
-        /// 取印花税的税种认定
+        /// 取印花税的税种认定（按印花税的征收项目代码或名称）
         /// </summary>
         internal override DeclareRecord getSingleSzInfo(List<DeclareRecord> ysxxes)
         {
-            DeclareRecord ysxx = ysxxes.FirstOrDefault(s => TaxItemCodes.UrbanMaintenanceTaxCode.Equals(s.TaxItemCode));
+            DeclareRecord ysxx = ysxxes.FirstOrDefault(s => TaxItemCodes.UrbanMaintenanceTaxCode.Equals(s.TaxItemCode) || "印花税".Equals(s.TaxItemName));
             if (null == ysxx)
             {
                 throw new MsgException(MessageResource.NO_DEC_LIST);
