@@ -74,7 +74,7 @@ namespace Stubs
 
         public StubHost(Assembly routesAssembly, int port, string dataFile)
         {
-            State = File.Exists(dataFile ?? "") ? JObject.Parse(File.ReadAllText(dataFile)) : new JObject();
+            State = File.Exists(dataFile ?? "") ? JObject.Parse(Dated(File.ReadAllText(dataFile))) : new JObject();
             foreach (var m in routesAssembly.GetTypes().SelectMany(t => t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)))
                 foreach (RouteAttribute r in m.GetCustomAttributes(typeof(RouteAttribute), false))
                     routes[r.Path] = m;
@@ -82,6 +82,13 @@ namespace Stubs
             listener.Prefixes.Add(BaseUrl);
             listener.Start();
             new Thread(Loop) { IsBackground = true }.Start();
+        }
+
+        /// <summary>Seed dates that follow today: {{prevMonthStart}} and {{prevMonthEnd}} are the last month's bounds.</summary>
+        private static string Dated(string seed)
+        {
+            var month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1);
+            return seed.Replace("{{prevMonthStart}}", month.ToString("yyyy-MM-dd")).Replace("{{prevMonthEnd}}", month.AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd"));
         }
 
         /// <summary>Runs a stand-in as a console program: args = port, data file.</summary>
