@@ -26,13 +26,7 @@ namespace EVROVEL.Main.Tests
 
         public LicenceRegionNoticeTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            host = new StubHost(typeof(Stubs.EvrovelService.Program).Assembly, port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-data.json"));
-            WebServiceType.BaseUrl = host.BaseUrl;
-            LocalFileDic.DataDir = Path.Combine(Path.GetTempPath(), "evrovel-20-" + Guid.NewGuid().ToString("N"));
+            host = EvrovelStand.Start("evrovel-20-");
         }
 
         public void Dispose()

@@ -26,14 +26,7 @@ namespace EVROVEL.Main.Tests
 
         public LoginTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            host = new StubHost(typeof(Stubs.EvrovelService.Program).Assembly, port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-data.json"));
-            WebServiceType.BaseUrl = host.BaseUrl;
-            LocalFileDic.DataDir = Path.Combine(Path.GetTempPath(), "evrovel-login-" + Guid.NewGuid().ToString("N"));
-            UserInfoHelper.ClearLoginInfo();
+            host = EvrovelStand.Start("evrovel-login-");
         }
 
         public void Dispose()

@@ -31,15 +31,8 @@ namespace EVROVEL.Main.Tests
 
         public ManageCustomTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            host = new StubHost(typeof(Stubs.EvrovelService.Program).Assembly, port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-data.json"));
-            WebServiceType.BaseUrl = host.BaseUrl;
-            dir = Path.Combine(Path.GetTempPath(), "evrovel-custom-" + Guid.NewGuid().ToString("N"));
-            LocalFileDic.DataDir = dir;
-            UserInfoHelper.ClearLoginInfo();
+            host = EvrovelStand.Start("evrovel-custom-");
+            dir = LocalFileDic.DataDir;
             DbHelperSQLite.UpdateDbUserInfo("13800000001,pass1234,yamada,U1001,TOKEN1,R01,管理者,OF01,A13");
             ((JObject)host.State["tokens"])["TOKEN1"] = "U1001";
             answer.Tick += (s, e) => AnswerDialogs();

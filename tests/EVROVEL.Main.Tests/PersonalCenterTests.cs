@@ -34,13 +34,7 @@ namespace EVROVEL.Main.Tests
 
         public PersonalCenterTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            host = new StubHost(typeof(Stubs.EvrovelService.Program).Assembly, port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-data.json"));
-            WebServiceType.BaseUrl = host.BaseUrl;
-            LocalFileDic.DataDir = Path.Combine(Path.GetTempPath(), "evrovel-19-" + Guid.NewGuid().ToString("N"));
+            host = EvrovelStand.Start("evrovel-19-");
         }
 
         public void Dispose()
