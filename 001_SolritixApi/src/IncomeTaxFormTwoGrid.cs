@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using IncomeTaxFormTwoRow = Solritix.Api.FixedAssetDepreciationRow; // the current form two is the accelerated depreciation schedule
 
 namespace Solritix.Api
 {
