@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using sbLibrary.Helpers;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using System.Web.UI;

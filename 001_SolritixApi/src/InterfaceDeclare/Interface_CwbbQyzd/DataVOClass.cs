@@ -185,7 +185,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
         /// <summary>
         /// 资产负债数据集合
         /// </summary>
-        public ZcfzbPostData ZcfzbData { get; set; }
+        public FormPostData ZcfzbData { get; set; }
 
         /// <summary>
         /// 利润表数据集合

@@ -1,8 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using Solritix.Api.Dsp;
-using Solritix.Api.DynamicSearch;
-using Solritix.Api.Scheme;
  
 using Newtonsoft.Json;
 

@@ -1,11 +1,5 @@
-using Solritix.Base.Security;
-using Solritix.Base.Communicate;
-using Solritix.Base.Storage;
 using System.Windows.Forms;
 using HtmlAgilityPack;
-using Solritix.Base;
-using Solritix.Base.FormAdapter;
-using Solritix.Base.Serialization;
 
 
 namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
