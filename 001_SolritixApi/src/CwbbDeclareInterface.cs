@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Solritix.Api.InterfaceDeclare.Interface_CwbbNb;
+using Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd;
+using Solritix.Api.Client.Utils;
+using Solritix.Api.Client.Utils.Const;
 using Newtonsoft.Json;
 
 namespace Solritix.Api
@@ -10,34 +13,39 @@ namespace Solritix.Api
     {
         /// <summary>
         /// Unlike the zero-filing handler, this one also overrides the lookup by nsrsbh and djxh
-        /// and getInitData instead of getInitDataFromServ.
+        /// and getInitData, which getInitDataFromServ calls.
         /// </summary>
         internal override DeclareRecord getSingleSzInfo(List<DeclareRecord> ysxxes)
         {
-            return null;
+            return QyzdStatements.Pick(ysxxes);
         }
 
         internal override DeclareRecord getSingleSzInfo(string nsrsbh, string djxh)
         {
-            return null;
+            return getSingleSzInfo(QyzdStatements.Query(nsrsbh, djxh));
         }
 
         /// <summary>
-        /// Returns null for every period and deadline code; subclasses supply the opening data.
+        /// The period's statement rows (item names and amounts) from the data-exchange service.
         /// </summary>
         internal override string getInitData(string nsrsbh, string djxh, string skssqq, string skssqz, string nsqxdm)
         {
-            return null;
+            return QyzdStatements.Fetch(nsrsbh, djxh, skssqq, skssqz);
+        }
+
+        internal override string getInitDataFromServ(GetQcSevInterfaceParam param)
+        {
+            return getInitData(param.nsrsbh, param.djxh, param.skssqq, param.skssqz, param.nsqxdm);
         }
 
         protected override string processDeclareData(string nsrsbh, string djxh, string declareMonth, CusType cusType, string qcData, string declareData)
         {
-            return null;
+            return string.IsNullOrEmpty(declareData) ? QyzdStatements.ToPage(qcData, false) : declareData;
         }
 
         internal override string toDeclareXmlBw(ProductType productId, DeclareToXmlParam param)
         {
-            return null;
+            return QyzdStatements.ToReport(param, getInitDataFromLocal, getNsrRecrod(param.nsrsbh)).ToXml();
         }
 
         /// <summary>
@@ -52,25 +60,25 @@ namespace Solritix.Api
 
         internal override string getDeclareListCode()
         {
-            return null;
+            return DeclareTypeCode.ZTXZCWBB;
         }
 
         internal override string GetVoucherTypeCode()
         {
-            return null;
+            return YzpzzlDm.财务报表;
         }
 
         /// <summary>
-        /// Returns null rather than an empty list, so callers must check before iterating.
+        /// One page per statement: balance sheet, income statement, cash flow.
         /// </summary>
         internal override List<PageModel> convertToModel(string showData)
         {
-            return null;
+            return QyzdStatements.ToModels(showData);
         }
 
         internal override string convertPageModelToString(List<BaseModel> models)
         {
-            return null;
+            return QyzdStatements.FromModels(models);
         }
     }
 }

@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Solritix.Api.InterfaceDeclare.Interface_CwbbNb;
+using Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd;
+using Solritix.Api.Client.Utils;
+using Solritix.Api.Client.Utils.Const;
 
 namespace Solritix.Api
 {
@@ -11,28 +14,28 @@ namespace Solritix.Api
     public abstract class CwbbZeroDeclareInterface : DeclareAbstract
     {
         /// <summary>
-        /// Every override here returns null or does nothing, so a subclass must override each
-        /// member it relies on; callers of the base get null, never an empty value.
+        /// The same statements as the financial statements product, with every amount zero: the
+        /// service gives the period's rows (item names), and each amount of the page data is 0.00.
         /// </summary>
         internal override DeclareRecord getSingleSzInfo(List<DeclareRecord> ysxxes)
         {
-            return null;
+            return QyzdStatements.Pick(ysxxes);
         }
 
         internal override string getInitDataFromServ(GetQcSevInterfaceParam param)
         {
-            return null;
+            return QyzdStatements.Fetch(param.nsrsbh, param.djxh, param.skssqq, param.skssqz);
         }
 
         protected override string processDeclareData(string nsrsbh, string djxh, string declareMonth, CusType cusType,
             string qcData, string declareData)
         {
-            return null;
+            return string.IsNullOrEmpty(declareData) ? QyzdStatements.ToPage(qcData, true) : declareData;
         }
 
         internal override string toDeclareXmlBw(ProductType productId, DeclareToXmlParam param)
         {
-            return null;
+            return QyzdStatements.ToReport(param, getInitDataFromLocal, getNsrRecrod(param.nsrsbh)).ToXml();
         }
 
         /// <summary>
@@ -47,25 +50,25 @@ namespace Solritix.Api
 
         internal override string getDeclareListCode()
         {
-            return null;
+            return DeclareTypeCode.ZTXZCWBB;
         }
 
         internal override string GetVoucherTypeCode()
         {
-            return null;
+            return YzpzzlDm.财务报表;
         }
 
         /// <summary>
-        /// Returns null rather than an empty list, so callers must check for null before iterating.
+        /// One page per statement: balance sheet, income statement, cash flow.
         /// </summary>
         internal override List<PageModel> convertToModel(string showData)
         {
-            return null;
+            return QyzdStatements.ToModels(showData);
         }
 
         internal override string convertPageModelToString(List<BaseModel> models)
         {
-            return null;
+            return QyzdStatements.FromModels(models);
         }
     }
 }

@@ -20,6 +20,7 @@
 //     .ybnsr.other_fee, .bank      other deduction figures and the filing bank account, VatRoutes.cs
 //       .cwbbQc                    opening figures of the annual financial statements (CwbbRoutes.cs):
 //                                  zcfzb[], lrb[], xjllb[] rows in the data-exchange service's keys
+//       .cwbbQyzd                  rows of the monthly/quarterly statements (CwbbRoutes.cs): bdxxGrid[], lrb[], xjllb[]
 //     .yhs                         stamp-duty collection (btxx, cjxx, cjkblxx) and relief qualification: YhsRoutes.cs
 //   params.<csbm>                  parameter values of the agent channel (InterfaceVisit.GetParamValue)
 //   signkey                        key the upload service checks signatures with (default "signkey")

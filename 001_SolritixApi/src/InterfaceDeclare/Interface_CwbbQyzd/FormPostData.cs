@@ -19,6 +19,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		/// assigns none of them. Json.NET writes an unset property as null unless the serializer
 		/// settings say otherwise, so callers must fill each line they want to send.
 		/// </summary>
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item1
 		{
 			// NoInlining keeps each accessor as a separate call in the JIT output. It has no
@@ -29,6 +30,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item2
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,6 +39,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item3
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -45,6 +48,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item4
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -53,6 +57,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item5
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -61,6 +66,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item6A
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -69,6 +75,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item6B
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -77,6 +84,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item6
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -85,6 +93,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item7
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -93,6 +102,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item8
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -101,6 +111,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item9
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -109,6 +120,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item10
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -117,6 +129,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item11
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -125,6 +138,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item12
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -133,6 +147,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item13
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -141,6 +156,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item14
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -149,6 +165,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item15
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -157,6 +174,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item16
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -165,6 +183,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item17
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -173,6 +192,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item18
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -181,6 +201,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item19
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -189,6 +210,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item20
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -197,6 +219,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item21
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -205,6 +228,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item22
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -213,6 +237,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item23
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -221,6 +246,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item24
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -229,6 +255,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item25
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -237,6 +264,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item26
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -245,6 +273,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item27
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -253,6 +282,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item28
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -261,6 +291,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item29
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -269,6 +300,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item30
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -277,6 +309,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item31
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,6 +318,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item32
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -293,6 +327,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item1
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -301,6 +336,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item2
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -309,6 +345,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item3
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -317,6 +354,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item4
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -325,6 +363,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item5
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -333,6 +372,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item6A
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -341,6 +381,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item6B
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -349,6 +390,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item6
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -357,6 +399,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item7
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -365,6 +408,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item8
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -373,6 +417,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item9
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -381,6 +426,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item10
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -389,6 +435,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item11
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -397,6 +444,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item12
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -405,6 +453,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item13
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -413,6 +462,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item14
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -421,6 +471,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item15
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -429,6 +480,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item16
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -437,6 +489,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item17
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -445,6 +498,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item18
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -453,6 +507,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item19
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -461,6 +516,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item20
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -469,6 +525,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item21
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -477,6 +534,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item22
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -485,6 +543,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item23
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -493,6 +552,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item24
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -501,6 +561,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item25
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -509,6 +570,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item26
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -517,6 +579,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item27
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -525,6 +588,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item28
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -533,6 +597,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item29
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -541,6 +606,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item30
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -549,6 +615,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item31
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -557,6 +624,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item32
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -565,6 +633,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item33
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -573,6 +642,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item34
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -581,6 +651,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item35
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -589,6 +660,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item36
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -597,6 +669,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item37
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -605,6 +678,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item38
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -613,6 +687,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item39
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -621,6 +696,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item40
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -629,6 +705,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item41
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -637,6 +714,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item42
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -645,6 +723,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item43
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -653,6 +732,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item44
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -661,6 +741,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item45
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -669,6 +750,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item46
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -677,6 +759,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item47
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -685,6 +768,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item48
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -693,6 +777,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item49
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -701,6 +786,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item50
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -709,6 +795,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item51
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -717,6 +804,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item52
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -725,6 +813,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item53
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -733,6 +822,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item54
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -741,6 +831,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item55
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -749,6 +840,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item56
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -757,6 +849,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item57
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -771,6 +864,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			get;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item59
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -779,6 +873,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item60
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -787,6 +882,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item61
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -795,6 +891,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item62A
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -803,6 +900,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item62B
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -811,6 +909,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item62
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -819,6 +918,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item63
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -827,6 +927,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item64
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -835,6 +936,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item33
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -843,6 +945,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item34
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -851,6 +954,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item35
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -859,6 +963,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item36
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -867,6 +972,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item37
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -875,6 +981,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item38
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -883,6 +990,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item39
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -891,6 +999,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item40
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -899,6 +1008,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item41
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -907,6 +1017,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item42
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -915,6 +1026,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item43
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -923,6 +1035,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item44
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -931,6 +1044,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item45
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -939,6 +1053,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item46
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -947,6 +1062,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item47
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -955,6 +1071,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item48
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -963,6 +1080,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item49
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -971,6 +1089,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item50
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -979,6 +1098,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item51
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -987,6 +1107,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item52
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -995,6 +1116,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item53
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1003,6 +1125,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item54
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1011,6 +1134,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item55
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1019,6 +1143,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item56
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1027,6 +1152,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item57
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1041,6 +1167,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			get;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item59
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1049,6 +1176,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item60
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1057,6 +1185,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item61
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1069,6 +1198,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		/// This is the second-column counterpart of Section3Item62A. The pair 62A and 62B is kept
 		/// in the same order as the first column, ahead of the line-62 total.
 		/// </summary>
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item62A
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1077,6 +1207,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item62B
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1085,6 +1216,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item62
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1093,6 +1225,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item63
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1101,6 +1234,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item64
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]

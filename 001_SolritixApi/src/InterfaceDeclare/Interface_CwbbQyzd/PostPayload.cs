@@ -7,10 +7,13 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
     [DspIndex(3)]
     public class PostPayload : BaseModel
     {
+        [HtmlTagName(ElementTypeEnum.input)]
         public string Section02 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section03 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section04 { get; set; }
 
 		private decimal _C5_4
@@ -22,6 +25,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 				return (CalcUtil.GetTotalValue(Section02) + CalcUtil.GetTotalValue(Section03) + CalcUtil.GetTotalValue(Section04));
 			}
 		}
+		[HtmlTagName(ElementTypeEnum.td)]
 		public string Section05
 		{
 			get
@@ -30,12 +34,16 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			}
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section06 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section07 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section08 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section09 { get; set; }
 
 		private decimal _C10_4
@@ -45,6 +53,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 				return (CalcUtil.GetTotalValue(Section06) + CalcUtil.GetTotalValue(Section07) + CalcUtil.GetTotalValue(Section08) + CalcUtil.GetTotalValue(Section09));
 			}
 		}
+		[HtmlTagName(ElementTypeEnum.td)]
 		public string Section10
 		{
 			get
@@ -53,6 +62,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			}
 		}
 
+		[HtmlTagName(ElementTypeEnum.td)]
 		public string Section11
 		{
 			get
@@ -63,12 +73,16 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			}
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section12 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section13 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section14 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section15 { get; set; }
 
 		private decimal _C16_4
@@ -78,6 +92,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 				return (CalcUtil.GetTotalValue(Section12) + CalcUtil.GetTotalValue(Section13) + CalcUtil.GetTotalValue(Section14) + CalcUtil.GetTotalValue(Section15));
 			}
 		}
+		[HtmlTagName(ElementTypeEnum.td)]
 		public string Section16
 		{
 			get
@@ -86,10 +101,13 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			}
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section17 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section18 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section19 { get; set; }
 
 		private decimal _C20_4
@@ -99,6 +117,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 				return (CalcUtil.GetTotalValue(Section17) + CalcUtil.GetTotalValue(Section18) + CalcUtil.GetTotalValue(Section19));
 			}
 		}
+		[HtmlTagName(ElementTypeEnum.td)]
 		public string Section20
 		{
 			get
@@ -107,6 +126,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			}
 		}
 
+		[HtmlTagName(ElementTypeEnum.td)]
 		public string Section21
 		{
 			get
@@ -117,10 +137,13 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			}
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section22 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section23 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section24 { get; set; }
 
 		private decimal _C25_4
@@ -130,6 +153,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 				return (CalcUtil.GetTotalValue(Section22) + CalcUtil.GetTotalValue(Section23) + CalcUtil.GetTotalValue(Section24));
 			}
 		}
+		[HtmlTagName(ElementTypeEnum.td)]
 		public string Section25
 		{
 			get
@@ -138,10 +162,13 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			}
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section26 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section27 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section28 { get; set; }
 
 		private decimal _C29_4
@@ -151,6 +178,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 				return (CalcUtil.GetTotalValue(Section26) + CalcUtil.GetTotalValue(Section27) + CalcUtil.GetTotalValue(Section28));
 			}
 		}
+		[HtmlTagName(ElementTypeEnum.td)]
 		public string Section29
 		{
 			get
@@ -159,6 +187,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			}
 		}
 
+		[HtmlTagName(ElementTypeEnum.td)]
 		public string Section30
 		{
 			get
@@ -173,58 +202,85 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		/// Sections 31 to 57 are entered as text and never summed here; no total in this class
 		/// reads them.
 		/// </summary>
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section31 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section32 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section33 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section34 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section35 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section36 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section37 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section38 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section39 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section40 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section41 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section42 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section43 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section44 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section45 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section46 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section47 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section48 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section49 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section50 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section51 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section52 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section53 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section54 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section55 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section56 { get; set; }
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section57 { get; set; }
 
 	}

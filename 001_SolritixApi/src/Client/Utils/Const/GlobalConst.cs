@@ -20,6 +20,11 @@ namespace Solritix.Api.Client.Utils.Const
         /// 财务报表（年报）
         /// </summary>
         public const string ZTXZCWBB_NB = "ZTXZCWBB_NB";
+
+        /// <summary>
+        /// 财务报表（企业会计制度，月报、季报）
+        /// </summary>
+        public const string ZTXZCWBB = "ZTXZCWBB";
     }
 
     /// <summary>
@@ -31,5 +36,10 @@ namespace Solritix.Api.Client.Utils.Const
         /// 财务报表（年报）
         /// </summary>
         public const string 财务报表_年报 = "CWBB_NB";
+
+        /// <summary>
+        /// 财务报表（企业会计制度，月报、季报）
+        /// </summary>
+        public const string 财务报表 = "CWBB";
     }
 }
