@@ -1,8 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using Solritix.Api.Dsp;
-using Solritix.Api.DynamicSearch;
-using Solritix.Api.Scheme;
  
 using Newtonsoft.Json;
 
@@ -22,6 +19,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		/// assigns none of them. Json.NET writes an unset property as null unless the serializer
 		/// settings say otherwise, so callers must fill each line they want to send.
 		/// </summary>
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item1
 		{
 			// NoInlining keeps each accessor as a separate call in the JIT output. It has no
@@ -32,6 +30,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item2
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -40,6 +39,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item3
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -48,6 +48,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item4
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -56,6 +57,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item5
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -64,6 +66,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item6A
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -72,6 +75,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item6B
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -80,6 +84,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item6
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -88,6 +93,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item7
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -96,6 +102,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item8
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -104,6 +111,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item9
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -112,6 +120,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item10
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -120,6 +129,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item11
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -128,6 +138,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item12
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -136,6 +147,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item13
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -144,6 +156,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item14
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -152,6 +165,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item15
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -160,6 +174,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item16
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -168,6 +183,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item17
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -176,6 +192,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item18
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -184,6 +201,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item19
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -192,6 +210,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item20
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -200,6 +219,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item21
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -208,6 +228,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item22
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -216,6 +237,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item23
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -224,6 +246,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item24
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -232,6 +255,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item25
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -240,6 +264,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item26
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -248,6 +273,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item27
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -256,6 +282,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item28
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -264,6 +291,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item29
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -272,6 +300,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item30
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -280,6 +309,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item31
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -288,6 +318,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item32
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -296,6 +327,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item1
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -304,6 +336,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item2
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -312,6 +345,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item3
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -320,6 +354,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item4
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -328,6 +363,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item5
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -336,6 +372,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item6A
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -344,6 +381,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item6B
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -352,6 +390,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item6
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -360,6 +399,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item7
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -368,6 +408,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item8
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -376,6 +417,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item9
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -384,6 +426,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item10
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -392,6 +435,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item11
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -400,6 +444,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item12
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -408,6 +453,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item13
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -416,6 +462,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item14
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -424,6 +471,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item15
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -432,6 +480,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item16
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -440,6 +489,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item17
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -448,6 +498,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item18
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -456,6 +507,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item19
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -464,6 +516,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item20
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -472,6 +525,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item21
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -480,6 +534,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item22
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -488,6 +543,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item23
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -496,6 +552,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item24
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -504,6 +561,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item25
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -512,6 +570,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item26
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -520,6 +579,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item27
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -528,6 +588,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item28
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -536,6 +597,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item29
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -544,6 +606,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item30
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -552,6 +615,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item31
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -560,6 +624,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item32
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -568,6 +633,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item33
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -576,6 +642,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item34
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -584,6 +651,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item35
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -592,6 +660,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item36
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -600,6 +669,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item37
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -608,6 +678,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item38
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -616,6 +687,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item39
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -624,6 +696,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item40
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -632,6 +705,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item41
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -640,6 +714,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item42
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -648,6 +723,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item43
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -656,6 +732,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item44
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -664,6 +741,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item45
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -672,6 +750,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item46
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -680,6 +759,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item47
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -688,6 +768,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item48
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -696,6 +777,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item49
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -704,6 +786,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item50
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -712,6 +795,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item51
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -720,6 +804,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item52
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -728,6 +813,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item53
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -736,6 +822,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item54
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -744,6 +831,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item55
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -752,6 +840,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item56
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -760,6 +849,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item57
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -774,6 +864,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			get;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item59
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -782,6 +873,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item60
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -790,6 +882,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item61
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -798,6 +891,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item62A
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -806,6 +900,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item62B
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -814,6 +909,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item62
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -822,6 +918,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item63
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -830,6 +927,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item64
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -838,6 +936,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item33
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -846,6 +945,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item34
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -854,6 +954,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item35
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -862,6 +963,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item36
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -870,6 +972,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item37
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -878,6 +981,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item38
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -886,6 +990,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item39
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -894,6 +999,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item40
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -902,6 +1008,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item41
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -910,6 +1017,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item42
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -918,6 +1026,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item43
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -926,6 +1035,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item44
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -934,6 +1044,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item45
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -942,6 +1053,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item46
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -950,6 +1062,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item47
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -958,6 +1071,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item48
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -966,6 +1080,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item49
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -974,6 +1089,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item50
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -982,6 +1098,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item51
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -990,6 +1107,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item52
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -998,6 +1116,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item53
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1006,6 +1125,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item54
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1014,6 +1134,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item55
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1022,6 +1143,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item56
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1030,6 +1152,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item57
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1044,6 +1167,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			get;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item59
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1052,6 +1176,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item60
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1060,6 +1185,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item61
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1072,6 +1198,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		/// This is the second-column counterpart of Section3Item62A. The pair 62A and 62B is kept
 		/// in the same order as the first column, ahead of the line-62 total.
 		/// </summary>
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item62A
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1080,6 +1207,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item62B
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1088,6 +1216,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item62
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1096,6 +1225,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item63
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1104,6 +1234,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item64
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
