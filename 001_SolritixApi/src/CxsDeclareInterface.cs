@@ -86,9 +86,10 @@ namespace Solritix.Api
                         csxtysb.cxstysbnsrxx.Set("sbsxDm1", "DM0240030317");
                         ThirdUtil.asyncWrite(csxtysb.cxstysbnsrxx).asyncGrid(csxtysb.sbxxGrid);
                         finalResult.message = "获取出口退(免.抵.退)税申报 待申报查询列表信息成功";
+                        finalResult.data = csxtysb;
 
-                        // On success this returns finalResult, carrying the list-query result and
-                        // the pending-query message. It does not return the data of result.
+                        // On success this returns finalResult, carrying the pending declarations
+                        // and the pending-query message.
                         return finalResult;
                     }
                     else

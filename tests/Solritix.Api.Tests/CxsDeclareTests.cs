@@ -34,6 +34,7 @@ namespace Solritix.Api.Tests
 
                 Assert.True(result.success, result.message);
                 Assert.Equal("获取出口退(免.抵.退)税申报 待申报查询列表信息成功", result.message);
+                Assert.Equal(new[] { "10110", "10101" }, ((csxtysbInit)result.data).sbxxGrid.Select(g => g.zsxmDm));
                 var pending = Pending(stand, WithRows);
                 Assert.Equal("DM0240030317", (string)pending["cxstysbnsrxx"]["sbsxDm1"]);
                 Assert.Equal(new[] { "10110", "10101" }, pending["sbxxGrid"]["sbxxGridlb"].Select(g => (string)g["zsxmDm"]));
