@@ -68,41 +68,33 @@ namespace EVROVEL.Main.Tests
         [Fact]
         public void LicenceDialogShowsTaxNumberAndExpiryFromTheDevice()
         {
+            string until = DateTime.Today.AddYears(1).ToString("yyyy-MM-dd");
             NoticeHelper.EndDate = null;
+            using (EvrovelStand.Device(DateTime.Today.AddYears(1)))
             using (var form = new EndDateFrm())
             {
                 form.Show();
                 Field<Button>(form, "btnOK").PerformClick();
                 Assert.Equal("91310000MA1FL2XK3Q", Field<Label>(form, "lbTaxno").Text);
-                Assert.Equal("2027-12-31", Field<Label>(form, "lbEnddate").Text);
+                Assert.Equal(until, Field<Label>(form, "lbEnddate").Text);
             }
-            Assert.Equal("2027-12-31", NoticeHelper.EndDate);
+            Assert.Equal(until, NoticeHelper.EndDate);
             Assert.Contains("EV-7F3A-29C1-0B44", File.ReadAllText(LocalFileDic.machineIDPath));
         }
 
         [Fact]
-        public void LicenceDialogRefusesAnExpiredDevice()
+        public void LicenceDialogRefusesTheShippedExpiredDevice()
         {
-            string device = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, GetTaxDevice.DeviceFile);
-            string shipped = File.ReadAllText(device);
             NoticeHelper.EndDate = null;
-            try
+            using (var form = new EndDateFrm())
             {
-                File.WriteAllText(device, shipped.Replace("EnableDate=2027-12-31", "EnableDate=" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd")));
-                using (var form = new EndDateFrm())
-                {
-                    form.Show();
-                    Assert.Equal(1, Answering(() => Field<Button>(form, "btnOK").PerformClick()));
-                    Assert.Equal("", Field<Label>(form, "lbEnddate").Text);
-                    Assert.Equal("", Field<Label>(form, "lbTaxno").Text);
-                }
-                Assert.Null(NoticeHelper.EndDate);
-                Assert.False(File.Exists(LocalFileDic.machineIDPath));
+                form.Show();
+                Assert.Equal(1, Answering(() => Field<Button>(form, "btnOK").PerformClick()));
+                Assert.Equal("", Field<Label>(form, "lbEnddate").Text);
+                Assert.Equal("", Field<Label>(form, "lbTaxno").Text);
             }
-            finally
-            {
-                File.WriteAllText(device, shipped);
-            }
+            Assert.Null(NoticeHelper.EndDate);
+            Assert.False(File.Exists(LocalFileDic.machineIDPath));
         }
 
         [Fact]

@@ -252,6 +252,26 @@ namespace EVROVEL.Main.Tests
         [Fact]
         public void UploadSendsAChangedCustomerAndShowsTheReply()
         {
+            using (EvrovelStand.Device(DateTime.Today.AddYears(1)))
+                UploadTheChangedCustomer();
+
+            Assert.Equal(new[] { "客户档案上传成功" }, messages);
+            var sent = ((JArray)host.State["customers"]).Single();
+            Assert.Equal(new[] { "91310000MA1FLC0009", "上海青松", "U1001" }, new[] { (string)sent["taxNo"], (string)sent["name"], (string)sent["userId"] });
+        }
+
+        [Fact]
+        public void UploadIsRefusedWhileTheDevicesAuthorisationHasExpired()
+        {
+            UploadTheChangedCustomer();
+
+            Assert.Contains("到期", Assert.Single(messages));
+            Assert.Null(host.State["customers"]);
+        }
+
+        /// <summary>Marks a saved customer changed and clicks its upload cell.</summary>
+        private void UploadTheChangedCustomer()
+        {
             var custom = Saved(Custom("上海青松", "91310000MA1FLC0009"))[0];
             var screen = OpenScreen();
             Field<List<string>>(screen, "updateIds").Add(custom.ID);
@@ -260,36 +280,6 @@ namespace EVROVEL.Main.Tests
 
             Call(screen, "dgvMain_CellClick", new DataGridViewCellEventArgs(Field<DataGridViewColumn>(screen, "OperatorColumn").Index, 0));
             Pump(() => messages.Count > 0);
-
-            Assert.Equal(new[] { "客户档案上传成功" }, messages);
-            var sent = ((JArray)host.State["customers"]).Single();
-            Assert.Equal(new[] { "91310000MA1FLC0009", "上海青松", "U1001" }, new[] { (string)sent["taxNo"], (string)sent["name"], (string)sent["userId"] });
-        }
-
-        [Fact]
-        public void UploadIsRefusedOnceTheDevicesAuthorisationHasExpired()
-        {
-            string device = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, GetTaxDevice.DeviceFile);
-            string shipped = File.ReadAllText(device);
-            try
-            {
-                File.WriteAllText(device, "MachineID=EV-1\nTaxNo=91310000MA1FL0001X\nEnableDate=" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "\n");
-                var custom = Saved(Custom("上海青松", "91310000MA1FLC0009"))[0];
-                var screen = OpenScreen();
-                Field<List<string>>(screen, "updateIds").Add(custom.ID);
-                Call(screen, "txtSearch_ClickImageEvent");
-                Pump(() => (string)Grid(screen).Rows[0].Cells["OperatorColumn"].Value == "修改");
-
-                Call(screen, "dgvMain_CellClick", new DataGridViewCellEventArgs(Field<DataGridViewColumn>(screen, "OperatorColumn").Index, 0));
-                Pump(() => messages.Count > 0);
-
-                Assert.Contains("到期", Assert.Single(messages));
-                Assert.Null(host.State["customers"]);
-            }
-            finally
-            {
-                File.WriteAllText(device, shipped);
-            }
         }
 
         [Fact]
