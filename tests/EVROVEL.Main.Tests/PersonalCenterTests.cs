@@ -63,6 +63,7 @@ namespace EVROVEL.Main.Tests
         /// <summary>Runs the form's handler while the message boxes it opens are read and closed (and a save dialog is given the file), until the expected text shows up.</summary>
         private void Click(Form form, string handler, string expected, string saveAs = null)
         {
+            bool saved = false;
             using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 answer.Tick += (s, e) =>
@@ -70,10 +71,12 @@ namespace EVROVEL.Main.Tests
                     foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Assembly == typeof(Form).Assembly && f.Visible).ToList())
                     {
                         var fileName = Controls(box).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                        if (saveAs != null && fileName != null)
+                        if (saveAs != null && fileName != null && !saved)
                         {
+                            // Clicked once and outside the tick, so that a refused save fails the test instead of hanging it.
                             fileName.Text = saveAs;
-                            box.AcceptButton.PerformClick();
+                            box.BeginInvoke((Action)box.AcceptButton.PerformClick);
+                            saved = true;
                             continue;
                         }
                         messages.Add(string.Join("|", box.GetType().GetFields(Private).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
@@ -166,6 +169,8 @@ namespace EVROVEL.Main.Tests
             var centre = OpenCentre();
             ShowTab<PersonalCenterHistoryInfo>(centre, 2);
             string file = Path.Combine(LocalFileDic.DataDir, "history.xls");
+            // Mono's save dialog opens in the desktop folder and refuses any name while that folder is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             Click(centre, "btn_history_current_Click", "导出成功", file);
             using (var stream = File.OpenRead(file))
             {
