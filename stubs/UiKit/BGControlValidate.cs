@@ -1,5 +1,5 @@
 // Stand-in for the outside UI kit's licence check (BroadGoalComponents.BGControlValidate): asks the tax
-// device (GetTaxDevice) and allows the work only while its authorisation has not expired. Not the kit itself.
+// device (GetTaxDevice), whose stand-in never authorises, so the check always refuses. Not the kit itself.
 using BroadGoalComponents.BGControls;
 using BroadGoalComponents.MessageBox;
 using EVROVEL.Infrastructure.Helper;
@@ -13,14 +13,9 @@ namespace BroadGoalComponents
         {
             msgDlg = new BGProgressDialog();
             QeuryAuthorResult device = GetTaxDevice.getDeviceInfo();
-            if (device == null)
+            if (device == null || !device.Result)
             {
-                BGMsgBox.ShowWarning("税控设备未连接，无法继续。");
-                return false;
-            }
-            if (!device.Result)
-            {
-                BGMsgBox.ShowWarning("授权已于 " + device.EnableDate + " 到期，请续期后再试。");
+                BGMsgBox.ShowWarning("没有已授权的税控设备，无法继续。");
                 return false;
             }
             return true;

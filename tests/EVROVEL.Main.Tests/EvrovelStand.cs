@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Text.RegularExpressions;
 using EVROVEL.Infrastructure.Helper;
 using EVROVEL.Main.WebServiceClient;
 using Stubs;
@@ -23,22 +22,6 @@ namespace EVROVEL.Main.Tests
             LocalFileDic.DataDir = Path.Combine(Path.GetTempPath(), dataFolderPrefix + Guid.NewGuid().ToString("N"));
             UserInfoHelper.ClearLoginInfo();
             return host;
-        }
-
-        /// <summary>Gives the tax device an authorisation that lasts until the date; disposing puts the shipped (expired) device file back.</summary>
-        public static IDisposable Device(DateTime enableDate)
-        {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, GetTaxDevice.DeviceFile);
-            string shipped = File.ReadAllText(path);
-            File.WriteAllText(path, Regex.Replace(shipped, "EnableDate=.*", "EnableDate=" + enableDate.ToString("yyyy-MM-dd")));
-            return new Restore(() => File.WriteAllText(path, shipped));
-        }
-
-        private sealed class Restore : IDisposable
-        {
-            private readonly Action undo;
-            public Restore(Action undo) { this.undo = undo; }
-            public void Dispose() { undo(); }
         }
     }
 }

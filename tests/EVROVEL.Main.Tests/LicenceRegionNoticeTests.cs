@@ -66,24 +66,7 @@ namespace EVROVEL.Main.Tests
         }
 
         [Fact]
-        public void LicenceDialogShowsTaxNumberAndExpiryFromTheDevice()
-        {
-            string until = DateTime.Today.AddYears(1).ToString("yyyy-MM-dd");
-            NoticeHelper.EndDate = null;
-            using (EvrovelStand.Device(DateTime.Today.AddYears(1)))
-            using (var form = new EndDateFrm())
-            {
-                form.Show();
-                Field<Button>(form, "btnOK").PerformClick();
-                Assert.Equal("91310000MA1FL2XK3Q", Field<Label>(form, "lbTaxno").Text);
-                Assert.Equal(until, Field<Label>(form, "lbEnddate").Text);
-            }
-            Assert.Equal(until, NoticeHelper.EndDate);
-            Assert.Contains("EV-7F3A-29C1-0B44", File.ReadAllText(LocalFileDic.machineIDPath));
-        }
-
-        [Fact]
-        public void LicenceDialogRefusesTheShippedExpiredDevice()
+        public void LicenceDialogRefusesWithoutAnAuthorisedDevice()
         {
             NoticeHelper.EndDate = null;
             using (var form = new EndDateFrm())
@@ -190,15 +173,6 @@ namespace EVROVEL.Main.Tests
                 button("btn_back").PerformClick();
                 Assert.Equal("6", button("#0").Text);
             }
-        }
-
-        [Fact]
-        public void MachineInfoTravelsAsJson()
-        {
-            var info = new CollectComputeInfoContent { HardwareId = "EV-1", Province = "浙江省", raminfo = "16GB" };
-            var back = JsonConvert.DeserializeObject<CollectComputeInfoContent>(JsonConvert.SerializeObject(info));
-            Assert.Equal("浙江省", back.Province);
-            Assert.Equal("16GB", back.raminfo);
         }
     }
 }

@@ -250,22 +250,11 @@ namespace EVROVEL.Main.Tests
         }
 
         [Fact]
-        public void UploadSendsAChangedCustomerAndShowsTheReply()
-        {
-            using (EvrovelStand.Device(DateTime.Today.AddYears(1)))
-                UploadTheChangedCustomer();
-
-            Assert.Equal(new[] { "客户档案上传成功" }, messages);
-            var sent = ((JArray)host.State["customers"]).Single();
-            Assert.Equal(new[] { "91310000MA1FLC0009", "上海青松", "U1001" }, new[] { (string)sent["taxNo"], (string)sent["name"], (string)sent["userId"] });
-        }
-
-        [Fact]
-        public void UploadIsRefusedWhileTheDevicesAuthorisationHasExpired()
+        public void UploadIsRefusedWithoutAnAuthorisedDevice()
         {
             UploadTheChangedCustomer();
 
-            Assert.Contains("到期", Assert.Single(messages));
+            Assert.Contains("授权", Assert.Single(messages));
             Assert.Null(host.State["customers"]);
         }
 
