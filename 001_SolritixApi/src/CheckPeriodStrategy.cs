@@ -4,53 +4,44 @@ using System.Globalization;
 namespace Solritix.Api
 {
     /// <summary>
-    /// 征期检查策略：按报表类型给出所属期长度（月）与所属期结束后的申报期（月）
+    /// 征期检查策略：按报表类型给出所属期结束后的申报期（月）
     /// </summary>
     public static class CheckPeriodStrategy
     {
         public static CheckPeriod checkPeriod(reportType report)
         {
-            switch (report)
-            {
-                case reportType.SZ_ZZS_YBNSR:
-                    return new CheckPeriod(1, 1);
-                case reportType.SZ_CWBB_NB:
-                    return new CheckPeriod(12, 5);
-                default:
-                    return new CheckPeriod(3, 1);
-            }
+            return new CheckPeriod(report == reportType.SZ_CWBB_NB ? 5 : 1);
         }
     }
 
     /// <summary>
-    /// 征期检查：所属期自 skssqq 起 periodMonths 个月，申报期为所属期结束次日至其后第 windowMonths 个月月末
+    /// 征期检查：所属期为服务返回的 skssqq 至 skssqz，申报期为所属期结束次日至其后第 windowMonths 个月月末
     /// </summary>
     public class CheckPeriod
     {
-        private readonly int periodMonths;
         private readonly int windowMonths;
         private ZqcheckRes res;
 
-        public CheckPeriod(int periodMonths, int windowMonths)
+        public CheckPeriod(int windowMonths)
         {
-            this.periodMonths = periodMonths;
             this.windowMonths = windowMonths;
         }
 
-        public void check(string nsrsbh, string skssqq)
+        public void check(string nsrsbh, string skssqq, string skssqz)
         {
-            DateTime start;
-            if (!DateTime.TryParseExact(skssqq, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out start))
+            DateTime start, end;
+            if (!DateTime.TryParseExact(skssqq, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out start)
+                || !DateTime.TryParseExact(skssqz, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out end))
             {
-                res = new ZqcheckRes(1, "税款所属期起无效：" + skssqq);
+                res = new ZqcheckRes(1, "税款所属期无效：" + skssqq + "至" + skssqz);
                 return;
             }
-            DateTime from = start.AddMonths(periodMonths);
+            DateTime from = end.AddDays(1);
             DateTime to = from.AddMonths(windowMonths).AddDays(-1);
             DateTime today = DateTime.Today;
             if (today < from || today > to)
             {
-                res = new ZqcheckRes(today < from ? 1 : 2, string.Format("当前不在征期内：所属期{0:yyyy-MM-dd}至{1:yyyy-MM-dd}的申报期为{2:yyyy-MM-dd}至{3:yyyy-MM-dd}", start, from.AddDays(-1), from, to));
+                res = new ZqcheckRes(today < from ? 1 : 2, string.Format("当前不在征期内：所属期{0:yyyy-MM-dd}至{1:yyyy-MM-dd}的申报期为{2:yyyy-MM-dd}至{3:yyyy-MM-dd}", start, end, from, to));
                 return;
             }
             res = new ZqcheckRes(0, "");

@@ -325,7 +325,8 @@ namespace Solritix.Api
             CheckPeriod period = CheckPeriodStrategy.checkPeriod(report);
             // Each getSzDeclareInfo call makes a fresh service request and may throw MsgException
             // for empty data or a non-zero code.
-            period.check(nsrsbh, TaxBillUtil.getSkssqq(getSzDeclareInfo(nsrsbh, djxh).jsonData));
+            string info = getSzDeclareInfo(nsrsbh, djxh).jsonData;
+            period.check(nsrsbh, TaxBillUtil.getSkssqq(info), TaxBillUtil.getSkssqz(info));
             ZqcheckRes zqcheckRes = period.getCheckResReult();
 
             // Any positive return code means the period check failed and stops the flow with its

@@ -143,6 +143,15 @@ namespace Solritix.Api.Tests
         }
 
         [Fact]
+        public void DoCheckPassesLastMonthsStatementsInTheirWindow()
+        {
+            using (new TaxStand())
+            {
+                new CwbbDeclare().DoCheck("91370000MA3C00016Q", "10113700000000000016", reportType.SZ_CWBB);
+            }
+        }
+
+        [Fact]
         public void SubtotalRules()
         {
             var lrb = new LrbZdPostData { Section3Item1 = "100.50", Section3Item2 = "40", Section3Item3 = "abc", Section3Item12A = "3", Section3Item12B = "",
