@@ -1,7 +1,7 @@
 // Stand-in for the pay-type service (代理点缴款方式) and the tax office's arrears service: the pay
 // type of each taxpayer lives in "payTypes" (keyed by nsrsbh, with the id number and password the
 // service checks), the taxpayer's tax office in "taxOffices" and its assessed items in "arrears"
-// (keyed by djxh). Arrears are what remains unpaid of each item, due 15 days after its period.
+// (keyed by djxh). Arrears are what remains unpaid of each item, due by the item's deadline jkqx.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -99,7 +99,6 @@ namespace Stubs.TaxService
                 var row = (JObject)item.DeepClone();
                 row.Remove("sjje");
                 row["ybtse"] = owed.ToString(CultureInfo.InvariantCulture);
-                row["jkqx"] = DateTime.Parse((string)item["skssqz"], CultureInfo.InvariantCulture).AddDays(15).ToString("yyyy-MM-dd");
                 unpaid.Add(row);
             }
             return new JObject { ["rtnCode"] = "1", ["msg"] = "", ["nsrwqjxxGrid"] = new JObject { ["nsrwqjxxGridlb"] = unpaid } };

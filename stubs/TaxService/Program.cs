@@ -42,8 +42,8 @@
 //   naturalPersons.<zjhm>[]        tax numbers a natural person has declared a household for
 //   payTypes.<nsrsbh>              {zjhm, password, kkfs}: pay type (PayRoutes), changed by updateAgentPayType
 //   taxOffices.<djxh>              {Code, Name} of the taxpayer's tax office
-//   arrears.<djxh>[]               assessed items {yzpzxh, zsxmDm, skssqq, skssqz, ybtse, sjje (paid), yjse...};
-//                                  the unpaid rest is owed, due 15 days after skssqz
+//   arrears.<djxh>[]               assessed items {yzpzxh, zsxmDm, skssqq, skssqz, ybtse, sjje (paid), yjse, jkqx...};
+//                                  the unpaid rest is owed, due by the item's payment deadline jkqx
 //   etaxAccounts.<nsrsbh>          {sfxx, dlmm}: the e-tax website login (LoginRoutes)
 //   invoices[]                     issued invoices {fpdm, fphm, fplx, kprq, xfsbh/xfmc seller, gfsbh/gfmc buyer, jym,
 //                                  bz, zt, dk (agent-issued), rzsj (certified), mx[] lines}: the gateway's invoice

@@ -76,6 +76,18 @@ namespace Solritix.Api.Tests
         }
 
         [Fact]
+        public void WithinThePaymentWindowOnlyTheItemsPastTheirDeadlineAreDue()
+        {
+            using (new TaxStand())
+            {
+                var owed = PayMoneyInterface.GetMainNsrNoPayMoneyInfo(Nsrsbh, Djxh, new DateTime(2024, 7, 12));
+
+                Assert.Equal("{\"kssk\":70.00,\"jkse\":1000.00,\"yjskdkse\":200.00,\"yjzks\":0.0,\"ztse\":1270.00,\"ssqz\":\"2024-06-30\",\"sqhj\":-70.00,\"kthjjse\":0.0}",
+                    JsonConvert.SerializeObject(owed.Data));
+            }
+        }
+
+        [Fact]
         public void AChangedPayTypeIsWhatTheNextQueryReturns()
         {
             using (new TaxStand())
