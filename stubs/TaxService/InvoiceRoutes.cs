@@ -4,6 +4,7 @@
 //   {fpdm, fphm, fplx (01/04/08/10/11), kprq, xfsbh, xfmc, gfsbh, gfmc, jym, bz, zt, dk (agent-issued),
 //    rzsj (certification date of a purchase invoice), mx[] lines {spbm, mc, ggxh, dw, sl, dj, je, slv, se}}
 // An invoice's amount and tax are the sums of its lines; a line whose spbm starts with "1" is goods.
+// Voided invoices (zt 作废) are left out of the small-scale summaries and the self- and agent-issued totals.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -69,7 +70,7 @@ namespace Stubs.TaxService
             if (refused != null) return refused;
             var sums = new Dictionary<string, decimal>();
             foreach (var kind in new[] { "hw", "fw" }) foreach (var t in new[] { "zp", "pp" }) foreach (var rate in new[] { "0", "1", "3", "5" }) sums[kind + t + rate] = 0;
-            foreach (var invoice in All(r).Where(i => (string)i["xfsbh"] == nsrsbh && ((bool?)i["dk"] ?? false) == dk && Within((string)i["kprq"], (string)q["skssqq"], (string)q["skssqz"])))
+            foreach (var invoice in All(r).Where(i => (string)i["xfsbh"] == nsrsbh && ((bool?)i["dk"] ?? false) == dk && (string)i["zt"] != "作废" && Within((string)i["kprq"], (string)q["skssqq"], (string)q["skssqz"])))
                 foreach (var line in invoice["mx"] ?? new JArray())
                 {
                     string key = (((string)line["spbm"]).StartsWith("1") ? "hw" : "fw") + (Special(invoice) ? "zp" : "pp")
@@ -97,7 +98,7 @@ namespace Stubs.TaxService
             string nsrsbh = (string)q["nsrsbh"];
             var refused = Unknown(r, nsrsbh);
             if (refused != null) return refused;
-            var rows = All(r).Where(i => (string)i["xfsbh"] == nsrsbh && !((bool?)i["dk"] ?? false) && Within((string)i["kprq"], (string)q["ssyfq"], (string)q["ssyfz"]))
+            var rows = All(r).Where(i => (string)i["xfsbh"] == nsrsbh && !((bool?)i["dk"] ?? false) && (string)i["zt"] != "作废" && Within((string)i["kprq"], (string)q["ssyfq"], (string)q["ssyfz"]))
                 .GroupBy(i => Digits((string)i["kprq"]).Substring(0, 6)).OrderBy(g => g.Key)
                 .Select(g => new JObject { ["kpyf"] = g.Key, ["je"] = Money(g.Sum(i => Sum(i, "je"))) });
             var inner = GatewayRoutes.Inner(true, "查询成功");
@@ -113,7 +114,7 @@ namespace Stubs.TaxService
             string nsrsbh = (string)q["nsrsbh"];
             var refused = Unknown(r, nsrsbh);
             if (refused != null) return refused;
-            var rows = All(r).Where(i => (string)i["xfsbh"] == nsrsbh && ((bool?)i["dk"] ?? false) && Within((string)i["kprq"], (string)q["ssyfq"], (string)q["ssyfz"]))
+            var rows = All(r).Where(i => (string)i["xfsbh"] == nsrsbh && ((bool?)i["dk"] ?? false) && (string)i["zt"] != "作废" && Within((string)i["kprq"], (string)q["ssyfq"], (string)q["ssyfz"]))
                 .Select(i => new JObject { ["kprq"] = i["kprq"], ["dkfpje"] = Je(i) });
             var inner = GatewayRoutes.Inner(true, "查询成功");
             inner["dkfpxxGrid"] = new JObject { ["dkfpxxGridlb"] = new JArray(rows) };

@@ -46,7 +46,7 @@ namespace Solritix.Api.Tests
             {
                 var row = (InvoiceGridRow)SaleAndIncomeInvoiceInterface.GetXgmSaleInvoice(Small, "2024-04-01", "2024-06-30").obj;
 
-                // hwzp3, fwpp3, hwpp1, fwzp3
+                // hwzp3, fwpp3, hwpp1, fwzp3 (the voided 20000004 left out)
                 Assert.Equal(new[] { "2000.00", "3000.00", "1500.00", "0.00" }, new[] { row.Column1, row.Column2, row.Column9, row.Column10 });
             }
         }
@@ -60,7 +60,7 @@ namespace Solritix.Api.Tests
                 var row = (InvoiceGridRow)SaleAndIncomeInvoiceInterface.GetXgmDkInvoice(Small, "2024-04-01", "2024-06-30").obj;
 #pragma warning restore 618
 
-                // fwzp3, fwzp5, hwpp1
+                // fwzp3, fwzp5, hwpp1 (the voided 30000004 left out)
                 Assert.Equal(new[] { "4000.00", "6000.00", "0.00" }, new[] { row.Column10, row.Column8, row.Column9 });
             }
         }
