@@ -1,6 +1,7 @@
 // Stand-in for the e-tax bureau website's invoice query page (电子税务局 发票查询): an HTML page with the
 // table "fpxx" (one <td data-field="..."> per column) and a layui pager config {count, curr, limit, path}.
-// It answers only a request that carries the login cookie DZSWJ_TGC (LoginRoutes.cs); rows are the seeded
+// It answers only a request that carries a login cookie DZSWJ_TGC LoginRoutes.cs issued, and only for the
+// taxpayer who logged in with it (another taxpayer's page is refused); rows are the seeded
 // "invoices" (InvoiceRoutes.cs) of the taxpayer as seller (cxlx 0) or buyer (else) of the type fplb issued
 // within kprqq..kprqz, ordered by date and number, "dzswjPageSize" (default 10) to a page.
 using System;
@@ -16,9 +17,12 @@ namespace Stubs.TaxService
         [Route("dzswj/fpcx")]
         static StubReply InvoicePage(StubRequest r)
         {
-            if (string.IsNullOrEmpty(r.Cookies["DZSWJ_TGC"]?.Value))
-                return new StubReply { Status = 401, ContentType = "text/html; charset=utf-8", Body = "<html><body><p>未登录或登录已失效，请先登录电子税务局</p></body></html>" };
             var q = r.Query;
+            string loggedIn = (string)r.State["etaxSessions"]?[r.Cookies["DZSWJ_TGC"]?.Value ?? ""];
+            if (loggedIn == null)
+                return new StubReply { Status = 401, ContentType = "text/html; charset=utf-8", Body = "<html><body><p>未登录或登录已失效，请先登录电子税务局</p></body></html>" };
+            if (loggedIn != q["nsrsbh"])
+                return new StubReply { Status = 403, ContentType = "text/html; charset=utf-8", Body = "<html><body><p>无权查询其他纳税人的发票</p></body></html>" };
             string nsrsbh = q["nsrsbh"], party = q["cxlx"] == "0" ? "xfsbh" : "gfsbh";
             int limit = (int?)r.State["dzswjPageSize"] ?? 10, page = int.Parse(q["page"] ?? "1");
             var rows = InvoiceRoutes.All(r).Where(i => (string)i[party] == nsrsbh && (string)i["fplx"] == q["fplb"] && InvoiceRoutes.Within((string)i["kprq"], q["kprqq"], q["kprqz"]))

@@ -1,5 +1,6 @@
 // Stand-in for the e-tax bureau website (电子税务局) login: checks the account seeded for the
-// taxpayer in "etaxAccounts" (nsrsbh -> sfxx, dlmm) and hands a session cookie to a good login.
+// taxpayer in "etaxAccounts" (nsrsbh -> sfxx, dlmm) and hands a session cookie to a good login; the
+// cookie is kept in "etaxSessions" (cookie -> nsrsbh) with the taxpayer who logged in (EtaxSiteRoutes.cs).
 using System;
 using Newtonsoft.Json.Linq;
 
@@ -35,7 +36,10 @@ namespace Stubs.TaxService
                 : checkPassword && (string)account["dlmm"] != dlmm ? "用户名或密码错误" : null;
             if (refused != null) return new JObject { ["code"] = "1", ["msg"] = refused };
             StubReply reply = new JObject { ["code"] = "0", ["msg"] = checkPassword ? "登录成功" : "支持该身份登录" };
-            if (checkPassword) reply.SetCookies["DZSWJ_TGC"] = Guid.NewGuid().ToString("N");
+            if (!checkPassword) return reply;
+            string cookie = Guid.NewGuid().ToString("N");
+            reply.SetCookies["DZSWJ_TGC"] = cookie;
+            (r.State["etaxSessions"] as JObject ?? (JObject)(r.State["etaxSessions"] = new JObject()))[cookie] = nsrsbh;
             return reply;
         }
     }

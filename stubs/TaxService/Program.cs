@@ -50,6 +50,7 @@
 //                                  queries (InvoiceRoutes.cs) and the e-tax site's invoice pages (EtaxSiteRoutes.cs)
 //   dzswjPageSize                  rows per invoice page of the e-tax site (default 10)
 //   etaxAccounts.<nsrsbh>          e-tax site login {sfxx, dlmm}; a good login sets the cookie DZSWJ_TGC (LoginRoutes.cs)
+//   etaxSessions.<cookie>          nsrsbh of the taxpayer a DZSWJ_TGC cookie was issued to (LoginRoutes.cs)
 // Dates written {{prevMonthStart}} / {{prevMonthEnd}} in the data file become last month's bounds, so the
 // sample taxpayer 91370000MA3C00009P (general VAT, monthly) is always inside its filing window.
 namespace Stubs.TaxService

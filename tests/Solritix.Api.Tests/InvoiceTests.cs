@@ -152,12 +152,16 @@ namespace Solritix.Api.Tests
             using (new TaxStand())
             {
                 var invoices = new SaleAndIncomeInvoiceInterface().GetSaleInvoicesFromDzswj(General, Sfxx, Mmxx, "2024-05-01", "2024-05-31");
-                var refused = Assert.Throws<Exception>(() => new SaleAndIncomeInvoiceInterface().GetSaleInvoiceFromDzswjPage(General, "2024-05-01", "2024-05-31", null));
+                var login = new DzswjLoginInterface();
+                string cookie = login.getLoginCookie(login.GetDzswjLoginUrl(General, Sfxx, Mmxx));
+                var refused = Assert.Throws<Exception>(() => new SaleAndIncomeInvoiceInterface().GetSaleInvoiceFromDzswjPage(General, "2024-05-01", "2024-05-31", "DZSWJ_TGC=forged"));
+                var other = Assert.Throws<Exception>(() => new SaleAndIncomeInvoiceInterface().GetSaleInvoiceFromDzswjPage(Small, "2024-05-01", "2024-05-31", cookie));
 
                 Assert.Equal(new[] { "00000001", "00000002", "00000003", "00000004" }, invoices.Select(e => e.InvoiceNumber));
                 Assert.Equal(new[] { "10000.00", "2000.00", "500.00", "300.00" }, invoices.Select(e => e.IssueAmount));
                 Assert.Equal("964539876", invoices[2].CheckCode.Substring(11));
                 Assert.Contains("请先登录", refused.Message);
+                Assert.Contains("无权查询", other.Message);
             }
         }
     }
