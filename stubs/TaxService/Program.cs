@@ -42,14 +42,15 @@
 //   naturalPersons.<zjhm>[]        tax numbers a natural person has declared a household for
 //   payTypes.<nsrsbh>              {zjhm, password, kkfs}: pay type (PayRoutes), changed by updateAgentPayType
 //   taxOffices.<djxh>              {Code, Name} of the taxpayer's tax office
-//   arrears.<djxh>[]               assessed items {yzpzxh, zsxmDm, skssqq, skssqz, ybtse, sjje (paid), yjse...};
-//                                  the unpaid rest is owed, due 15 days after skssqz
+//   arrears.<djxh>[]               assessed items {yzpzxh, zsxmDm, skssqq, skssqz, ybtse, sjje (paid), yjse, jkqx...};
+//                                  the unpaid rest is owed, due by the item's payment deadline jkqx
 //   etaxAccounts.<nsrsbh>          {sfxx, dlmm}: the e-tax website login (LoginRoutes)
 //   invoices[]                     issued invoices {fpdm, fphm, fplx, kprq, xfsbh/xfmc seller, gfsbh/gfmc buyer, jym,
 //                                  bz, zt, dk (agent-issued), rzsj (certified), mx[] lines}: the gateway's invoice
 //                                  queries (InvoiceRoutes.cs) and the e-tax site's invoice pages (EtaxSiteRoutes.cs)
 //   dzswjPageSize                  rows per invoice page of the e-tax site (default 10)
 //   etaxAccounts.<nsrsbh>          e-tax site login {sfxx, dlmm}; a good login sets the cookie DZSWJ_TGC (LoginRoutes.cs)
+//   etaxSessions.<cookie>          nsrsbh of the taxpayer a DZSWJ_TGC cookie was issued to (LoginRoutes.cs)
 // Dates written {{prevMonthStart}} / {{prevMonthEnd}} in the data file become last month's bounds, so the
 // sample taxpayer 91370000MA3C00009P (general VAT, monthly) is always inside its filing window.
 namespace Stubs.TaxService
