@@ -21,7 +21,8 @@ namespace Solritix.Api.Tests
         {
             string qc = !opening ? "" : @", 'cwbbQc': {
                 'zcfzb': [ { 'AssetItemName': '货币资金', 'AssetEndingBalance': '120000.00', 'AssetOpeningBalance': '100000.00', 'LiabilityItemName': '短期借款', 'LiabilityEndingBalance': '50000.00', 'ncyeQy': '40000.00' },
-                           { 'AssetItemName': '存货', 'AssetEndingBalance': '50000.00', 'AssetOpeningBalance': '45000.00', 'LiabilityItemName': '', 'LiabilityEndingBalance': '', 'ncyeQy': '' } ],
+                           { 'AssetItemName': '存货', 'AssetEndingBalance': '50000.00', 'AssetOpeningBalance': '45000.00', 'LiabilityItemName': '', 'LiabilityEndingBalance': '', 'ncyeQy': '' },
+                           { 'AssetItemName': '资产总计', 'AssetEndingBalance': '170000.00', 'AssetOpeningBalance': '145000.00', 'LiabilityItemName': '负债和所有者权益（或股东权益）总计', 'LiabilityEndingBalance': '50000.00', 'ncyeQy': '40000.00' } ],
                 'lrb': [ { 'ItemName': '营业收入', 'CurrentAmount': '500000.00', 'CumulativeAmount': '450000.00' } ],
                 'xjllb': [ { 'ItemCode': '1', 'ItemName': '销售商品收到的现金', 'Amount': '520000.00', 'TaxAmount': '470000.00' } ] }";
             return "{ 'taxpayers': { '" + nsrsbh + "': { 'djxh': '" + Djxh + "', 'nsrmc': '年报测试', 'current': '" + Skssqq
@@ -86,12 +87,14 @@ namespace Solritix.Api.Tests
         }
 
         [Fact]
-        public void DoViewKeepsTheEditedCell()
+        public void DoViewShowsTheEditAndItsTotalAgainAndDoDeclareFilesThem()
         {
-            using (new TaxStand(Seed("91370000CWBBNB004X")))
+            using (var stand = new TaxStand(Seed("91370000CWBBNB004X")))
             {
                 var job = Fetched("91370000CWBBNB004X");
                 var store = new DeclareLocalStore(job);
+                string shown = null;
+                foreach (string value in new[] { "125000.00", null })
                 using (var owner = new Form())
                 using (var edit = new Timer { Interval = 100 })
                 {
@@ -100,16 +103,22 @@ namespace Solritix.Api.Tests
                         var view = Application.OpenForms.OfType<PageView>().FirstOrDefault();
                         if (view == null || !view.Visible) return;
                         edit.Stop();
-                        var grid = view.Controls.OfType<DataGridView>().Single();
-                        grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == "Cell7Column3").Cells[2].Value = "125000.00";
+                        var rows = view.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>();
+                        var cell = rows.Single(r => (string)r.Cells[1].Value == "Cell7Column3").Cells[2];
+                        if (value != null) cell.Value = value;
+                        else shown = cell.Value + " " + rows.Single(r => (string)r.Cells[1].Value == "Cell9Column3").Cells[2].Value;
                         ((Button)view.Controls.Find("okBtn", true)[0]).PerformClick();
                     };
                     edit.Start();
                     Assert.Equal(DialogResult.OK, job.DoView(owner, "91370000CWBBNB004X", store.LatestDeclareData("91370000CWBBNB004X")));
                 }
-                var cells = JArray.Parse(store.LatestDeclareData("91370000CWBBNB004X"));
-                Assert.Equal("125000.00", (string)cells[0]["Cell7Column3"]);
-                Assert.Equal("100000.00", (string)cells[0]["Cell7Column4"]);
+                Assert.Equal("125000.00 175000.00", shown);
+
+                job.DoDeclare(ProductType.DES, "91370000CWBBNB004X", "", "", Djxh, CusType.Ybnsr, "");
+                var period = stand.State.SelectToken("taxpayers.91370000CWBBNB004X.periods['2025-01-01']");
+                var rowsFiled = XDocument.Parse((string)period["saved"]["czBw"]).Descendants("BalanceSheetGridRow").ToList();
+                Assert.Equal("125000.00", (string)rowsFiled[0].Element("AssetClosingBalance"));
+                Assert.Equal("175000.00", (string)rowsFiled[2].Element("AssetClosingBalance"));
             }
         }
 
@@ -130,7 +139,7 @@ namespace Solritix.Api.Tests
                 Assert.Equal("120000.00", (string)row.Element("AssetClosingBalance"));
                 Assert.Equal("短期借款", (string)row.Element("EquityItemName"));
                 Assert.Equal("40000.00", (string)row.Element("ncyeQy"));
-                var second = xml.Descendants("BalanceSheetGridRow").Last();
+                var second = xml.Descendants("BalanceSheetGridRow").ElementAt(1);
                 Assert.Equal("--", (string)second.Element("EquityItemName"));
                 Assert.Equal("45000.00", (string)second.Element("ncyeQy"));
                 Assert.Equal("营业收入", (string)xml.Descendants("IncomeStatementGridRow").Single().Element("ItemName"));

@@ -8,6 +8,7 @@ using Solritix.Api.Client.Utils.Const;
 using Solritix.Api.Client.Utils.NCommon.Shiguan;
 using Solritix.Api.Dal;
 using Solritix.Api.Dal.Model.Dto;
+using Solritix.Api.InterfaceDeclare.Interface_CwbbPost.Model;
 using Newtonsoft.Json;
 using JsonUtils = Newtonsoft.Json.JsonConvert;
 
@@ -27,6 +28,11 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
         private Dictionary<int, CorNode> xhZcfzb;
         private Dictionary<int, CorNode> xhLrb;
         private Dictionary<int, CorNode> xhXjllb;
+
+        /// <summary>
+        /// convertToModel 最近给出的三张表，查看修改时 PageView 把修改写进它们的单元格
+        /// </summary>
+        private CwbbNbPostData shown;
 
         internal override DeclareRecord getSingleSzInfo(List<DeclareRecord> ysxxes)
         {
@@ -312,7 +318,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
         internal override List<PageModel> convertToModel(string showData)
         {
             var entrys = JsonConvert.DeserializeObject<List<CwbbNbPostData>>(showData);
-            var entry = entrys[0];
+            var entry = shown = entrys[0];
             // The order is balance sheet, income statement, cash flow; only the first element of
             // the list is read.
             return new List<PageModel> { entry.zcfzb, entry.lrb, entry.xjllb };
@@ -322,9 +328,15 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
         {
             foreach (var model in models)
             {
-                // The whole list is serialized as soon as it contains at least one model; if it
-                // contains none, the result is an empty string.
-                if (model != null) return JsonUtils.SerializeObject(models);
+                // As soon as the list contains at least one model, the edited cells are read back into
+                // the viewed statements (totals follow) and saved in the form convertToModel and
+                // DoDeclare read; if it contains none, the result is an empty string.
+                if (model != null)
+                {
+                    var cells = models.ObjToDic();
+                    foreach (CwbbSheet sheet in new CwbbSheet[] { shown.zcfzb, shown.lrb, shown.xjllb }) sheet.fromCells(cells);
+                    return JsonUtils.SerializeObject(new List<CwbbNbPostData> { shown });
+                }
             }
             return "";
         }
