@@ -137,7 +137,7 @@ namespace EVROVEL.Main
         {
             if (File.Exists(LocalFileDic.TempDicPath + "timedigest"))
             {
-                System.Diagnostics.Process.Start(LocalFileDic.TempDicPath + "timedigest");
+                Solritix.Api.FrameWork.OpenBrowser.BrowserHelper.OpenDefaultBrowser(LocalFileDic.TempDicPath + "timedigest");
             }
         }
 
