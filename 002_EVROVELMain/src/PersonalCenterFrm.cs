@@ -429,9 +429,8 @@ namespace EVROVEL.Main
                         XlsCore xls = new XlsCore();
 
                         int tag_row = 1;
-                        // When both views exist and are visible, the history view takes
-                        // precedence.
-                        if (historyInfo != null && historyInfo.Visible)
+                        // The view shown in bodyPanel decides which rows are exported.
+                        if (historyInfo != null && bodyPanel.Controls[0] == historyInfo)
                         {
                             // tag_row moves the logo down past the table. With RowCount 3 the
                             // table gets 2+3=5 as its last argument and the logo goes to row

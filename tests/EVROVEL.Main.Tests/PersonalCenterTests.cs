@@ -185,6 +185,26 @@ namespace EVROVEL.Main.Tests
         }
 
         [Fact]
+        public void ExportAfterTheHistoryTabWritesTheCurrentSignUps()
+        {
+            var centre = OpenCentre();
+            ShowTab<PersonalCenterHistoryInfo>(centre, 2);
+            ShowTab<PersonalCenterCurrentInfo>(centre, 1);
+            string file = Path.Combine(LocalFileDic.DataDir, "current.xls");
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            Click(centre, "btn_history_current_Click", "导出成功", file);
+            using (var stream = File.OpenRead(file))
+            {
+                ISheet sheet = new HSSFWorkbook(stream).GetSheetAt(0);
+                var cells = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null)
+                    .Select(r => string.Join("|", r.Cells.Select(c => c.StringCellValue))).ToList();
+                Assert.Contains(cells, c => c.EndsWith("(当前)签单回报"));
+                Assert.Contains(cells, c => c.StartsWith("QD20261210|年度记账代理"));
+                Assert.DoesNotContain(cells, c => c.StartsWith("QD20250120|"));
+            }
+        }
+
+        [Fact]
         public void SignInfoLinkOpensThePageTheStandInServes()
         {
             var centre = OpenCentre();
