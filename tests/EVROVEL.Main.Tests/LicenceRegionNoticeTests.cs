@@ -127,6 +127,8 @@ namespace EVROVEL.Main.Tests
                 Assert.Equal("南山区", picker.ddlCounty.Text);
                 Pick(picker.ddlProvince, 0);
                 Assert.Equal(new[] { "北京市辖区" }, picker.ddlCity.Items.Cast<string>());
+                Assert.Empty(picker.ddlCounty.Items);
+                Assert.Null(picker.CountyID);
                 Assert.Equal("110000", picker.ADCode);
             }
         }

@@ -248,9 +248,12 @@ namespace EVROVEL.Main.LoginForm.Controls
 
         private void ddlProvince_OnSelectedValueChanged(object sender, BriveLinComponents.BGControls.DropDown.BGDropDown.DropDownEventArgs e)
         {
-            // A new province blanks the city and county text and names before the city list is
-            // rebuilt.
+            // A new province blanks the city and county text, names and ids and empties the county
+            // list before the city list is rebuilt.
             _county = ddlCounty.Text = _city = ddlCity.Text = "";
+            _cityid = _countyid = null;
+            ddlCounty.DataSource.Clear();
+            ddlCounty.Items.Clear();
 
             if (ddlProvince.SelectedIndex != -1)
             {
