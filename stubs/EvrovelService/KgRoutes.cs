@@ -69,6 +69,8 @@ namespace Stubs.EvrovelService
             string error = TakeCode(r.State, newPhone, r.Param("code"));
             if (error != null) return Fail(error);
             account["phone"] = newPhone;
+            // The account's sign-ups move with it to the new login name.
+            foreach (var sign in (r.State["signs"] as JArray ?? new JArray()).OfType<JObject>().Where(s => (string)s["loginName"] == r.Param("oldPhone"))) sign["loginName"] = newPhone;
             return Ok(null);
         }
 

@@ -205,6 +205,22 @@ namespace EVROVEL.Main.Tests
         }
 
         [Fact]
+        public void CentreShowsTheSignUpsAfterAPhoneChange()
+        {
+            var form = new updatePhoneNumForm(OpenCentre());
+            form.Show();
+            Field<TextBox>(form, "newPhoneTxt").Text = "13900000031";
+            Click(form, "sendBtn_Click", "验证码发送成功");
+            Field<TextBox>(form, "pwdTxt").Text = "secret21";
+            Field<TextBox>(form, "VerificationTxt").Text = (string)host.State["smsCodes"]["13900000031"]["code"];
+            Click(form, "loginBtn_Click", "更新手机啊号成功！");
+            var centre = new PersonalCenterFrm();
+            centre.Show();
+            PumpUntil(() => Field<Label>(centre, "phoneNumLbl").Text == "13900000031");
+            Assert.Equal(2, Field<DataGridView>(ShowTab<PersonalCenterCurrentInfo>(centre, 1), "DgvCur").Rows.Count);
+        }
+
+        [Fact]
         public void SignInfoLinkOpensThePageTheStandInServes()
         {
             var centre = OpenCentre();
