@@ -1285,7 +1285,14 @@ namespace Solritix.Api
             // Any model that is not a BaseModel_YbnsrZzs becomes a null entry, because of the "as"
             // cast.
             var modelss = models.Select(e => e as BaseModel_YbnsrZzs).ToList();
-            return YbnsrZzsPageModelHelper.convertModelToJson(modelss);
+            var main = modelss.OfType<YbnsrMainTbPostData>().FirstOrDefault();
+            var sheetTwo = modelss.OfType<AttMateriaTwoPostData>().FirstOrDefault();
+            if (main == null)
+                return YbnsrZzsPageModelHelper.convertModelToJson(modelss);
+            // 修改后的各表按获取数据时合并各表的算法重算：减免税抵减、主表各栏和附表五
+            return this.ResultAdjustExc((e) => HttpCorrelationFunRuleTYbnsrFb2.AlertToPostData(e.Cast<AlertModel>(), hostZzssyyybnsr_bqxscqkxffpmxb(), sheetTwo),
+                incorporateBills(main, main, modelss.OfType<AttMateriaOnePostData>().FirstOrDefault(), sheetTwo, modelss.OfType<AttMateriaThreePostData>().FirstOrDefault(),
+                modelss.OfType<AttMateriaFourPostData>().FirstOrDefault(), modelss.OfType<AttMateriaFivePostData>().FirstOrDefault(), modelss.OfType<YbnsrDeduceOrFreePostData>().FirstOrDefault()));
         }
 
         internal override YbnsrMainTbQcData getMainQcData()
@@ -1337,6 +1344,7 @@ namespace Solritix.Api
             decimal left = mainEN.ynse.ToDecimal() + mainEN.jyjsynse.ToDecimal(), reduced = 0;
             foreach (var row in jm?.DeductionItems ?? new List<DeductionItemModel>())
             {
+                row.ColumnFour = (row.ColumnTwo.ToDecimal() + row.ColumnThree.ToDecimal()).ToStr();
                 decimal used = Math.Min(row.ColumnFour.ToDecimal(), left);
                 row.ColumnFive = used.ToStr();
                 row.ColumnSix = (row.ColumnFour.ToDecimal() - used).ToStr();

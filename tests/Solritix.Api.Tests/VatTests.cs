@@ -210,12 +210,14 @@ namespace Solritix.Api.Tests
         }
 
         [Fact]
-        public void DoViewKeepsAnEditedCellOfTheReturn()
+        public void AnEditInDoViewIsRecomputedAndFiledByDoDeclare()
         {
-            using (new TaxStand(Seed12(Sales12, Incomes12, "500.00")))
+            using (var stand = new TaxStand(Seed12(Sales12, Incomes12, "500.00")))
             using (var owner = new Form())
             using (var edit = new Timer { Interval = 100 })
             {
+                NsrReocrdDal.Register(new NsrRecrodDto { nsrsbh = Nsrsbh12, djxh = Djxh12, nsrmc = "测试十二", CusType = CusType.Ybnsr });
+                LocalStore.Add("bankAccount", new BankAccount { id = "12", nsrsbh = Nsrsbh12, kssj = "2024-01-01", jssj = "2024-12-31", yhzh = "6222000000000000012" });
                 var vat = new YbnsrZzsDeclare();
                 GetData(vat);
                 edit.Tick += (s, e) =>
@@ -224,15 +226,19 @@ namespace Solritix.Api.Tests
                     if (view == null || !view.Visible) return;
                     edit.Stop();
                     var grid = view.Controls.OfType<DataGridView>().Single();
-                    grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "YbnsrMainTbPostData" && (string)r.Cells[1].Value == "ybtse").Cells[2].Value = "1400.00";
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "YbnsrMainTbPostData" && (string)r.Cells[1].Value == "jxsezc").Cells[2].Value = "120.00";
                     ((Button)view.Controls.Find("okBtn", true)[0]).PerformClick();
                 };
                 edit.Start();
 
                 Assert.Equal(DialogResult.OK, vat.DoView(owner, Nsrsbh12, new DeclareLocalStore(vat).LatestDeclareData(Nsrsbh12)));
-                var back = new DeclareLocalStore(vat).LatestDeclareData(Nsrsbh12).ToMyObject<YbnsrDeclareDataBack>();
-                Assert.Equal("1400.00", back.declareFrom.ybtse);
-                Assert.Equal("2600.00", back.attMateria_one.zti_sl13_dkxx);
+                vat.DoDeclare(ProductType.LH, Nsrsbh12, "", "", Djxh12, CusType.Ybnsr, "");
+
+                // line 14 edited to 120: 17 = 1660 + 500 - 120, 19 = 3800 - 2040, 24 = 1760 + 90 - 280; surcharges 12% of 1570
+                var xml = (string)JObject.Parse((string)stand.State.SelectToken("taxpayers." + Nsrsbh12 + ".periods.2024-05-01.saved.czBw"))["xml"];
+                Assert.Contains("<jxsezc>120.00</jxsezc>", xml);
+                Assert.Contains("<ybtse>1570.00</ybtse>", xml);
+                Assert.Contains("<fjs_ybtse>188.40</fjs_ybtse>", xml);
             }
         }
 
