@@ -219,9 +219,9 @@ namespace Solritix.Api
 
             #region 抵减
             {
-                // Opening and closing deduction amounts come from the relief grid of the opening
-                // data, which is serialized back to JSON for the calculator.
-                var taxCalculated = YbnsrZzsDeclareInterface.CalculateTaxAmount(qcBack.typeOne.jmsbmxb_grid_lb.ToJsonString());
+                // Opening and closing deduction amounts come from the rows of the relief schedule,
+                // which is serialized back to JSON for the calculator.
+                var taxCalculated = YbnsrZzsDeclareInterface.CalculateTaxAmount(declareData.deduceOrFree.DeductionItems.ToJsonString());
 
                 declareData.qc_jmmxb = taxCalculated.qc_jmmxb;
                 declareData.qmc_jmmxb = taxCalculated.qmc_jmmxb;

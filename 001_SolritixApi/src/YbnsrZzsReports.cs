@@ -56,8 +56,8 @@ namespace Solritix.Api
     }
 
     /// <summary>
-    /// 抵减金额：减免税申报明细表减税项目各行的期初余额 qcye 合计，和期末余额（期初余额 + 本期发生额 bqfse
-    /// − 本期实际抵减税额 bqsjdjse）合计
+    /// 抵减金额：申报的减免税申报明细表减税项目各行（DeductionItems）的期初余额 ColumnTwo 合计，和期末余额（期初余额
+    /// + 本期发生额 ColumnThree − 本期实际抵减税额 ColumnFive，后者合并各表时按应纳税额填）合计
     /// </summary>
     internal class YbnsrZzsTaxAmountCalculateProcessorWithService
     {
@@ -67,9 +67,9 @@ namespace Solritix.Api
             decimal qc = 0, qm = 0;
             foreach (var row in rows)
             {
-                decimal qcye = ((string)row["qcye"]).ToDecimal();
+                decimal qcye = ((string)row["ColumnTwo"]).ToDecimal();
                 qc += qcye;
-                qm += qcye + ((string)row["bqfse"]).ToDecimal() - ((string)row["bqsjdjse"]).ToDecimal();
+                qm += qcye + ((string)row["ColumnThree"]).ToDecimal() - ((string)row["ColumnFive"]).ToDecimal();
             }
             return new YbnsrTaxAmountDto { qc_jmmxb = qc.ToStr(), qmc_jmmxb = qm.ToStr() };
         }

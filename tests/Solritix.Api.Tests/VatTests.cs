@@ -21,7 +21,7 @@ namespace Solritix.Api.Tests
         const string Seed = @"{ 'taxpayers': { '91370000TEST00011X': { 'djxh': '10113700000000000011', 'current': '2024-05-01',
   'periods': { '2024-05-01': { 'skssqz': '2024-05-31', 'nsqxdm': '06', 'ybnsrQc': {
     'typeOne': { 'bqjxsemxbGridlbUntil': '[{""xh"":""35"",""hjys"":""2"",""jxsejebqd"":""800.00"",""jxsshuiebqyd"":""104.00""}]',
-      'jmsbmxb_grid_lb': [ { 'xh': '1', 'qcye': '280.00', 'bqfse': '100.00', 'bqsjdjse': '300.00' }, { 'xh': '2', 'qcye': '50.00' } ] },
+      'jmsbmxb_grid_lb': [ { 'xh': '1', 'qcye': '280.00' }, { 'xh': '2', 'qcye': '50.00' } ] },
     'mainQcData': { 'qmwjhxejlkhje': '12.50' } } } },
   'ybnsr': {
     'sales': [ { 'id': 1, 'kprq': '2024-05-06', 'SpecialVatSales': 10000, 'SpecialVatTax': 1300 },
@@ -92,17 +92,19 @@ namespace Solritix.Api.Tests
         }
 
         [Fact]
-        public void CalculateTaxAmountCarriesTheOpeningDeductionToThePeriodEnd()
+        public void CalculateTaxAmountGivesTheClosingDeductionTheReturnStores()
         {
             using (new TaxStand(Seed))
             {
-                ReturnBundle2 qc = new YbnsrZzsDeclare().GetYbnsrQcData(Nsrsbh, null, "20240501", "20240531").Content.ToJsonString<ReturnBundle2>();
+                var vat = new YbnsrZzsDeclare();
+                vat.DoGetData(ProductType.LH, Nsrsbh, "10113700000000000011", CusType.Ybnsr, "");
+                var back = new DeclareLocalStore(vat).LatestDeclareData(Nsrsbh).ToMyObject<YbnsrDeclareDataBack>();
 
-                YbnsrTaxAmountDto amounts = YbnsrZzsDeclare.CalculateTaxAmount(qc.typeOne.jmsbmxb_grid_lb.ToJsonString());
+                YbnsrTaxAmountDto amounts = YbnsrZzsDeclare.CalculateTaxAmount(back.deduceOrFree.DeductionItems.ToJsonString());
 
-                // opening 280 + 50; closing (280 + 100 - 300) + 50
-                Assert.Equal("330.00", amounts.qc_jmmxb);
-                Assert.Equal("130.00", amounts.qmc_jmmxb);
+                // opening 280 + 50; the tax 1420 - 1040 = 380 takes 280, 50 and 50 of the tax-control fee 280
+                Assert.Equal(new[] { "330.00", "230.00" }, new[] { amounts.qc_jmmxb, amounts.qmc_jmmxb });
+                Assert.Equal(new[] { back.qc_jmmxb, back.qmc_jmmxb }, new[] { amounts.qc_jmmxb, amounts.qmc_jmmxb });
             }
         }
 
