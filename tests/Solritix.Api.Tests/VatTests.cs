@@ -21,7 +21,7 @@ namespace Solritix.Api.Tests
         const string Seed = @"{ 'taxpayers': { '91370000TEST00011X': { 'djxh': '10113700000000000011', 'current': '2024-05-01',
   'periods': { '2024-05-01': { 'skssqz': '2024-05-31', 'nsqxdm': '06', 'ybnsrQc': {
     'typeOne': { 'bqjxsemxbGridlbUntil': '[{""xh"":""35"",""hjys"":""2"",""jxsejebqd"":""800.00"",""jxsshuiebqyd"":""104.00""}]',
-      'jmsbmxb_grid_lb': [ { 'xh': '1', 'qcye': '280.00', 'bqfse': '100.00', 'bqsjdjse': '300.00' }, { 'xh': '2', 'qcye': '50.00' } ] },
+      'jmsbmxb_grid_lb': [ { 'xh': '1', 'qcye': '280.00' }, { 'xh': '2', 'qcye': '50.00' } ] },
     'mainQcData': { 'qmwjhxejlkhje': '12.50' } } } },
   'ybnsr': {
     'sales': [ { 'id': 1, 'kprq': '2024-05-06', 'SpecialVatSales': 10000, 'SpecialVatTax': 1300 },
@@ -92,17 +92,19 @@ namespace Solritix.Api.Tests
         }
 
         [Fact]
-        public void CalculateTaxAmountCarriesTheOpeningDeductionToThePeriodEnd()
+        public void CalculateTaxAmountGivesTheClosingDeductionTheReturnStores()
         {
             using (new TaxStand(Seed))
             {
-                ReturnBundle2 qc = new YbnsrZzsDeclare().GetYbnsrQcData(Nsrsbh, null, "20240501", "20240531").Content.ToJsonString<ReturnBundle2>();
+                var vat = new YbnsrZzsDeclare();
+                vat.DoGetData(ProductType.LH, Nsrsbh, "10113700000000000011", CusType.Ybnsr, "");
+                var back = new DeclareLocalStore(vat).LatestDeclareData(Nsrsbh).ToMyObject<YbnsrDeclareDataBack>();
 
-                YbnsrTaxAmountDto amounts = YbnsrZzsDeclare.CalculateTaxAmount(qc.typeOne.jmsbmxb_grid_lb.ToJsonString());
+                YbnsrTaxAmountDto amounts = YbnsrZzsDeclare.CalculateTaxAmount(back.deduceOrFree.DeductionItems.ToJsonString());
 
-                // opening 280 + 50; closing (280 + 100 - 300) + 50
-                Assert.Equal("330.00", amounts.qc_jmmxb);
-                Assert.Equal("130.00", amounts.qmc_jmmxb);
+                // opening 280 + 50; the tax 1420 - 1040 = 380 takes 280, 50 and 50 of the tax-control fee 280
+                Assert.Equal(new[] { "330.00", "230.00" }, new[] { amounts.qc_jmmxb, amounts.qmc_jmmxb });
+                Assert.Equal(new[] { back.qc_jmmxb, back.qmc_jmmxb }, new[] { amounts.qc_jmmxb, amounts.qmc_jmmxb });
             }
         }
 
@@ -210,12 +212,14 @@ namespace Solritix.Api.Tests
         }
 
         [Fact]
-        public void DoViewKeepsAnEditedCellOfTheReturn()
+        public void AnEditInDoViewIsRecomputedAndFiledByDoDeclare()
         {
-            using (new TaxStand(Seed12(Sales12, Incomes12, "500.00")))
+            using (var stand = new TaxStand(Seed12(Sales12, Incomes12, "500.00")))
             using (var owner = new Form())
             using (var edit = new Timer { Interval = 100 })
             {
+                NsrReocrdDal.Register(new NsrRecrodDto { nsrsbh = Nsrsbh12, djxh = Djxh12, nsrmc = "测试十二", CusType = CusType.Ybnsr });
+                LocalStore.Add("bankAccount", new BankAccount { id = "12", nsrsbh = Nsrsbh12, kssj = "2024-01-01", jssj = "2024-12-31", yhzh = "6222000000000000012" });
                 var vat = new YbnsrZzsDeclare();
                 GetData(vat);
                 edit.Tick += (s, e) =>
@@ -224,15 +228,19 @@ namespace Solritix.Api.Tests
                     if (view == null || !view.Visible) return;
                     edit.Stop();
                     var grid = view.Controls.OfType<DataGridView>().Single();
-                    grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "YbnsrMainTbPostData" && (string)r.Cells[1].Value == "ybtse").Cells[2].Value = "1400.00";
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "YbnsrMainTbPostData" && (string)r.Cells[1].Value == "jxsezc").Cells[2].Value = "120.00";
                     ((Button)view.Controls.Find("okBtn", true)[0]).PerformClick();
                 };
                 edit.Start();
 
                 Assert.Equal(DialogResult.OK, vat.DoView(owner, Nsrsbh12, new DeclareLocalStore(vat).LatestDeclareData(Nsrsbh12)));
-                var back = new DeclareLocalStore(vat).LatestDeclareData(Nsrsbh12).ToMyObject<YbnsrDeclareDataBack>();
-                Assert.Equal("1400.00", back.declareFrom.ybtse);
-                Assert.Equal("2600.00", back.attMateria_one.zti_sl13_dkxx);
+                vat.DoDeclare(ProductType.LH, Nsrsbh12, "", "", Djxh12, CusType.Ybnsr, "");
+
+                // line 14 edited to 120: 17 = 1660 + 500 - 120, 19 = 3800 - 2040, 24 = 1760 + 90 - 280; surcharges 12% of 1570
+                var xml = (string)JObject.Parse((string)stand.State.SelectToken("taxpayers." + Nsrsbh12 + ".periods.2024-05-01.saved.czBw"))["xml"];
+                Assert.Contains("<jxsezc>120.00</jxsezc>", xml);
+                Assert.Contains("<ybtse>1570.00</ybtse>", xml);
+                Assert.Contains("<fjs_ybtse>188.40</fjs_ybtse>", xml);
             }
         }
 
