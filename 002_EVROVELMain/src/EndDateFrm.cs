@@ -137,7 +137,8 @@ namespace EVROVEL.Main
         {
             if (File.Exists(LocalFileDic.TempDicPath + "timedigest"))
             {
-                Solritix.Api.FrameWork.OpenBrowser.BrowserHelper.OpenDefaultBrowser(LocalFileDic.TempDicPath + "timedigest");
+                // Mono can't hand a file to the desktop itself, so on Unix xdg-open opens it.
+                System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + LocalFileDic.TempDicPath + "timedigest\"") : new System.Diagnostics.ProcessStartInfo(LocalFileDic.TempDicPath + "timedigest"));
             }
         }
 
