@@ -168,39 +168,32 @@ namespace EVROVEL.Main.Tests
         {
             var centre = OpenCentre();
             ShowTab<PersonalCenterHistoryInfo>(centre, 2);
-            string file = Path.Combine(LocalFileDic.DataDir, "history.xls");
             // Mono's save dialog opens in the desktop folder and refuses any name while that folder is missing.
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
-            Click(centre, "btn_history_current_Click", "导出成功", file);
-            using (var stream = File.OpenRead(file))
-            {
-                ISheet sheet = new HSSFWorkbook(stream).GetSheetAt(0);
-                var cells = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null)
-                    .Select(r => string.Join("|", r.Cells.Select(c => c.StringCellValue))).ToList();
-                Assert.Contains(cells, c => c.StartsWith("我的上海市浦东新区") && c.EndsWith("(历史)签单回报"));
-                Assert.Contains("签单号|签单内容|金额|签单时间|状态", cells);
-                Assert.Contains("QD20250120|工商年报代理|500.00|2025-01-20 08:50:00|已退签", cells);
-                Assert.Equal(1, sheet.Workbook.GetAllPictures().Count);
-            }
+            var cells = Exported(centre, "history.xls");
+            Assert.Contains(cells, c => c.StartsWith("我的上海市浦东新区") && c.EndsWith("(历史)签单回报"));
+            Assert.Contains("签单号|签单内容|金额|签单时间|状态", cells);
+            Assert.Contains("QD20250120|工商年报代理|500.00|2025-01-20 08:50:00|已退签", cells);
+
+            // Back on the current tab, the export writes the current sign-ups, not the history shown before.
+            ShowTab<PersonalCenterCurrentInfo>(centre, 1);
+            cells = Exported(centre, "current.xls");
+            Assert.Contains(cells, c => c.EndsWith("(当前)签单回报"));
+            Assert.Contains(cells, c => c.StartsWith("QD20261210|年度记账代理"));
+            Assert.DoesNotContain(cells, c => c.StartsWith("QD20250120|"));
         }
 
-        [Fact]
-        public void ExportAfterTheHistoryTabWritesTheCurrentSignUps()
+        /// <summary>Clicks the centre's export, saves under the name and reads the rows back ("|" between cells); checks the logo is there.</summary>
+        private List<string> Exported(PersonalCenterFrm centre, string name)
         {
-            var centre = OpenCentre();
-            ShowTab<PersonalCenterHistoryInfo>(centre, 2);
-            ShowTab<PersonalCenterCurrentInfo>(centre, 1);
-            string file = Path.Combine(LocalFileDic.DataDir, "current.xls");
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            string file = Path.Combine(LocalFileDic.DataDir, name);
             Click(centre, "btn_history_current_Click", "导出成功", file);
             using (var stream = File.OpenRead(file))
             {
                 ISheet sheet = new HSSFWorkbook(stream).GetSheetAt(0);
-                var cells = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null)
+                Assert.Equal(1, sheet.Workbook.GetAllPictures().Count);
+                return Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null)
                     .Select(r => string.Join("|", r.Cells.Select(c => c.StringCellValue))).ToList();
-                Assert.Contains(cells, c => c.EndsWith("(当前)签单回报"));
-                Assert.Contains(cells, c => c.StartsWith("QD20261210|年度记账代理"));
-                Assert.DoesNotContain(cells, c => c.StartsWith("QD20250120|"));
             }
         }
 
