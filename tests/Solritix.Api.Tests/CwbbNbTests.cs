@@ -87,7 +87,7 @@ namespace Solritix.Api.Tests
         }
 
         [Fact]
-        public void DoViewShowsTheEditAndItsTotalAgainAndDoDeclareFilesThem()
+        public void DoViewShowsTheEditAgainAndDoDeclareFilesTheCellsAsShown()
         {
             using (var stand = new TaxStand(Seed("91370000CWBBNB004X")))
             {
@@ -106,19 +106,19 @@ namespace Solritix.Api.Tests
                         var rows = view.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>();
                         var cell = rows.Single(r => (string)r.Cells[1].Value == "Cell7Column3").Cells[2];
                         if (value != null) cell.Value = value;
-                        else shown = cell.Value + " " + rows.Single(r => (string)r.Cells[1].Value == "Cell9Column3").Cells[2].Value;
+                        else shown = (string)cell.Value;
                         ((Button)view.Controls.Find("okBtn", true)[0]).PerformClick();
                     };
                     edit.Start();
                     Assert.Equal(DialogResult.OK, job.DoView(owner, "91370000CWBBNB004X", store.LatestDeclareData("91370000CWBBNB004X")));
                 }
-                Assert.Equal("125000.00 175000.00", shown);
+                Assert.Equal("125000.00", shown);
 
                 job.DoDeclare(ProductType.DES, "91370000CWBBNB004X", "", "", Djxh, CusType.Ybnsr, "");
                 var period = stand.State.SelectToken("taxpayers.91370000CWBBNB004X.periods['2025-01-01']");
                 var rowsFiled = XDocument.Parse((string)period["saved"]["czBw"]).Descendants("BalanceSheetGridRow").ToList();
                 Assert.Equal("125000.00", (string)rowsFiled[0].Element("AssetClosingBalance"));
-                Assert.Equal("175000.00", (string)rowsFiled[2].Element("AssetClosingBalance"));
+                Assert.Equal("170000.00", (string)rowsFiled[2].Element("AssetClosingBalance"));
             }
         }
 

@@ -329,7 +329,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
             foreach (var model in models)
             {
                 // As soon as the list contains at least one model, the edited cells are read back into
-                // the viewed statements (totals follow) and saved in the form convertToModel and
+                // the viewed statements as shown and edited, totals included, and saved in the form convertToModel and
                 // DoDeclare read; if it contains none, the result is an empty string.
                 if (model != null)
                 {

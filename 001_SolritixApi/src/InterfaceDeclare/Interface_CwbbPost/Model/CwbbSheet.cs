@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using System.Linq;
 using System.Runtime.Serialization;
 using Solritix.Api.InterfaceDeclare.Interface_CwbbNb;
-using Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd;
 using Solritix.Framework.Convention;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_CwbbPost.Model
@@ -128,19 +126,10 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbPost.Model
 
         public override void fromCells(IDictionary<string, string> cells, int index, CwbbRow row)
         {
-            row.qmye = total(cells, index, 3, row.nodeName) ?? cell(cells, CellNames.Zcfzb(index, 3));
-            row.ncye = total(cells, index, 4, row.nodeName) ?? cell(cells, CellNames.Zcfzb(index, 4));
-            row.s4qmye = total(cells, index, 7, row.fourItem) ?? cell(cells, CellNames.Zcfzb(index, 7));
-            row.s4ncye = total(cells, index, 8, row.fourItem) ?? cell(cells, CellNames.Zcfzb(index, 8));
-        }
-
-        /// <summary>
-        /// 总计行（项目名称以“总计”结尾，如资产总计）为同栏其上各行之和，其他行为 null
-        /// </summary>
-        private static string total(IDictionary<string, string> cells, int index, int column, string name)
-        {
-            if (name == null || !name.EndsWith("总计")) return null;
-            return CalcUtil.FormatTotalValue(Enumerable.Range(0, index).Sum(i => CalcUtil.GetTotalValue(cell(cells, CellNames.Zcfzb(i, column)))));
+            row.qmye = cell(cells, CellNames.Zcfzb(index, 3));
+            row.ncye = cell(cells, CellNames.Zcfzb(index, 4));
+            row.s4qmye = cell(cells, CellNames.Zcfzb(index, 7));
+            row.s4ncye = cell(cells, CellNames.Zcfzb(index, 8));
         }
     }
 
