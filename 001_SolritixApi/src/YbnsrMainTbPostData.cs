@@ -12,13 +12,17 @@ namespace Solritix.Api
         /// 第 18 栏实际抵扣税额、第 19 栏应纳税额、第 20 栏期末留抵税额、第 21 栏简易计税应纳税额、
         /// 第 23 栏应纳税额减征额、第 24 栏应纳税额合计（第 13 栏上期留抵税额为 sqldse，第 34 栏为 ybtse）
         /// </summary>
+        [HtmlTagName(ElementTypeEnum.td)]
         public string xxse { get; set; }
+        [HtmlTagName(ElementTypeEnum.td)]
         public string jxse { get; set; }
+        [HtmlTagName(ElementTypeEnum.td)]
         public string jxsezc { get; set; }
         public string ydksehj { get; set; }
         public string sjdkse { get; set; }
         public string ynse { get; set; }
         public string qmldse { get; set; }
+        [HtmlTagName(ElementTypeEnum.td)]
         public string jyjsynse { get; set; }
         public string ynsejze { get; set; }
         public string ynsehj { get; set; }

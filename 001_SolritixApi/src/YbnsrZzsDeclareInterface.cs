@@ -1286,12 +1286,14 @@ namespace Solritix.Api
             // cast.
             var modelss = models.Select(e => e as BaseModel_YbnsrZzs).ToList();
             var main = modelss.OfType<YbnsrMainTbPostData>().FirstOrDefault();
+            var sheetOne = modelss.OfType<AttMateriaOnePostData>().FirstOrDefault();
             var sheetTwo = modelss.OfType<AttMateriaTwoPostData>().FirstOrDefault();
             if (main == null)
                 return YbnsrZzsPageModelHelper.convertModelToJson(modelss);
-            // 修改后的各表按获取数据时合并各表的算法重算：减免税抵减、主表各栏和附表五
+            // 修改后的各表按获取数据时合并各表的算法重算：主表取自附表的各栏、减免税抵减、主表各栏和附表五
+            DeclareYbnsrMainTbInterface.Derive(main, sheetOne, sheetTwo);
             return this.ResultAdjustExc((e) => HttpCorrelationFunRuleTYbnsrFb2.AlertToPostData(e.Cast<AlertModel>(), hostZzssyyybnsr_bqxscqkxffpmxb(), sheetTwo),
-                incorporateBills(main, main, modelss.OfType<AttMateriaOnePostData>().FirstOrDefault(), sheetTwo, modelss.OfType<AttMateriaThreePostData>().FirstOrDefault(),
+                incorporateBills(main, main, sheetOne, sheetTwo, modelss.OfType<AttMateriaThreePostData>().FirstOrDefault(),
                 modelss.OfType<AttMateriaFourPostData>().FirstOrDefault(), modelss.OfType<AttMateriaFivePostData>().FirstOrDefault(), modelss.OfType<YbnsrDeduceOrFreePostData>().FirstOrDefault()));
         }
 
@@ -1341,6 +1343,7 @@ namespace Solritix.Api
             YbnsrDeduceOrFreePostData jm)
         {
             var alerts = new List<AlertModel>();
+            DeclareYbnsrMainTbInterface.Compute(mainEN);
             decimal left = mainEN.ynse.ToDecimal() + mainEN.jyjsynse.ToDecimal(), reduced = 0;
             foreach (var row in jm?.DeductionItems ?? new List<DeductionItemModel>())
             {

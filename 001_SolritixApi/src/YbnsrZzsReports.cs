@@ -174,17 +174,25 @@ namespace Solritix.Api
             var qc = reports.Select(e => e.getMainQcData()).FirstOrDefault(e => e != null);
             var main = new YbnsrMainTbPostData
             {
-                xxse = RecordInvoiceDataRule.OutputTax(oneData).ToStr(),
-                jxse = (twoData.Segment7Five.ToDecimal() + twoData.Segment10Five.ToDecimal()).ToStr(),
                 sqldse = (qc?.CodeField20Part4).ToDecimal().ToStr(),
-                jxsezc = twoData.Segment21Three.ToDecimal().ToStr(),
-                jyjsynse = RecordInvoiceDataRule.SimpleTax(oneData).ToStr(),
                 ynsejze = 0m.ToStr(),
                 ztmxbGridData_Main = new YbnsrMainTbZtmxbData(),
                 zjxxmxgridlb = new List<YbnsrMainTbZjxxRow>()
             };
+            Derive(main, oneData, twoData);
             Compute(main);
             return main;
+        }
+
+        /// <summary>
+        /// 由附表填第 11、21 栏（附表一）、第 12 栏（附表二第 7、10 行税额）和第 14 栏（附表二第 21 行）
+        /// </summary>
+        internal static void Derive(YbnsrMainTbPostData main, AttMateriaOnePostData one, AttMateriaTwoPostData two)
+        {
+            main.xxse = RecordInvoiceDataRule.OutputTax(one).ToStr();
+            main.jxse = (two.Segment7Five.ToDecimal() + two.Segment10Five.ToDecimal()).ToStr();
+            main.jxsezc = two.Segment21Three.ToDecimal().ToStr();
+            main.jyjsynse = RecordInvoiceDataRule.SimpleTax(one).ToStr();
         }
 
         /// <summary>

@@ -214,7 +214,7 @@ namespace Solritix.Api.Tests
         [Fact]
         public void AnEditInDoViewIsRecomputedAndFiledByDoDeclare()
         {
-            using (var stand = new TaxStand(Seed12(Sales12, Incomes12, "500.00")))
+            using (var stand = new TaxStand(Seed12(Sales12, Incomes12, "2000.00")))
             using (var owner = new Form())
             using (var edit = new Timer { Interval = 100 })
             {
@@ -228,7 +228,7 @@ namespace Solritix.Api.Tests
                     if (view == null || !view.Visible) return;
                     edit.Stop();
                     var grid = view.Controls.OfType<DataGridView>().Single();
-                    grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "YbnsrMainTbPostData" && (string)r.Cells[1].Value == "jxsezc").Cells[2].Value = "120.00";
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "AttMateriaTwoPostData" && (string)r.Cells[1].Value == "Segment21Three").Cells[2].Value = "400.00";
                     ((Button)view.Controls.Find("okBtn", true)[0]).PerformClick();
                 };
                 edit.Start();
@@ -236,11 +236,13 @@ namespace Solritix.Api.Tests
                 Assert.Equal(DialogResult.OK, vat.DoView(owner, Nsrsbh12, new DeclareLocalStore(vat).LatestDeclareData(Nsrsbh12)));
                 vat.DoDeclare(ProductType.LH, Nsrsbh12, "", "", Djxh12, CusType.Ybnsr, "");
 
-                // line 14 edited to 120: 17 = 1660 + 500 - 120, 19 = 3800 - 2040, 24 = 1760 + 90 - 280; surcharges 12% of 1570
+                // fetched: 19 = 3800 - (1660 + 2000) = 140, relief 140 + 90 of the fee 280; schedule 2 line 13 edited to 400:
+                // line 14 = 400, 19 = 3800 - 3260 = 540, relief the whole 280, 24 = 540 + 90 - 280; surcharges 12% of 350
                 var xml = (string)JObject.Parse((string)stand.State.SelectToken("taxpayers." + Nsrsbh12 + ".periods.2024-05-01.saved.czBw"))["xml"];
-                Assert.Contains("<jxsezc>120.00</jxsezc>", xml);
-                Assert.Contains("<ybtse>1570.00</ybtse>", xml);
-                Assert.Contains("<fjs_ybtse>188.40</fjs_ybtse>", xml);
+                Assert.Contains("<jxsezc>400.00</jxsezc>", xml);
+                Assert.Contains("<ynsejze>280.00</ynsejze>", xml);
+                Assert.Contains("<ybtse>350.00</ybtse>", xml);
+                Assert.Contains("<fjs_ybtse>42.00</fjs_ybtse>", xml);
             }
         }
 

@@ -44,7 +44,7 @@ namespace Solritix.Core.TemplateHelper
 namespace Solritix.Api
 {
     /// <summary>
-    /// 一般纳税人增值税的页面模型：页面显示每个有值的文本属性（按声明顺序），都可修改
+    /// 一般纳税人增值税的页面模型：页面显示每个有值的文本属性（按声明顺序），标为 td 的（主表取自附表的各栏）只读，其余可修改
     /// </summary>
     public class BaseModel_YbnsrZzs : BaseModel
     {
