@@ -163,7 +163,10 @@ namespace EVROVEL.Main.Tests
             }
         }
 
-        /// <summary>Starts the program's context on one window, opens a second, then closes both, one step a tick.</summary>
+        /// <summary>
+        /// Starts the program's context on one window, opens a second that shows a form inside it and takes it out
+        /// again (as 个人中心 does), then closes both, one step a tick.
+        /// </summary>
         private static void RunTwoWindows()
         {
             var first = new GuideMapFrm();
@@ -172,7 +175,7 @@ namespace EVROVEL.Main.Tests
             var context = (ApplicationContext)Activator.CreateInstance(typeof(LoginFrm).Assembly.GetType("EVROVEL.Main.ProgramContext"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { first }, null);
             var steps = new Queue<Action>(new Action[]
             {
-                () => { second.Show(); first.Close(); log.Add("first closed"); },
+                () => { second.Show(); var inner = new LoadingFrm("个人中心") { TopLevel = false }; second.Controls.Add(inner); inner.Visible = true; second.Controls.Clear(); first.Close(); log.Add("first closed"); },
                 () => { second.Close(); log.Add("second closed"); },
                 () => log.Add("still running")
             });

@@ -49,7 +49,8 @@ namespace EVROVEL.Main
         private void Check(object sender, EventArgs e)
         {
             check.Stop();
-            if (!OwnForms().Any(f => f.Visible && !f.IsDisposed))
+            // A form shown inside another one (TopLevel false) is no window of its own, even once taken out of it.
+            if (!OwnForms().Any(f => f.TopLevel && f.Visible && !f.IsDisposed))
             {
                 System.Windows.Forms.Application.Idle -= WatchOpenForms;
                 ExitThread();
