@@ -194,7 +194,7 @@ namespace EVROVEL.Main
                     if (result.Result.code == "0000")
                     {
                         //当该账号没有权限时不让登录
-                        if (result.Result.data.roleIds == "" && this.ddlUserLst.ListData.Count == 1)
+                        if (result.Result.data.roleIds == "")
                         {
                             this.ddlUserLst.Enabled = true;
                             this.loginBtn.Enabled = true;
@@ -422,8 +422,6 @@ namespace EVROVEL.Main
             platformUser.CHSNAME = obj.data.chineseName;
 
             platformUser.ROLEIDS = obj.data.roleIds;
-            string roleName = obj.data.roleNames.Replace("\n", "").Replace("\r", "");
-            platformUser.ROLEIDS = roleName;
 
             platformUser.TOKEN = obj.data.token;
             platformUser.COMID = obj.data.officeId;

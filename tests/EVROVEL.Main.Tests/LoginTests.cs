@@ -101,6 +101,7 @@ namespace EVROVEL.Main.Tests
             Assert.True(MainFrm.Current.Visible);
             Assert.Contains(System.Windows.Forms.Application.OpenForms.Cast<Form>(), f => f is GuideMapFrm && f.Visible);
             Assert.Equal("91310000MA1FL0001X", LoginApp.Instance.GetAllUsers().Single().TAXNO);
+            Assert.Equal("R01", LoginApp.Instance.GetAllUsers().Single().ROLEIDS);
             Assert.Equal("U1001", UserInfoHelper.GetUserInfo().USERID);
             Assert.Equal("310000", UserInfoHelper.GetEtaxSetInfoByUserId().SaveShopCode);
             var registered = ((JArray)host.State["thirdAccounts"]).Select(a => (string)a["thirdAccountNo"] + "@" + (string)a["userId"]);
@@ -119,6 +120,20 @@ namespace EVROVEL.Main.Tests
             Assert.True(login.Visible);
             Assert.Empty(LoginApp.Instance.GetAllUsers());
             Assert.Null(UserInfoHelper.GetUserInfo());
+        }
+
+        [Fact]
+        public void AccountWithoutRolesIsRefusedWithTwoSavedAccounts()
+        {
+            LoginApp.Instance.UpdateUserInfo(SavedUser("13800000005", DateTime.Now, "False"));
+            LoginApp.Instance.UpdateUserInfo(SavedUser("13800000006", DateTime.Now, "False"));
+            var login = new LoginFrm();
+            login.Show();
+            LogIn(login, "13800000002", "pass5678");
+
+            Assert.Contains(messages, m => m.Contains("まだ権限が有りません"));
+            Assert.True(login.Visible);
+            Assert.Equal(2, LoginApp.Instance.GetAllUsers().Count);
         }
 
         [Fact]
