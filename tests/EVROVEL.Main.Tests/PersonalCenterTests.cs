@@ -270,5 +270,20 @@ namespace EVROVEL.Main.Tests
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Equal("CANCELLED", new DbHelperSQLite().GetSingle("SELECT STATUS FROM PLATFORM_USER_USERMSG WHERE MOBILE = @m", new System.Data.SQLite.SQLiteParameter("@m", Phone)));
         }
+
+        [Fact]
+        public void CancellationCodeSendThatFailsClosesTheLoadingTipAndSaysSo()
+        {
+            var form = new AccountCancellation(Phone);
+            form.Show();
+            host.Dispose();
+            // Closes a loading tip left open, so that the test fails instead of hanging.
+            using (var unblock = new System.Windows.Forms.Timer { Interval = 5000 })
+            {
+                unblock.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.OfType<BriveLinComponents.Tip.BGLoadingTip>().ToList().ForEach(t => t.Close());
+                unblock.Start();
+                Click(form, "btnSend_Click", "发送验证码遇到异常!");
+            }
+        }
     }
 }

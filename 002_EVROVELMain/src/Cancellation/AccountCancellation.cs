@@ -57,7 +57,17 @@ namespace EVROVEL.Main.Cancellation
                         {
                             return;
                         }
-                        Result re = AppFactory.Resolve<IPLATFORM_USER_DAILYCHECKBLL>().SendMobileCode(_phoneNum);
+                        Result re;
+                        try
+                        {
+                            re = AppFactory.Resolve<IPLATFORM_USER_DAILYCHECKBLL>().SendMobileCode(_phoneNum);
+                        }
+                        catch (Exception ex)
+                        {
+                            _t.Close();
+                            BGTip.ErrorTip("发送验证码遇到异常!" + ex.Message);
+                            return;
+                        }
                         _t.Close();
                         // A send counts as successful only with the STATUS column, the SendCode
                         // action and an Extend of true. Otherwise the server errors are listed, or
@@ -71,7 +81,7 @@ namespace EVROVEL.Main.Cancellation
                                 // maxTime to -1, stops the timer and restores the label at once.
                                 // That is about 61 × 970 ms, roughly 59 s.
                                 int maxTime = 60;
-                                timer = new Timer();
+                                timer = new Timer(this.components);
                                 timer.Interval = 970;//1s time
                                 timer.Enabled = true;
                                 timer.Tick += (oj, able) =>
@@ -170,7 +180,17 @@ namespace EVROVEL.Main.Cancellation
                                     }
                                     // The cancellation is recorded for the user found by the
                                     // number, and only after the code check has passed.
-                                    Result _re = _daybll.InsertUserMsg(msg);
+                                    Result _re;
+                                    try
+                                    {
+                                        _re = _daybll.InsertUserMsg(msg);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        _t.Close();
+                                        BGTip.ErrorTip("手机号码注销遇到异常!" + ex.Message);
+                                        return;
+                                    }
                                     _t.Close();
                                     if (_re.Cols.Exists(ColumnNames.STATUS) && _re.Actions.Exists(p => p.ToString() == ColumnNames.InsertOne))
                                     {
