@@ -78,8 +78,7 @@ namespace EVROVEL.Main
                 MessageBoxEx.Warning("请输入密保");
                 return;
             }
-            // Only a minimum of four characters is enforced here, so longer numeric codes pass.
-            if (invitedCodeTxt.Text.Length < 4)
+            if (invitedCodeTxt.Text.Length != 4)
             {
                 MessageBoxEx.Warning("请输入正确的四位数密保");
                 return;

@@ -113,10 +113,14 @@ namespace EVROVEL.Main
         private void updateYzmcodeStyle()
         {
             System.Drawing.Image img = new System.Drawing.Bitmap(100, 20);
-            System.Drawing.Graphics gh = System.Drawing.Graphics.FromImage(img);
-            gh.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-            gh.Clear(System.Drawing.Color.White);
-            gh.DrawString("6927 3201", new System.Drawing.Font("宋体", 15, System.Drawing.FontStyle.Bold), new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(64, 64, 64)), 20, 0);
+            using (System.Drawing.Graphics gh = System.Drawing.Graphics.FromImage(img))
+            using (System.Drawing.Font font = new System.Drawing.Font("宋体", 15, System.Drawing.FontStyle.Bold))
+            using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(64, 64, 64)))
+            {
+                gh.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+                gh.Clear(System.Drawing.Color.White);
+                gh.DrawString("6927 3201", font, brush, 20, 0);
+            }
             sendBtn.SetImg(img);
         }
 
