@@ -108,7 +108,11 @@ namespace EVROVEL.Main.Tests
                 Assert.Equal("广东省", picker.ddlProvince.Text);
                 Assert.Equal(new[] { "广州市", "深圳市" }, picker.ddlCity.Items.Cast<string>());
                 Assert.Equal("南山区", picker.ddlCounty.Text);
+                Pick(picker.ddlCity, 0);
+                Assert.Equal("广州市", picker.City);
+                Assert.Null(picker.CountyID);
                 Pick(picker.ddlProvince, 0);
+                Assert.Equal("北京市", picker.Province);
                 Assert.Equal(new[] { "北京市辖区" }, picker.ddlCity.Items.Cast<string>());
                 Assert.Empty(picker.ddlCounty.Items);
                 Assert.Null(picker.CountyID);

@@ -248,8 +248,9 @@ namespace EVROVEL.Main.LoginForm.Controls
 
         private void ddlProvince_OnSelectedValueChanged(object sender, BriveLinComponents.BGControls.DropDown.BGDropDown.DropDownEventArgs e)
         {
-            // A new province blanks the city and county text, names and ids and empties the county
-            // list before the city list is rebuilt.
+            // A new province keeps its name, blanks the city and county text, names and ids and
+            // empties the county list before the city list is rebuilt.
+            _province = ddlProvince.Text;
             _county = ddlCounty.Text = _city = ddlCity.Text = "";
             _cityid = _countyid = null;
             ddlCounty.DataSource.Clear();
@@ -278,9 +279,11 @@ namespace EVROVEL.Main.LoginForm.Controls
 
         private void ddlCity_OnSelectedValueChanged(object sender, BriveLinComponents.BGControls.DropDown.BGDropDown.DropDownEventArgs e)
         {
-            // A new city blanks only the county name. The county list is rebuilt below from the
-            // new city id.
+            // A new city keeps its name and blanks the county name and id. The county list is
+            // rebuilt below from the new city id.
+            _city = ddlCity.Text;
             _county = "";
+            _countyid = null;
             if (ddlCity.SelectedIndex != -1)
             {
                 _cityid = getAreaByPid(_provinceid)[ddlCity.SelectedIndex].PLATFORM_ALLAREA_BHCODE_ID;
