@@ -128,7 +128,7 @@ namespace EVROVEL.Main.Tests
             {
                 form.Show();
                 var box = Field<BroadGoalComponents.BGControls.DropDown.BGDropDownList>(form, "allAreaCombox").GetBGDropDownList;
-                box.Text = "南京";
+                box.Text = "南京市";
                 typeof(ComboBox).GetMethod("OnTextUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
                 Assert.Equal(new[] { "南京市玄武区", "南京市鼓楼区" }, box.Items.Cast<EVROVEL.Main.LoginForm.QhDataRet>().Select(a => a.iname));
                 box.SelectedIndex = 1;

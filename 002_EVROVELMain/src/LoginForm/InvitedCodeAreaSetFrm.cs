@@ -43,7 +43,7 @@ namespace EVROVEL.Main.LoginForm
         /// <returns></returns>
         private bool Replace(QhDataRet s)
         {
-            return s.iname.Replace("市","").Replace("区","").Replace("自治州","").Replace("自治区","").Replace("省","").Replace("回族","").Replace("土家族","")
+            return s.iname.Contains(typedText) || s.iname.Replace("市","").Replace("区","").Replace("自治州","").Replace("自治区","").Replace("省","").Replace("回族","").Replace("土家族","")
 
                 .Replace("维吾尔", "").Replace("壮族", "").Replace("苗族", "").Replace("彝族", "").Replace("布依族","")
 
