@@ -35,7 +35,8 @@ namespace EVROVEL.Main.LoginForm
         {
             Graphics g = e.Graphics;
             // This text is redrawn on every repaint of BodyPanel, close to where label2 sits.
-            g.DrawString("选择你所在的区域", new Font("微软雅黑", 10), new Pen(Color.Black).Brush, 60,60);
+            using (Font font = new Font("微软雅黑", 10))
+                g.DrawString("选择你所在的区域", font, Brushes.Black, 60,60);
 
 
         }

@@ -84,7 +84,8 @@ namespace EVROVEL.Main.LoginForm
         private void bodyPanel_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            g.DrawString("已更新您所在的区域定位", new Font("微软雅黑", 10), new Pen(Color.Black).Brush, 60, 60); 
+            using (Font font = new Font("微软雅黑", 10))
+                g.DrawString("已更新您所在的区域定位", font, Brushes.Black, 60, 60);
 
 
         }
