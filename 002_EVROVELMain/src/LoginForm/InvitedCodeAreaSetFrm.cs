@@ -43,7 +43,7 @@ namespace EVROVEL.Main.LoginForm
         /// <returns></returns>
         private bool Replace(QhDataRet s)
         {
-            return s.iname.Replace("市","").Replace("区","").Replace("自治州","").Replace("自治区","").Replace("省","").Replace("回族","").Replace("土家族","")
+            return s.iname.Contains(typedText) || s.iname.Replace("市","").Replace("区","").Replace("自治州","").Replace("自治区","").Replace("省","").Replace("回族","").Replace("土家族","")
 
                 .Replace("维吾尔", "").Replace("壮族", "").Replace("苗族", "").Replace("彝族", "").Replace("布依族","")
 
@@ -84,7 +84,8 @@ namespace EVROVEL.Main.LoginForm
         private void bodyPanel_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            g.DrawString("已更新您所在的区域定位", new Font("微软雅黑", 10), new Pen(Color.Black).Brush, 60, 60); 
+            using (Font font = new Font("微软雅黑", 10))
+                g.DrawString("已更新您所在的区域定位", font, Brushes.Black, 60, 60);
 
 
         }
