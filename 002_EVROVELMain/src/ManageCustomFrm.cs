@@ -109,12 +109,15 @@ namespace EVROVEL.Main
                 this.btnImport.Enabled = false;
 
                 if (invoker.CallReflection<ImportCustomCommand>()) { }
-                this.btnImport.Enabled = true;
             }
             catch (Exception ex)
             {
                 Logger.Error(GetType(), ex);
                 BGMsgBox.ShowError(StringHandler.StringHelper.タイエラ, this);
+            }
+            finally
+            {
+                this.btnImport.Enabled = true;
             }
         }
         void Command_ImportSuccessEvent(object sender, EventArgs e)

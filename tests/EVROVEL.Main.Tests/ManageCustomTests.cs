@@ -174,6 +174,21 @@ namespace EVROVEL.Main.Tests
         }
 
         [Fact]
+        public void ImportStaysAvailableAfterAFileThatIsNoWorkbook()
+        {
+            Saved(Custom("上海青松", "TAX1"));
+            string path = Path.Combine(dir, "notes.xls");
+            File.WriteAllText(path, "not a workbook");
+            var screen = OpenScreen();
+
+            files.Enqueue(path);
+            Call(screen, "btnImport_Click");
+
+            Assert.Equal(new[] { EVROVEL.Resources.StringHandler.StringHelper.タイエラ }, messages);
+            Assert.True(Field<Control>(screen, "btnImport").Enabled);
+        }
+
+        [Fact]
         public void ExportAllAndSelectedWriteXlsFiles()
         {
             Saved(Custom("上海青松", "TAX1"), Custom("北京白桦", "TAX2"), Custom("广州红棉", "TAX3"));
