@@ -569,6 +569,7 @@ namespace EVROVEL.Main
             System.Threading.Timer timer = null;
             timer = new System.Threading.Timer((p) => this.InvokeEx(f =>
             {
+                bool synced = true;
                 try
                 {
                     var list = CustomApp.Instance.GetCustomList();
@@ -587,6 +588,8 @@ namespace EVROVEL.Main
                             action();
 
                             MessageBox.Show(result.msg);
+
+                            timer.Dispose();
 
                             return;
                         }
@@ -642,11 +645,12 @@ namespace EVROVEL.Main
                     Console.WriteLine(ex);
                     Logger.Error(ex.Source, ex);
                     BGMsgBox.ShowError(StringHandler.StringHelper.タイエラ);
+                    synced = false;
                 }
 
                 action();
 
-                BGMsgBox.ShowInformation(StringHandler.StringHelper.取引先同期OK);
+                if (synced) BGMsgBox.ShowInformation(StringHandler.StringHelper.取引先同期OK);
 
                 this.allCustoms = CustomApp.Instance.GetCustomList();
 
@@ -715,8 +719,8 @@ namespace EVROVEL.Main
 
         private void CustomerInfoEntryToCustomEntity(CustomerInfoEntry customerInfoEntry, PLATFORM_CUSTOM custom)
         {
-            custom.CREATEUSERID = UserInfoHelper.GetUserInfo().USERID;
-            custom.CREATETIME = System.DateTime.Now;
+            custom.UPDATEUSERID = UserInfoHelper.GetUserInfo().USERID;
+            custom.UPDATETIME = System.DateTime.Now;
 
             custom.CUSNAME = customerInfoEntry.name;
             custom.CUSADDR = customerInfoEntry.address;
@@ -882,6 +886,8 @@ namespace EVROVEL.Main
         private void CloseBtn_Click(object sender, EventArgs e)
         {
             MainFrm.Current.RemoveAssistUserControl(this.Name);
+
+            CommandInvoker.Instance.ImportSuccessEvent -= new EventHandler(Command_ImportSuccessEvent);
 
             this.Dispose(true);
         }
