@@ -109,12 +109,15 @@ namespace EVROVEL.Main
                 this.btnImport.Enabled = false;
 
                 if (invoker.CallReflection<ImportCustomCommand>()) { }
-                this.btnImport.Enabled = true;
             }
             catch (Exception ex)
             {
                 Logger.Error(GetType(), ex);
                 BGMsgBox.ShowError(StringHandler.StringHelper.タイエラ, this);
+            }
+            finally
+            {
+                this.btnImport.Enabled = true;
             }
         }
         void Command_ImportSuccessEvent(object sender, EventArgs e)
@@ -566,6 +569,7 @@ namespace EVROVEL.Main
             System.Threading.Timer timer = null;
             timer = new System.Threading.Timer((p) => this.InvokeEx(f =>
             {
+                bool synced = true;
                 try
                 {
                     var list = CustomApp.Instance.GetCustomList();
@@ -584,6 +588,8 @@ namespace EVROVEL.Main
                             action();
 
                             MessageBox.Show(result.msg);
+
+                            timer.Dispose();
 
                             return;
                         }
@@ -639,11 +645,12 @@ namespace EVROVEL.Main
                     Console.WriteLine(ex);
                     Logger.Error(ex.Source, ex);
                     BGMsgBox.ShowError(StringHandler.StringHelper.タイエラ);
+                    synced = false;
                 }
 
                 action();
 
-                BGMsgBox.ShowInformation(StringHandler.StringHelper.取引先同期OK);
+                if (synced) BGMsgBox.ShowInformation(StringHandler.StringHelper.取引先同期OK);
 
                 this.allCustoms = CustomApp.Instance.GetCustomList();
 
@@ -712,8 +719,8 @@ namespace EVROVEL.Main
 
         private void CustomerInfoEntryToCustomEntity(CustomerInfoEntry customerInfoEntry, PLATFORM_CUSTOM custom)
         {
-            custom.CREATEUSERID = UserInfoHelper.GetUserInfo().USERID;
-            custom.CREATETIME = System.DateTime.Now;
+            custom.UPDATEUSERID = UserInfoHelper.GetUserInfo().USERID;
+            custom.UPDATETIME = System.DateTime.Now;
 
             custom.CUSNAME = customerInfoEntry.name;
             custom.CUSADDR = customerInfoEntry.address;
@@ -879,6 +886,8 @@ namespace EVROVEL.Main
         private void CloseBtn_Click(object sender, EventArgs e)
         {
             MainFrm.Current.RemoveAssistUserControl(this.Name);
+
+            CommandInvoker.Instance.ImportSuccessEvent -= new EventHandler(Command_ImportSuccessEvent);
 
             this.Dispose(true);
         }
