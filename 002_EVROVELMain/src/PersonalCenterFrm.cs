@@ -549,18 +549,19 @@ namespace EVROVEL.Main
         /// <param name="e"></param>
         private void bgWorker_WorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // SelectedIndex 0 maps to loading, 1 to current and 2 to history. Any other index
-            // leaves the body unchanged.
+            // SelectedIndex 0 maps to loading, 1 to current and 2 to history. Any other index,
+            // or a view not created yet (its reply has not come, or there is no history), leaves
+            // the body unchanged.
             switch (personInfo.SelectedIndex)
             {
                 case 0:
                     changeToLoading();
                     break;
                 case 1:
-                    changeToCurrentInfo();
+                    if (currentInfo != null) changeToCurrentInfo();
                     break;
                 case 2:
-                    changeToHistoryInfo();
+                    if (historyInfo != null) changeToHistoryInfo();
                     break;
             }
         }

@@ -183,6 +183,18 @@ namespace EVROVEL.Main.Tests
             Assert.DoesNotContain(cells, c => c.StartsWith("QD20250120|"));
         }
 
+        [Fact]
+        public void HistoryTabWithoutPastSignUpsKeepsTheViewItShows()
+        {
+            foreach (var sign in Signs("已完成").Concat(Signs("已退签")).ToList()) sign.Remove();
+            var centre = OpenCentre();
+            Field<TabControl>(centre, "personInfo").SelectedIndex = 2;
+            PumpUntil(() => Field<Label>(centre, "label1").Text == "您暂无近期签单");
+            // The delayed switch that the reply started finds no history view to show.
+            typeof(PersonalCenterFrm).GetMethod("bgWorker_WorkerCompleted", Private).Invoke(centre, new object[] { centre, null });
+            Assert.IsType<LoadingFrm>(Field<Panel>(centre, "bodyPanel").Controls[0]);
+        }
+
         /// <summary>Clicks the centre's export, saves under the name and reads the rows back ("|" between cells); checks the logo is there.</summary>
         private List<string> Exported(PersonalCenterFrm centre, string name)
         {
