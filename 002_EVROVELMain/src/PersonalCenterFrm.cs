@@ -405,7 +405,7 @@ namespace EVROVEL.Main
                     fileDialog.Filter = "文本文件(*.xls)|*.xls";
                     fileDialog.Multiselect = false;
                     fileDialog.DefaultExt = "xls";
-                    // The first child of bgPanel1 decides the tag. For example, "我的X" with the
+                    // The view shown in bodyPanel decides the tag. For example, "我的X" with the
                     // current view gives "我的X(当前)签单回报".
                     fileDialog.FileName = string.Format("{0}({1})签单回报", this.lbl_cus_name.Text, bodyPanel.Controls[0] == historyInfo ? "历史" : "当前");
                     if (fileDialog.ShowDialog() == DialogResult.OK)
