@@ -410,22 +410,6 @@ namespace EVROVEL.Main
                     fileDialog.FileName = string.Format("{0}({1})签单回报", this.lbl_cus_name.Text, bodyPanel.Controls[0] == historyInfo ? "历史" : "当前");
                     if (fileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        // An existing file is deleted before writing. If the delete fails, for
-                        // example because the file is open elsewhere, the export stops with a
-                        // message.
-                        if (File.Exists(fileDialog.FileName))
-                        {
-                            try
-                            {
-                                File.Delete(fileDialog.FileName);
-                            }
-                            catch (Exception ex)
-                            {
-                                MessageBoxEx.ShowDanger("文件正在被使用，请先关闭文件！");
-                                return;
-                            }
-                        }
-
                         XlsCore xls = new XlsCore();
 
                         int tag_row = 1;
@@ -472,6 +456,22 @@ namespace EVROVEL.Main
                             , "2"
                             , (10 + tag_row).ToString() });
                         xls.AppendToDat(XlsCore.XlsDataType.TITLE, "");
+
+                        // An existing file is deleted before writing. If the delete fails, for
+                        // example because the file is open elsewhere, the export stops with a
+                        // message.
+                        if (File.Exists(fileDialog.FileName))
+                        {
+                            try
+                            {
+                                File.Delete(fileDialog.FileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                MessageBoxEx.ShowDanger("文件正在被使用，请先关闭文件！");
+                                return;
+                            }
+                        }
 
                         xls.WriteFile(fileDialog.FileName);
 
