@@ -345,7 +345,7 @@ namespace EVROVEL.Main
             {
                 DataProxy.GetIntance().LoginPwd(CallBack, DataProxy.GetIntance().CusInfo.LoginName, inputBox.InputResult);
             }
-            inputBox.Close();
+            inputBox.Dispose();
         }
 
         //密保修改
@@ -387,7 +387,7 @@ namespace EVROVEL.Main
         {
             PersonalCenterAreaFrm form = new PersonalCenterAreaFrm(this);
             form.ShowDialog();
-            form.Close();
+            form.Dispose();
         }
 
         private void btn_history_current_Click(object sender, EventArgs e)
