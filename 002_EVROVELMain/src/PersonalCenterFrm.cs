@@ -345,7 +345,7 @@ namespace EVROVEL.Main
             {
                 DataProxy.GetIntance().LoginPwd(CallBack, DataProxy.GetIntance().CusInfo.LoginName, inputBox.InputResult);
             }
-            inputBox.Close();
+            inputBox.Dispose();
         }
 
         //密保修改
@@ -387,7 +387,7 @@ namespace EVROVEL.Main
         {
             PersonalCenterAreaFrm form = new PersonalCenterAreaFrm(this);
             form.ShowDialog();
-            form.Close();
+            form.Dispose();
         }
 
         private void btn_history_current_Click(object sender, EventArgs e)
@@ -405,27 +405,11 @@ namespace EVROVEL.Main
                     fileDialog.Filter = "文本文件(*.xls)|*.xls";
                     fileDialog.Multiselect = false;
                     fileDialog.DefaultExt = "xls";
-                    // The first child of bgPanel1 decides the tag. For example, "我的X" with the
+                    // The view shown in bodyPanel decides the tag. For example, "我的X" with the
                     // current view gives "我的X(当前)签单回报".
                     fileDialog.FileName = string.Format("{0}({1})签单回报", this.lbl_cus_name.Text, bodyPanel.Controls[0] == historyInfo ? "历史" : "当前");
                     if (fileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        // An existing file is deleted before writing. If the delete fails, for
-                        // example because the file is open elsewhere, the export stops with a
-                        // message.
-                        if (File.Exists(fileDialog.FileName))
-                        {
-                            try
-                            {
-                                File.Delete(fileDialog.FileName);
-                            }
-                            catch (Exception ex)
-                            {
-                                MessageBoxEx.ShowDanger("文件正在被使用，请先关闭文件！");
-                                return;
-                            }
-                        }
-
                         XlsCore xls = new XlsCore();
 
                         int tag_row = 1;
@@ -472,6 +456,22 @@ namespace EVROVEL.Main
                             , "2"
                             , (10 + tag_row).ToString() });
                         xls.AppendToDat(XlsCore.XlsDataType.TITLE, "");
+
+                        // An existing file is deleted before writing. If the delete fails, for
+                        // example because the file is open elsewhere, the export stops with a
+                        // message.
+                        if (File.Exists(fileDialog.FileName))
+                        {
+                            try
+                            {
+                                File.Delete(fileDialog.FileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                MessageBoxEx.ShowDanger("文件正在被使用，请先关闭文件！");
+                                return;
+                            }
+                        }
 
                         xls.WriteFile(fileDialog.FileName);
 
@@ -549,18 +549,19 @@ namespace EVROVEL.Main
         /// <param name="e"></param>
         private void bgWorker_WorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // SelectedIndex 0 maps to loading, 1 to current and 2 to history. Any other index
-            // leaves the body unchanged.
+            // SelectedIndex 0 maps to loading, 1 to current and 2 to history. Any other index,
+            // or a view not created yet (its reply has not come, or there is no history), leaves
+            // the body unchanged.
             switch (personInfo.SelectedIndex)
             {
                 case 0:
                     changeToLoading();
                     break;
                 case 1:
-                    changeToCurrentInfo();
+                    if (currentInfo != null) changeToCurrentInfo();
                     break;
                 case 2:
-                    changeToHistoryInfo();
+                    if (historyInfo != null) changeToHistoryInfo();
                     break;
             }
         }
