@@ -84,9 +84,8 @@ namespace Solritix.Api
         #region 公共方法
         internal override DeclareRecord getSingleSzInfo(List<DeclareRecord> ysxxes)
         {
-            // Returns null when the list is empty and throws when it holds more than one record,
-            // because the predicate matches everything.
-            return ysxxes.Where(s => true).SingleOrDefault();
+            // The VAT record among the period's levy items; null when there is none.
+            return ysxxes.Where(s => TaxItemCodes.VatCode.Split('|').Contains(s.TaxItemCode)).SingleOrDefault();
         }
 
 
@@ -97,8 +96,8 @@ namespace Solritix.Api
             // The djxh argument is not used; records are looked up by nsrsbh alone.
             var ysxxes = Ysxx_helper.get(nsrsbh);
 
-            // Same rule as the list overload: null for no record, exception for more than one.
-            return ysxxes.Where(s => true).SingleOrDefault();
+            // Same rule as the list overload: the VAT record, or null.
+            return getSingleSzInfo(ysxxes);
         }
 
         internal override string getInitDataFromServ(GetQcSevInterfaceParam param)

@@ -109,6 +109,16 @@ namespace Solritix.Api.Tests
         }
 
         [Fact]
+        public void DoCheckTakesTheVatRecordAmongTheLevyItems()
+        {
+            using (new TaxStand(@"{ 'taxpayers': { '91370000TEST00013X': { 'djxh': '10113700000000000013', 'current': '{{prevMonthStart}}',
+  'periods': { '{{prevMonthStart}}': { 'skssqz': '{{prevMonthEnd}}', 'nsqxdm': '06', 'zsxm': [ { 'ZsxmDm': '10109', 'ZsxmMc': '城市维护建设税' }, { 'ZsxmDm': '10101', 'ZsxmMc': '增值税' } ] } } } } }"))
+            {
+                new YbnsrZzsDeclare().DoCheck("91370000TEST00013X", "10113700000000000013", reportType.SZ_ZZS_YBNSR);
+            }
+        }
+
+        [Fact]
         public void GetInitDataCachesTheOpeningRowsBySerialNumber()
         {
             using (new TaxStand(Seed))
