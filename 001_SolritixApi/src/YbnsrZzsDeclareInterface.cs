@@ -1073,9 +1073,8 @@ namespace Solritix.Api
             }
             if (result5.ybnsrztjmxxb2gridlb == null || result5.ybnsrztjmxxb2gridlb.Count() == 0)
             {
-                // The list from data is assigned by reference, so the Add below also appends to
-                // data.z_ybnsrztjmxxb2gridlb.
-                result5.ybnsrztjmxxb2gridlb = data.z_ybnsrztjmxxb2gridlb;
+                // A copy of the rows from data, so the Add below leaves data.z_ybnsrztjmxxb2gridlb as it is.
+                result5.ybnsrztjmxxb2gridlb = data.z_ybnsrztjmxxb2gridlb?.ToList() ?? new List<zzsfjssb_ybnsrztjmxxb2_grid>();
             }
 
             result5.dsre = null;
