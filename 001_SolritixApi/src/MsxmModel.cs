@@ -83,7 +83,7 @@ namespace Solritix.Api
         public string ToString(int xh)
         {
             return new[] {
-                (msxzdm.ContainsSubObjectString(msxz_dm) || msxz_dm== MsdmHj)? msxz_dm: $"{string.Format("{0:0000000000}",xh)} | {msxz_dm}",
+                (msxzdm.ContainsSubObjectString(msxz_dm) || msxz_dm== MsdmHj || msxz_dm== MsdmCKMS || msxz_dm== MsdmKJFW)? msxz_dm: $"{string.Format("{0:0000000000}",xh)} | {msxz_dm}",
                 msxz_lc,
                 msxz_c2,
                 msxz_c3,
