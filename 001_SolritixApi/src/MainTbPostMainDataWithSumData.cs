@@ -230,8 +230,8 @@ namespace Solritix.Api
         //将自动生成但含有隐藏数据的数据进行合并
         public override Dictionary<string, object> ToDictionary()
         {
-            // ToDictionary returns dic, the reflected property values; mainData is filled in but
-            // never copied back into dic, so only the MainData changes reach the caller.
+            // dic starts as the reflected property values; what is worked out in mainData below is
+            // copied into it before it is returned.
             Dictionary<string, object> dic = new Dictionary<string, object>();
             foreach (var p in this.GetType().GetProperties())
             {
@@ -265,13 +265,12 @@ namespace Solritix.Api
             Dictionary<string, object> mainData = dicToMerge;
 
 
-            // Every value just merged from the hidden data is overwritten with the calculated
-            // value from dic, and a null in dic throws here.
+            // A key the hidden data left empty takes the calculated value from dic ("" for null).
             foreach (var d in mainData.ToList())
             {
-                if (mainData.ContainsKey(d.Key))
+                if (string.IsNullOrEmpty(d.Value as string))
                 {
-                    mainData[d.Key] = dic[d.Key].ToString();
+                    mainData[d.Key] = Convert.ToString(dic[d.Key]);
                 }
             }
 
@@ -316,10 +315,9 @@ namespace Solritix.Api
             {
                 //如果没有13%的税率的商品
                 b_main13Empty = true;
-                // field15 is still empty here, so field14 becomes field13 again, e.g. field12
-                // "100" and field14 "" give 100, 100 and "0".
-                field13 = @add(field12, field14);//Main_tax_total_amount
-                field14 = @add(field13, field15);//Main_total_amount_sv
+                // e.g. field12 "100" and field14 "" give 100, 0 and "0".
+                field13 = @add(field12, field14);//Main_total_amount
+                field14 = "0";//Main_tax_total_amount
                 field15 = "0";
             }
 
@@ -331,13 +329,9 @@ namespace Solritix.Api
             mainData["XSMX_C13_6"] = field13;   // 金额合计  先取13%的税率
             mainData["XSMX_C14_6"] = field14;   // 合计税额
             mainData["XSMX_C15_6"] = field15;   // 价税合计
-            // This reads field13 and field14 after the fallback above, so the empty-13 case gives
-            // twice the amount total.
-            mainData["Main_total_amount"] = @add(field13, field14);   // 金额合计；主表中的金额合计  发票的的金额合计不含服务
+            mainData["Main_total_amount"] = field13;   // 金额合计；主表中的金额合计  发票的的金额合计不含服务
             mainData["Main_tax_total_amount"] = field14;  // 合计税额
-            // This reads back the C14 value just written, so it always equals field14 plus
-            // field15.
-            mainData["Main_total_amount_sv"] = @add(mainData["XSMX_C14_6"].ToString(), field15);   // 价税合计，总发票合计金额
+            mainData["Main_total_amount_sv"] = @add(field13, field14);   // 价税合计，总发票合计金额
             mainData["remark"] = "此发票由示例科技批量开票工具开具";
             // This throws KeyNotFoundException when the hidden data has no login-name entry.
             mainData["Main_finance_name"] = _hideData.dicada["XxmxInfoList_MAIN_TRUE_NAME"];//经办人就是登录人，按第一个
@@ -355,14 +349,14 @@ namespace Solritix.Api
 
 
             int iGoodsZWGCCnt = 0;//建筑服务商品数量
-            // The loop walks reflection positions 12 to 21 and looks up each name plus "_6"; a
-            // missing key throws.
+            // The loop walks reflection positions 12 to 21 and reads the row-6 cell of each filled
+            // cell's column.
             for (int l = 12; l < 22; l++)
             {
-                if (!string.IsNullOrEmpty(dic[$"{this.GetType().GetProperties()[l].Name}"].ToString()))
+                if (!string.IsNullOrEmpty(Convert.ToString(dic[$"{this.GetType().GetProperties()[l].Name}"])))
                 {
                     //说明第几行，是第几个商品
-                    var h = dic[this.GetType().GetProperties()[l].Name + "_6"].ToString();
+                    var h = Convert.ToString(dic[this.GetType().GetProperties()[l].Name.Replace("Row7", "Row6")]);
                     if (h.Contains("项目名称"))
                     {
                         //如果说项目名称，就不用盖章
@@ -392,6 +386,7 @@ namespace Solritix.Api
             }
             MainData.blueInvoice_status = "blue";
 
+            mainData.ToList().ForEach(m => dic[m.Key] = m.Value);
             return dic;
         }
 
