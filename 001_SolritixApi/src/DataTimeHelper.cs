@@ -26,10 +26,10 @@ namespace Solritix.Api
             }
             else
             {
-                TimeSpan ts = serverTime.LocalTime - new DateTime(1970, 1, 1);
-                // This subtracts the local-minus-server offset from the local seconds, which gives
-                // the server time in seconds. For example, local 1000 s and server 990 s give an
-                // offset of 10 and a result of 990.
+                TimeSpan ts = DateTime.UtcNow - new DateTime(1970, 1, 1);
+                // This subtracts the local-minus-server offset from the current seconds, which gives
+                // the server time in seconds. For example, now 1000 s and a server 10 s behind this
+                // machine give an offset of 10 and a result of 990.
                 return (long)(ts.TotalSeconds - serverTime.LocalTime.Subtract(serverTime.ServerTime).TotalSeconds);
             }
 
@@ -43,14 +43,14 @@ namespace Solritix.Api
         public static DateTime GetDateTime(int interval = -20)
         {
             // Without recorded server time this returns the local clock. Otherwise it returns the
-            // stored server instant as is, so the value does not advance between calls.
+            // local clock less the local-minus-server offset.
             if (serverTime == null)
             {
                 return DateTime.Now;
             }
             else
             {
-                return serverTime.ServerTime;
+                return DateTime.Now - serverTime.LocalTime.Subtract(serverTime.ServerTime);
             }
         }
 
@@ -61,9 +61,7 @@ namespace Solritix.Api
         /// <returns></returns>
         public static long GetTimeStamp(DateTime datetime)
         {
-            // Subtracting DateTime values ignores DateTime.Kind, so the seconds follow the input's
-            // clock. Passing DateTime.Now counts local-clock seconds, not UTC seconds.
-            TimeSpan ts = datetime - new DateTime(1970, 1, 1);
+            TimeSpan ts = datetime.ToUniversalTime() - new DateTime(1970, 1, 1);
             return (long)ts.TotalSeconds;
         }
 
