@@ -43,7 +43,7 @@ namespace Solritix.Api
             AgentChannelResult jsonResult = new AgentChannelResult();
             // Fixed fields are added before the caller's pairs; the district and platform values
             // must be numeric strings or Convert.ToInt64 throws.
-            jsonResult.combineKeyDouble("sbsj", "1602314400");
+            jsonResult.combineKeyDouble("sbsj", DataTimeHelper.GetTimeStamp().ToString());
             jsonResult.combineKeyDouble("qxdm", Convert.ToInt64(baseDto.YHSZQX));
             jsonResult.combineKeyDouble("gxdm", 26);
             jsonResult.combineKeyDouble("payCenter", Convert.ToInt64(baseDto.PlatformType));

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Net;
 using Solritix.Api.InterfaceDeclare.Interface_CommonConvert;
@@ -112,10 +113,12 @@ namespace Solritix.Api.Tests
         {
             using (var stand = new TaxStand(Seed))
             {
+                long sent = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                 DeclareBaseInterface.ConfirmDeclare(Nsrsbh, "测试五", Djxh, "BDA0610606", "2024-04-01", "2024-06-30");
                 Result again = DeclareBaseInterface.SaveDeclareDataToServ(Nsrsbh, "950101", "<nsrsbh>" + Nsrsbh + "</nsrsbh><skssqq>2024-04-01</skssqq>");
 
                 Assert.Equal("BDA0610606", (string)stand.State["agentDeclares"][0]["yzpzzldm"]);
+                Assert.InRange(long.Parse((string)stand.State["agentDeclares"][0]["sbsj"]), sent, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
                 Assert.True((bool)stand.State.SelectToken("taxpayers." + Nsrsbh + ".periods.2024-04-01.filed"));
                 Assert.False(again.success);
                 Assert.Equal("该所属期已申报", again.Msg);
