@@ -139,8 +139,8 @@ namespace Solritix.Api
 
         /// <summary>
         /// Needs a public parameterless constructor on the runtime type. Properties are copied one
-        /// by one and reference values are shared. A property is skipped only when it has both a
-        /// column and a row attribute and both are zero or less.
+        /// by one and reference values are shared. Indexers and read-only properties are skipped, and
+        /// so is a property with both a column and a row attribute that are both zero or less.
         /// </summary>
         public BaseModel Clone()
         {
@@ -159,13 +159,12 @@ namespace Solritix.Api
                     continue;
                 }
                 var targetProperty = properties.FirstOrDefault(item => item.Name == property.Name);
-                if (targetProperty == null)
+                if (targetProperty == null || !targetProperty.CanWrite || property.GetIndexParameters().Length > 0)
                 {
                     continue;
                 }
 
                 var value = property.GetValue(this, null);
-                // Throws if the target property has no setter.
                 targetProperty.SetValue(model, value, null);
             }
             return model;
