@@ -337,7 +337,7 @@ namespace Solritix.Api
             }
 
             // 0.4 检查下载申报表
-            downloadDeclareInfo(nsrsbh, djxh, TaxBillUtil.getSkssqq(getSzDeclareInfo(nsrsbh, djxh).jsonData), TaxBillUtil.getSkssqz(getSzDeclareInfo(nsrsbh, djxh).jsonData));
+            downloadDeclareInfo(nsrsbh, djxh, TaxBillUtil.getSkssqq(info), TaxBillUtil.getSkssqz(info));
         }
         #endregion
 
@@ -439,17 +439,15 @@ namespace Solritix.Api
         /// </summary>
         private void downloadDeclareInfo(string nsrsbh, string djxh, String skssqq,String skssqz)
         {
+            DeclareRecord ysxx = getSzDeclareInfo(nsrsbh, djxh);
             // 如果已申报的话略过下载
-            if (getSzDeclareInfo(nsrsbh, djxh).cxsStatus != CommonString.ONE)
+            if (ysxx.cxsStatus != CommonString.ONE)
             {
                 // 填充本期Json
-                if (getSzDeclareInfo(nsrsbh, djxh).jsonData != null)
+                if (ysxx.jsonData != null)
                 {
-                    // Every getSzDeclareInfo call requests a new record, so these assignments
-                    // change objects that are then discarded.
-                    getSzDeclareInfo(nsrsbh, djxh).jsonData = getSzDeclareInfo(nsrsbh, djxh).jsonData;
-                    getSzDeclareInfo(nsrsbh, djxh).jsonData = TaxBillUtil.modifySfsqsb(getSzDeclareInfo(nsrsbh, djxh).jsonData, CommonString.ZERO);
-                    getSzDeclareInfo(nsrsbh, djxh).jsonData = TaxBillUtil.modifySkssrq(getSzDeclareInfo(nsrsbh, djxh).jsonData, skssqq, skssqz);
+                    ysxx.jsonData = TaxBillUtil.modifySfsqsb(ysxx.jsonData, CommonString.ZERO);
+                    ysxx.jsonData = TaxBillUtil.modifySkssrq(ysxx.jsonData, skssqq, skssqz);
                 }
             }
         }
