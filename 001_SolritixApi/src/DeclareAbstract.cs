@@ -261,7 +261,7 @@ namespace Solritix.Api
                 {
                     using (SbResult result = new SbResult())
                     {
-                        result.convertSbInfo(msg.Message, "重新获取", 0);
+                        result.convertSbInfo(msg.Message, "申报", 0);
                     }
 
                     using (SolritixTipDao solritixTipDao = new SolritixTipDao())
@@ -832,7 +832,7 @@ namespace Solritix.Api
 
             using (SolritixTipDao solritixTipDao = new SolritixTipDao())
             {
-                solritixTipDao.convertClickInfo(nsrsbh, (int)productId, btnCode, btnName, djxh, userId).save();
+                solritixTipDao.convertClickInfo(nsrsbh, (int)productId, btnCode, btnName, djxh, getUserId()).save();
             }
 
         }
