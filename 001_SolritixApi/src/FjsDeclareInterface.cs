@@ -56,15 +56,16 @@ namespace Solritix.Api
                 {
 
                     // Only a record whose item equals "remainder" (any case) gets its share
-                    // recomputed as 100 minus the sum of every record's share.
+                    // recomputed as 100 minus the sum of the other records' shares.
                     if ((sfzrdxxes[i].sfzrdxm.ToLower() == "remainder"))
                     {
-                        string blsum = null;
+                        string blsum = "";
                         for (int j = 0; j < sfzrdxxes.Count; j++)
                         {
-                            // The sum runs over every record, including the remainder row itself,
-                            // and reads the text before the first "%" in each; rows before this one
-                            // have already lost their "%". A null record or share throws here.
+                            if (j == i) continue;
+                            // The sum runs over every other record and reads the text before the
+                            // first "%" in each; rows before this one have already lost their "%".
+                            // A null record or share throws here.
                             blsum += sfzrdxxes[j].tzzsfzrdbl.Split('%')[0] + ","; //子项百分比相加
                         }
                         // Each share is followed by a comma, so the last piece after Split is

@@ -107,12 +107,16 @@ namespace Solritix.Api.Tests
         [Fact]
         public void GetFjsSfzrdInfoFillsTheRemainderShare()
         {
-            using (new TaxStand())
+            using (var stand = new TaxStand())
             {
+                // A reply whose remainder row already carries a share: only the other investors count.
+                var remainder = stand.State.SelectToken("fjs.sfzrd." + Nsrsbh).Last;
+                remainder["sfzrdxm"] = "Remainder";
+                remainder["tzzsfzrdbl"] = "10%";
                 var result = FjsDeclareInterface.GetFjsSfzrdInfo(Nsrsbh, Djxh, "2024-01-01", "2024-03-31");
                 var rows = ((sfdcdjb)result.ResultBody).dataArea.sfdcdjbGrid.sfzrdxxes;
 
-                Assert.Equal(new[] { "001", "002", "remainder" }, rows.ConvertAll(x => x.sfzrdxm));
+                Assert.Equal(new[] { "001", "002", "Remainder" }, rows.ConvertAll(x => x.sfzrdxm));
                 Assert.Equal(new[] { "30", "45.5", "24.5" }, rows.ConvertAll(x => x.tzzsfzrdbl));
             }
         }
