@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 
@@ -74,7 +75,7 @@ namespace Solritix.Api
                         float f = 0;
                         for (int j = 0; j < v.Length - 1; j++)
                         {
-                            f = f + float.Parse(v[j]);
+                            f = f + float.Parse(v[j], CultureInfo.InvariantCulture);
                         }
                         // Example: shares "30%", "50%" and a remainder row "0%" give 100 - 80 =
                         // 20. The result is clamped to the range 0 to 100.
@@ -84,7 +85,7 @@ namespace Solritix.Api
                         // This value is overwritten at the next assignment by bl, so the stored
                         // share ends up with no "%".
                         sfzrdxxes[i].tzzsfzrdbl = f + "%";
-                        bl = f + "";
+                        bl = f.ToString(CultureInfo.InvariantCulture);
                     }
                 }
                 // Records that are not the remainder get back their original share text here.
