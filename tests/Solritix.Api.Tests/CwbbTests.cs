@@ -106,6 +106,8 @@ namespace Solritix.Api.Tests
         {
             using (var stand = new TaxStand(Seed("91370000CWBB00004X")))
             {
+                // The balance-sheet row filed is row 26, whose right column is item 58.
+                stand.State.SelectToken("taxpayers.91370000CWBB00004X.periods['" + Skssqq + "'].cwbbQyzd.bdxxGrid[0]")["RowCode"] = "26";
                 var job = Fetched<CwbbDeclare>("91370000CWBB00004X");
                 job.DoDeclare(ProductType.CSPT, "91370000CWBB00004X", "", "", Djxh, CusType.Ybnsr, "");
                 Assert.Equal(MessageResource.DEC_SUCCESS_INFO, SbResult.Latest().Message);

@@ -858,10 +858,13 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section3Item58
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set;
 		}
 
 		[HtmlTagName(ElementTypeEnum.input)]
@@ -1161,10 +1164,13 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			set;
 		}
 
+		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section4Item58
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set;
 		}
 
 		[HtmlTagName(ElementTypeEnum.input)]
