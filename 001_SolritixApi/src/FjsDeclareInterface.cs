@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 
@@ -56,15 +57,16 @@ namespace Solritix.Api
                 {
 
                     // Only a record whose item equals "remainder" (any case) gets its share
-                    // recomputed as 100 minus the sum of every record's share.
+                    // recomputed as 100 minus the sum of the other records' shares.
                     if ((sfzrdxxes[i].sfzrdxm.ToLower() == "remainder"))
                     {
-                        string blsum = null;
+                        string blsum = "";
                         for (int j = 0; j < sfzrdxxes.Count; j++)
                         {
-                            // The sum runs over every record, including the remainder row itself,
-                            // and reads the text before the first "%" in each; rows before this one
-                            // have already lost their "%". A null record or share throws here.
+                            if (j == i) continue;
+                            // The sum runs over every other record and reads the text before the
+                            // first "%" in each; rows before this one have already lost their "%".
+                            // A null record or share throws here.
                             blsum += sfzrdxxes[j].tzzsfzrdbl.Split('%')[0] + ","; //子项百分比相加
                         }
                         // Each share is followed by a comma, so the last piece after Split is
@@ -73,7 +75,7 @@ namespace Solritix.Api
                         float f = 0;
                         for (int j = 0; j < v.Length - 1; j++)
                         {
-                            f = f + float.Parse(v[j]);
+                            f = f + float.Parse(v[j], CultureInfo.InvariantCulture);
                         }
                         // Example: shares "30%", "50%" and a remainder row "0%" give 100 - 80 =
                         // 20. The result is clamped to the range 0 to 100.
@@ -83,7 +85,7 @@ namespace Solritix.Api
                         // This value is overwritten at the next assignment by bl, so the stored
                         // share ends up with no "%".
                         sfzrdxxes[i].tzzsfzrdbl = f + "%";
-                        bl = f + "";
+                        bl = f.ToString(CultureInfo.InvariantCulture);
                     }
                 }
                 // Records that are not the remainder get back their original share text here.
