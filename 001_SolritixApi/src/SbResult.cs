@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 namespace Solritix.Api
 {
     /// <summary>
-    /// 申报结果表的一行：步骤（获取数据/修改数据/申报/重新获取）、提示信息、标志（1 = 失败）、展示数据；释放时保存
+    /// 申报结果表的一行：步骤（获取数据/修改数据/申报）、提示信息、标志（1 = 失败）、展示数据；释放时保存
     /// </summary>
     public class SbResult : IDisposable
     {
