@@ -26,11 +26,9 @@ namespace Solritix.Api
             }
             else
             {
-                TimeSpan ts = DateTime.UtcNow - new DateTime(1970, 1, 1);
-                // This subtracts the local-minus-server offset from the current seconds, which gives
-                // the server time in seconds. For example, now 1000 s and a server 10 s behind this
-                // machine give an offset of 10 and a result of 990.
-                return (long)(ts.TotalSeconds - serverTime.LocalTime.Subtract(serverTime.ServerTime).TotalSeconds);
+                // The server's current time (GetDateTime) in seconds. For example, now 1000 s and a
+                // server 10 s behind this machine give 990.
+                return GetTimeStamp(GetDateTime());
             }
 
         }
