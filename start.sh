@@ -15,5 +15,5 @@ mono "$tax/TaxService.exe" 8702 "$tax/sample-data.json" &
 tax_pid=$!
 trap 'kill $svc_pid $tax_pid' EXIT
 sleep 1
-exe=002_EVROVELMain/bin/Debug/net48/EVROVEL.Main.exe
+exe=EVROVEL.Main/bin/Debug/net48/EVROVEL.Main.exe
 if [ -z "${DISPLAY:-}" ]; then xvfb-run -a mono "$exe"; else mono "$exe"; fi

@@ -3,7 +3,7 @@ using System.Drawing;
 namespace EVROVEL.Main.Properties
 {
     /// <summary>
-    /// The program's images, embedded from 002_EVROVELMain/Resources. The twelve usage-guide pages
+    /// The program's images, embedded from EVROVEL.Main/Resources. The twelve usage-guide pages
     /// have no originals here: they are blank placeholder pages numbered 1 to 12.
     /// </summary>
     internal static class Resources
