@@ -19,7 +19,7 @@ using Xunit;
 
 namespace EVROVEL.Main.Tests
 {
-    /// <summary>Issue #20: licence date, region pickers, notice and page controls.</summary>
+    /// <summary>Licence date, region pickers, notice and page controls.</summary>
     public class LicenceRegionNoticeTests : IDisposable
     {
         private readonly StubHost host;

@@ -18,7 +18,7 @@ using Xunit;
 
 namespace EVROVEL.Main.Tests
 {
-    /// <summary>Issue #3: start, login and the usage guide, through LoginFrm and GuideMapFrm against the stand-in.</summary>
+    /// <summary>Start, login and the usage guide, through LoginFrm and GuideMapFrm against the stand-in.</summary>
     public class LoginTests : IDisposable
     {
         private readonly StubHost host;

@@ -20,7 +20,7 @@ using Xunit;
 
 namespace EVROVEL.Main.Tests
 {
-    /// <summary>Issue #8: the customer screen (ManageCustomFrm) opened from MainFrm, against the stand-in.</summary>
+    /// <summary>The customer screen (ManageCustomFrm) opened from MainFrm, against the stand-in.</summary>
     public class ManageCustomTests : IDisposable
     {
         private readonly StubHost host;

@@ -23,7 +23,7 @@ using Xunit;
 
 namespace EVROVEL.Main.Tests
 {
-    /// <summary>Issue #19: the personal centre and account cancellation, for an account registered on the stand-in with its seeded sign-ups.</summary>
+    /// <summary>The personal centre and account cancellation, for an account registered on the stand-in with its seeded sign-ups.</summary>
     public class PersonalCenterTests : IDisposable
     {
         /// <summary>The phone whose sign-ups sample-data.json seeds (two current, two past) before it is registered.</summary>

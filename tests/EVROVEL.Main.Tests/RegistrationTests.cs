@@ -17,7 +17,7 @@ using Xunit;
 
 namespace EVROVEL.Main.Tests
 {
-    /// <summary>Issue #9: registration and the account dialogs, through their forms against the stand-in.</summary>
+    /// <summary>Registration and the account dialogs, through their forms against the stand-in.</summary>
     public class RegistrationTests : IDisposable
     {
         private readonly StubHost host;
