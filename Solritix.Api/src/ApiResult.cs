@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 namespace Solritix.Api{
 /// <summary>
 /// Reply of a service call; both values start null and are never validated, so readers must handle
@@ -12,13 +11,10 @@ public class ApiResult
 
 	public string code
 	{
-		// NoInlining keeps each accessor a real call.
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
 			return codeValue;
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
 			codeValue = value;
@@ -27,12 +23,10 @@ public class ApiResult
 
 	public string Description
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
 			return descriptionValue;
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
 			descriptionValue = value;

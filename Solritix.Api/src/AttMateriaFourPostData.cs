@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
 
 namespace Solritix.Api
 {
@@ -11,105 +9,70 @@ namespace Solritix.Api
 	[DspIndex(4)]
 	public class AttMateriaFourPostData : BaseModel_YbnsrZzs
 	{
-		/// <summary>
-		/// Each backing field is hidden from the debugger view, so inspect the public property
-		/// instead when debugging.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section6Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section6Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section6Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section6Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section6Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section6Item6;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section7Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section7Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section7Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section7Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section7Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section7Item6;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section8Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section8Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section8Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section8Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section8Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section8Item6;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section9Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section9Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section9Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section9Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section9Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section9Item6;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section10Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section10Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section10Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section10Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section10Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section10Item6;
 
 		/// <summary>
 		/// This is the last explicit backing field. From Section11Item2 onward the cells use
 		/// auto-properties, whose storage is generated.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section11Item1;
 
 		/// <summary>
@@ -118,14 +81,10 @@ namespace Solritix.Api
 		/// </summary>
 		public string Section6Item1
 		{
-			// NoInlining is applied to every accessor and to the constructor. Keep it on any
-			// accessor added here so they all behave alike.
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section6Item1;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section6Item1 = value;
@@ -134,12 +93,10 @@ namespace Solritix.Api
 
 		public string Section6Item2
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section6Item2;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section6Item2 = value;
@@ -148,12 +105,10 @@ namespace Solritix.Api
 
 		public string Section6Item3
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section6Item3;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section6Item3 = value;
@@ -166,7 +121,6 @@ namespace Solritix.Api
 		/// </summary>
 		public string Section6Item4
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section6Item4;
@@ -175,12 +129,10 @@ namespace Solritix.Api
 
 		public string Section6Item5
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section6Item5;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section6Item5 = value;
@@ -192,7 +144,6 @@ namespace Solritix.Api
 		/// </summary>
 		public string Section6Item6
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section6Item6;
@@ -201,12 +152,10 @@ namespace Solritix.Api
 
 		public string Section7Item1
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section7Item1;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section7Item1 = value;
@@ -215,12 +164,10 @@ namespace Solritix.Api
 
 		public string Section7Item2
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section7Item2;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section7Item2 = value;
@@ -229,12 +176,10 @@ namespace Solritix.Api
 
 		public string Section7Item3
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section7Item3;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section7Item3 = value;
@@ -243,7 +188,6 @@ namespace Solritix.Api
 
 		public string Section7Item4
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section7Item4;
@@ -252,12 +196,10 @@ namespace Solritix.Api
 
 		public string Section7Item5
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section7Item5;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section7Item5 = value;
@@ -266,7 +208,6 @@ namespace Solritix.Api
 
 		public string Section7Item6
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section7Item6;
@@ -275,12 +216,10 @@ namespace Solritix.Api
 
 		public string Section8Item1
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section8Item1;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section8Item1 = value;
@@ -289,12 +228,10 @@ namespace Solritix.Api
 
 		public string Section8Item2
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section8Item2;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section8Item2 = value;
@@ -303,12 +240,10 @@ namespace Solritix.Api
 
 		public string Section8Item3
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section8Item3;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section8Item3 = value;
@@ -317,7 +252,6 @@ namespace Solritix.Api
 
 		public string Section8Item4
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section8Item4;
@@ -326,12 +260,10 @@ namespace Solritix.Api
 
 		public string Section8Item5
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section8Item5;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section8Item5 = value;
@@ -340,7 +272,6 @@ namespace Solritix.Api
 
 		public string Section8Item6
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section8Item6;
@@ -349,12 +280,10 @@ namespace Solritix.Api
 
 		public string Section9Item1
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section9Item1;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section9Item1 = value;
@@ -363,12 +292,10 @@ namespace Solritix.Api
 
 		public string Section9Item2
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section9Item2;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section9Item2 = value;
@@ -377,12 +304,10 @@ namespace Solritix.Api
 
 		public string Section9Item3
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section9Item3;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section9Item3 = value;
@@ -391,7 +316,6 @@ namespace Solritix.Api
 
 		public string Section9Item4
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section9Item4;
@@ -400,12 +324,10 @@ namespace Solritix.Api
 
 		public string Section9Item5
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section9Item5;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section9Item5 = value;
@@ -414,7 +336,6 @@ namespace Solritix.Api
 
 		public string Section9Item6
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section9Item6;
@@ -423,12 +344,10 @@ namespace Solritix.Api
 
 		public string Section10Item1
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section10Item1;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section10Item1 = value;
@@ -437,12 +356,10 @@ namespace Solritix.Api
 
 		public string Section10Item2
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section10Item2;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section10Item2 = value;
@@ -451,12 +368,10 @@ namespace Solritix.Api
 
 		public string Section10Item3
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section10Item3;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section10Item3 = value;
@@ -465,7 +380,6 @@ namespace Solritix.Api
 
 		public string Section10Item4
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section10Item4;
@@ -474,12 +388,10 @@ namespace Solritix.Api
 
 		public string Section10Item5
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section10Item5;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section10Item5 = value;
@@ -488,7 +400,6 @@ namespace Solritix.Api
 
 		public string Section10Item6
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section10Item6;
@@ -497,12 +408,10 @@ namespace Solritix.Api
 
 		public string Section11Item1
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.section11Item1;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.section11Item1 = value;
@@ -515,17 +424,13 @@ namespace Solritix.Api
 		/// </summary>
 		public string Section11Item2
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set;
 		}
 
 		public string Section11Item3
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set;
 		}
 
@@ -535,9 +440,7 @@ namespace Solritix.Api
 		/// </summary>
 		public string Section11Item7
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set;
 		}
 
@@ -547,15 +450,12 @@ namespace Solritix.Api
 		/// </summary>
 		public string Section11Item4
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
 
 		public string Section11Item5
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set;
 		}
 
@@ -564,39 +464,30 @@ namespace Solritix.Api
 		/// </summary>
 		public string Section11Item6
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
 
 		public string Section12Item1
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set;
 		}
 
 		public string Section12Item2
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set;
 		}
 
 		public string Section12Item3
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set;
 		}
 
 		public string Section12Item7
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set;
 		}
 
@@ -605,15 +496,12 @@ namespace Solritix.Api
 		/// </summary>
 		public string Section12Item4
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
 
 		public string Section12Item5
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set;
 		}
 
@@ -622,7 +510,6 @@ namespace Solritix.Api
 		/// </summary>
 		public string Section12Item6
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
 
@@ -632,45 +519,37 @@ namespace Solritix.Api
 		/// </summary>
 		public string Section13Item1
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set;
 		}
 
 		public string Section13Item2
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
 
 		public string Section13Item3
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
 
 		public string Section13Item7
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
 
 		public string Section13Item4
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
 
 		public string Section13Item5
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
 
 		public string Section13Item6
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
 		}
 
@@ -689,7 +568,6 @@ namespace Solritix.Api
 		/// The constructor leaves every cell null. Any value a read-only cell should show would
 		/// have to be assigned here.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AttMateriaFourPostData()
 		{
 		}

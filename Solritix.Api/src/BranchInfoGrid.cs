@@ -1,7 +1,6 @@
 namespace Solritix.Api
 {
     using System.Collections.Generic;
-    using System.Runtime.CompilerServices;
 
     /// <summary>
     /// Wraps the list of branch rows for one return. The list starts null, not empty, because the
@@ -11,7 +10,6 @@ namespace Solritix.Api
     {
         private List<BranchInfoGridItem> branchInfoItems;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public BranchInfoGrid()
         {
         }
@@ -22,10 +20,8 @@ namespace Solritix.Api
         /// </summary>
         public List<BranchInfoGridItem> BranchInfoItems
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.branchInfoItems;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.branchInfoItems = value;
         }

@@ -1,5 +1,3 @@
-using System.Diagnostics;
-
 namespace Solritix.Api
 {
 	/// <summary>
@@ -10,152 +8,102 @@ namespace Solritix.Api
 	public class CompanyTaxA201020 : BaseModel
 	{
 		/// <summary>
-		/// Never hides each backing field from the debugger's variable windows, so a row's amount
-		/// is listed once, under its property, and not again under the field. Fields exist only for
-		/// the eight settable rows. Sections 1, 6 and 11 have none.
+		/// Fields exist only for the eight settable rows. Sections 1, 6 and 11 have none.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section2Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section2Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section2Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section2Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section2Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section2Item6;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section3Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section3Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section3Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section3Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section3Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section3Item6;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section4Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section4Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section4Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section4Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section4Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section4Item6;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section5Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section5Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section5Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section5Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section5Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section5Item6;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section7Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section7Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section7Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section7Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section7Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section7Item6;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section8Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section8Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section8Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section8Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section8Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section8Item6;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section9Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section9Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section9Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section9Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section9Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section9Item6;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section10Item1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section10Item2;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section10Item3;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section10Item4;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section10Item5;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string section10Item6;
 
 		/// <summary>

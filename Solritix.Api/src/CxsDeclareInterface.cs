@@ -8,7 +8,6 @@ using Solritix.Tool;
 using TalleVel.Tool;
 using System.Windows.Forms;
 using System.Net.Security;
-using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 using Solritix.Api.Entity;
 
@@ -19,7 +18,6 @@ namespace Solritix.Api
     /// </summary>
     public class CxsDeclareInterface
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result GetCxsQcdata(cxsqcsend cxsqc)
         {
             try
@@ -111,7 +109,6 @@ namespace Solritix.Api
                 throw ex;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result SaveCxsDate(CxsSaveSend cxsSave, string nsrsbh)
         {
             try
@@ -142,7 +139,6 @@ namespace Solritix.Api
         /// <param name="nsrsbh">纳税人识别号</param>
         /// <param name="custype">保存或报送</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result SaveDelcareCxsData(string nsrsbh, NsrRecrodDto nsrRecrod, string localdata, string skssqq, string skssqz, CusType custype)
         {
             try
@@ -202,7 +198,6 @@ namespace Solritix.Api
                 throw ex;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result InitCxsData(string nsrsbh, NsrRecrodDto nsrRecrod, string bqsfsyxgmyhzc, string jzztdm, string jzzcqq, string jzzcqz, string skssqq, string skssqz)
         {
             try
@@ -336,7 +331,6 @@ namespace Solritix.Api
         /// <param name="skssqq">税款所属起期</param>
         /// <param name="skssqz">税款所属止期</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result SaveCxsData(CxsQcBack cxsQc, string nsrsbh, NsrRecrodDto nsrRecrod, string bqsfsyxgmyhzc, string jzzt, string jzzcqq, string jzzcqz, string skssqq, string skssqz)
         {
             try

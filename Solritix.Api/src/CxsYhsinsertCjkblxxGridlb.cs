@@ -1,6 +1,4 @@
-using System.Diagnostics;
 using Newtonsoft.Json;
-using System.Runtime.CompilerServices;
 
 namespace Solritix.Api
 {
@@ -12,107 +10,70 @@ namespace Solritix.Api
 	/// </summary>
 	public class CxsYhsinsertCjkblxxGridlb
 	{
-		/// <summary>
-		/// Every backing field is hidden from the debugger, so watch windows show only the public
-		/// properties. This keeps the debugger view from listing each value twice.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string entryPersonName;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string entryTaxpayerId;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string entryPaidAmount;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxReliefAmount;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxableAmountTotal;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string entryPersonCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string entryDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPeriodCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string declarationPeriodType;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string declarationItemCode1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxableIncomeAmount;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxableDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPeriodStart;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPeriodEnd;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxRate1;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefNatureCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string timeFlag;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string recordUuid;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string modifierCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string modifiedDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPayable;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string payableVoucherNumber;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string payableVoucherDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string declaredFlag;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxVoucherName;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxVoucherQuantity;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxVoucherNumber;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string mainRecordUuid;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string voidFlag;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string voidPersonCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string voidDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string collectionItemCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxCategoryCode;
 
 		/// <summary>
@@ -122,14 +83,10 @@ namespace Solritix.Api
 		[JsonProperty("dfslrmc")]
 		public string EntryPersonName
 		{
-			// NoInlining keeps each accessor a real method call, so it appears in stack traces and
-			// under a profiler. Behaviour stays a plain field read or write.
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.entryPersonName;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.entryPersonName = value;
@@ -139,12 +96,10 @@ namespace Solritix.Api
 		[JsonProperty("dfslrnsrsbh")]
 		public string EntryTaxpayerId
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.entryTaxpayerId;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.entryTaxpayerId = value;
@@ -159,12 +114,10 @@ namespace Solritix.Api
 		[JsonProperty("dfslrsjje")]
 		public string EntryPaidAmount
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.entryPaidAmount;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.entryPaidAmount = value;
@@ -174,12 +127,10 @@ namespace Solritix.Api
 		[JsonProperty("jmse")]
 		public string TaxReliefAmount
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxReliefAmount;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxReliefAmount = value;
@@ -189,12 +140,10 @@ namespace Solritix.Api
 		[JsonProperty("jsjehjs")]
 		public string TaxableAmountTotal
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxableAmountTotal;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxableAmountTotal = value;
@@ -204,12 +153,10 @@ namespace Solritix.Api
 		[JsonProperty("lrrDm")]
 		public string EntryPersonCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.entryPersonCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.entryPersonCode = value;
@@ -219,12 +166,10 @@ namespace Solritix.Api
 		[JsonProperty("lrrq")]
 		public string EntryDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.entryDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.entryDate = value;
@@ -238,12 +183,10 @@ namespace Solritix.Api
 		[JsonProperty("nsqxDm")]
 		public string TaxPeriodCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxPeriodCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxPeriodCode = value;
@@ -253,12 +196,10 @@ namespace Solritix.Api
 		[JsonProperty("sbqxlx")]
 		public string DeclarationPeriodType
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.declarationPeriodType;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.declarationPeriodType = value;
@@ -268,12 +209,10 @@ namespace Solritix.Api
 		[JsonProperty("sbsxDm1")]
 		public string DeclarationItemCode1
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.declarationItemCode1;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.declarationItemCode1 = value;
@@ -283,12 +222,10 @@ namespace Solritix.Api
 		[JsonProperty("sjjsje")]
 		public string TaxableIncomeAmount
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxableIncomeAmount;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxableIncomeAmount = value;
@@ -298,12 +235,10 @@ namespace Solritix.Api
 		[JsonProperty("sjjsrq")]
 		public string TaxableDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxableDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxableDate = value;
@@ -313,12 +248,10 @@ namespace Solritix.Api
 		[JsonProperty("skssqq")]
 		public string TaxPeriodStart
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxPeriodStart;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxPeriodStart = value;
@@ -328,12 +261,10 @@ namespace Solritix.Api
 		[JsonProperty("skssqz")]
 		public string TaxPeriodEnd
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxPeriodEnd;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxPeriodEnd = value;
@@ -347,12 +278,10 @@ namespace Solritix.Api
 		[JsonProperty("sl1")]
 		public string TaxRate1
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxRate1;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxRate1 = value;
@@ -362,12 +291,10 @@ namespace Solritix.Api
 		[JsonProperty("ssjmxzDm")]
 		public string ReliefNatureCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.reliefNatureCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.reliefNatureCode = value;
@@ -380,12 +307,10 @@ namespace Solritix.Api
 		/// </summary>
 		public string timebz
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.timeFlag;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.timeFlag = value;
@@ -399,12 +324,10 @@ namespace Solritix.Api
 		[JsonProperty("uuid")]
 		public string RecordUuid
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.recordUuid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.recordUuid = value;
@@ -414,12 +337,10 @@ namespace Solritix.Api
 		[JsonProperty("xgrDm")]
 		public string ModifierCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.modifierCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.modifierCode = value;
@@ -429,12 +350,10 @@ namespace Solritix.Api
 		[JsonProperty("xgrq")]
 		public string ModifiedDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.modifiedDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.modifiedDate = value;
@@ -444,12 +363,10 @@ namespace Solritix.Api
 		[JsonProperty("ynse")]
 		public string TaxPayable
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxPayable;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxPayable = value;
@@ -459,12 +376,10 @@ namespace Solritix.Api
 		[JsonProperty("ynspzbh")]
 		public string PayableVoucherNumber
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.payableVoucherNumber;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.payableVoucherNumber = value;
@@ -474,12 +389,10 @@ namespace Solritix.Api
 		[JsonProperty("ynspzsllsrq")]
 		public string PayableVoucherDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.payableVoucherDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.payableVoucherDate = value;
@@ -493,12 +406,10 @@ namespace Solritix.Api
 		[JsonProperty("ysbbz")]
 		public string DeclaredFlag
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.declaredFlag;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.declaredFlag = value;
@@ -508,12 +419,10 @@ namespace Solritix.Api
 		[JsonProperty("yspzmc")]
 		public string TaxVoucherName
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxVoucherName;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxVoucherName = value;
@@ -523,12 +432,10 @@ namespace Solritix.Api
 		[JsonProperty("yspzsl")]
 		public string TaxVoucherQuantity
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxVoucherQuantity;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxVoucherQuantity = value;
@@ -538,12 +445,10 @@ namespace Solritix.Api
 		[JsonProperty("yspzswbh")]
 		public string TaxVoucherNumber
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxVoucherNumber;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxVoucherNumber = value;
@@ -553,12 +458,10 @@ namespace Solritix.Api
 		[JsonProperty("zbuuid")]
 		public string MainRecordUuid
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.mainRecordUuid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.mainRecordUuid = value;
@@ -572,12 +475,10 @@ namespace Solritix.Api
 		[JsonProperty("zfbz1")]
 		public string VoidFlag
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.voidFlag;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.voidFlag = value;
@@ -587,12 +488,10 @@ namespace Solritix.Api
 		[JsonProperty("zfrDm")]
 		public string VoidPersonCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.voidPersonCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.voidPersonCode = value;
@@ -602,12 +501,10 @@ namespace Solritix.Api
 		[JsonProperty("zfrq1")]
 		public string VoidDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.voidDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.voidDate = value;
@@ -617,12 +514,10 @@ namespace Solritix.Api
 		[JsonProperty("zspmDm")]
 		public string CollectionItemCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.collectionItemCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.collectionItemCode = value;
@@ -632,12 +527,10 @@ namespace Solritix.Api
 		[JsonProperty("zszmDm")]
 		public string TaxCategoryCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxCategoryCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxCategoryCode = value;
