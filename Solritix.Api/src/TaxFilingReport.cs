@@ -11,7 +11,7 @@ namespace Solritix.Api
 			set;
 		}
 
-		public BranchInfoGrid2 BranchInfo
+		public BranchInfoRowGrid BranchInfo
 		{
 			get;
 			set;

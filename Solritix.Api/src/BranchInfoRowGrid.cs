@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace Solritix.Api
 {
-	public class BranchInfoGrid2
+	public class BranchInfoRowGrid
 	{
 		/// <summary>
 		/// The list starts null, not empty; assign one before adding rows.
