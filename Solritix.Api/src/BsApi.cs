@@ -21,7 +21,7 @@ namespace Solritix.Api
         /// <summary>
         /// 模板中的 {键} 换为参数（单引号 JSON）中同名的值；ResultBody 为读出的 T
         /// </summary>
-        public static Result dataMraging<T>(string xmlfileurl, string releaseurl, string param)
+        public static Result dataMerging<T>(string xmlfileurl, string releaseurl, string param)
         {
             string xml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, xmlfileurl));
             foreach (var item in JObject.Parse(param).Properties())

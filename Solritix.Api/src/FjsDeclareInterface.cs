@@ -27,7 +27,7 @@ namespace Solritix.Api
             // The parameter text is built by concatenation with single quotes, so an argument
             // containing a quote would change the structure of the request text.
             string param = @"{'nsrsbh':'" + nsrsbh + "','djxh':'" + djxh + "','skssqq':'" + skssqq + "','skssqz':'" + skssqz + "','SIGN':'','AGENTFUNC':''}";
-            Result result = BsApi.dataMraging<sfdcdjb>(xmlfileurl, releaseurl, param);
+            Result result = BsApi.dataMerging<sfdcdjb>(xmlfileurl, releaseurl, param);
             var b = result.ResultBody as sfdcdjb; //转换实际约定的结果body实体
             var a = new sfdcdjbGrid(); //转换实际约定的结果body实体的子实体
             a = b.dataArea.sfdcdjbGrid;
