@@ -44,12 +44,12 @@ public class AssetSheetRow
 /// <summary>
 /// 主表报文体--利润表
 /// </summary>
-public class IncomeTaxReturn
+public class IncomeStatementReturn
 {
     /// <summary>
     /// 主表报文体--利润表--纳税人表头信息
     /// </summary>
-    public TaxpayerInfoForm22 nsrxxForm2 { get; set; }
+    public IncomeStatementTaxpayerInfo nsrxxForm2 { get; set; }
     /// <summary>
     /// 主表报文体--利润表--纳税人表体列表
     /// </summary>
@@ -58,7 +58,7 @@ public class IncomeTaxReturn
 /// <summary>
 /// 主表报文体--利润表--纳税人表头信息
 /// </summary>
-public class TaxpayerInfoForm22
+public class IncomeStatementTaxpayerInfo
 {
     /// <summary>
     /// 纳税人识别号
@@ -119,7 +119,7 @@ public class CashFlowReturn
     /// <summary>
     /// 主表报文体--现金流量表--纳税人表头信息
     /// </summary>
-    public TaxpayerInfoForm32 nsrxxForm3 { get; set; }
+    public CashFlowTaxpayerInfo nsrxxForm3 { get; set; }
     /// <summary>
     /// 主表报文体--现金流量表--纳税人表体列表
     /// </summary>
@@ -128,7 +128,7 @@ public class CashFlowReturn
 /// <summary>
 /// 主表报文体--现金流量表--纳税人表头信息
 /// </summary>
-public class TaxpayerInfoForm32
+public class CashFlowTaxpayerInfo
 {
     /// <summary>
     /// 纳税人识别号

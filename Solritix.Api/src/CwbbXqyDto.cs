@@ -14,7 +14,7 @@ namespace Solritix.Api
             set;
         }
 
-        public IncomeTaxReturn IncomeStatement
+        public IncomeStatementReturn IncomeStatement
         {
             get;
             set;
@@ -36,7 +36,7 @@ namespace Solritix.Api
             get;
             set;
         }
-        public IncomeTaxReturn IncomeStatement
+        public IncomeStatementReturn IncomeStatement
         {
             get;
             set;
