@@ -203,10 +203,10 @@ namespace Solritix.Api
             try
             {
                 Result finalResult = new Result();
-                Result xinitResult1 = DeclareInterface.GetAsyncWrite(nsrsbh, "DM082303", "ph082303d04", typeof(CxsQcBack), new Hashtable() { { "skssqq", skssqq }, { "skssqz", skssqz } });
-                if (xinitResult1.success)
+                Result queryResult = DeclareInterface.GetAsyncWrite(nsrsbh, "DM082303", "ph082303d04", typeof(CxsQcBack), new Hashtable() { { "skssqq", skssqq }, { "skssqz", skssqz } });
+                if (queryResult.success)
                 {
-                    CxsQcBack CxsQcBackBack = xinitResult1.data as CxsQcBack;
+                    CxsQcBack CxsQcBackBack = queryResult.data as CxsQcBack;
                     #region 右端表格数据赋值
                     // Only the first grid entry whose tax item code is 10101 or 10104 is used; any
                     // further matching entries are ignored. If none matches, temp is null and the
@@ -234,11 +234,11 @@ namespace Solritix.Api
 
                         // Queries again with the same period instead of reusing the data written
                         // above. The payload is then built from what the service now holds.
-                        Result xinitResult2 = DeclareInterface.GetAsyncWrite(nsrsbh, "DM082303", "ph082303d04", typeof(CxsQcBack), new Hashtable() { { "skssqq", skssqq }, { "skssqz", skssqz } });
-                        if (xinitResult2.success)
+                        Result requeryResult = DeclareInterface.GetAsyncWrite(nsrsbh, "DM082303", "ph082303d04", typeof(CxsQcBack), new Hashtable() { { "skssqq", skssqq }, { "skssqz", skssqz } });
+                        if (requeryResult.success)
                         {
                             #region 组装发送数据
-                            CxsQcBack xCxsQcBackBack = xinitResult2.data as CxsQcBack;
+                            CxsQcBack xCxsQcBackBack = requeryResult.data as CxsQcBack;
                             // Same filter as the first query. There is no null check here, so
                             // xtemp is assumed to exist again after the write.
                             CxssbxxGridlb xtemp = xCxsQcBackBack.sbxxGrid.sbxxGridlb.FirstOrDefault(s => s.zsxmDm == "10101" || s.zsxmDm == "10104");
@@ -258,27 +258,27 @@ namespace Solritix.Api
 
 
                             //1040纳税申报表填报明细        
-                            foreach (var xitem2 in xtemp.symxGrid)
+                            foreach (var symx in xtemp.symxGrid)
                             {
                                 // Only these two sybzDm1 values carry extendsData, filled with the
                                 // bqsfsyxgmyhzc value passed in. All other rows send just syuuid
                                 // and sybzDm1.
-                                if (xitem2.sybzDm1 == "104010103000990120181101" || xitem2.sybzDm1 == "104010104010990420181101")
+                                if (symx.sybzDm1 == "104010103000990120181101" || symx.sybzDm1 == "104010104010990420181101")
                                 {
                                     // The key of each pair is always an empty cxssymxlx; only the
                                     // value holds row data.
                                     list.Add(new KeyValuePair<cxssymxlx<sbxxSymxEntity>, sbxxSymxEntity>(new cxssymxlx<sbxxSymxEntity>() { }, new sbxxSymxEntity
                                     {
-                                        syuuid = xitem2.syuuid,
-                                        sybzDm1 = xitem2.sybzDm1
+                                        syuuid = symx.syuuid,
+                                        sybzDm1 = symx.sybzDm1
                                     }.Set("extendsData", bqsfsyxgmyhzc)));
                                 }
                                 else
                                 {
                                     list.Add(new KeyValuePair<cxssymxlx<sbxxSymxEntity>, sbxxSymxEntity>(new cxssymxlx<sbxxSymxEntity>() { }, new sbxxSymxEntity
                                     {
-                                        syuuid = xitem2.syuuid,
-                                        sybzDm1 = xitem2.sybzDm1
+                                        syuuid = symx.syuuid,
+                                        sybzDm1 = symx.sybzDm1
                                     }));
                                 }
                             }
@@ -295,7 +295,7 @@ namespace Solritix.Api
                         }
                         else
                         {
-                            return xinitResult2;
+                            return requeryResult;
                         }
                         #endregion
                     }
@@ -309,7 +309,7 @@ namespace Solritix.Api
                 }
                 else
                 {
-                    return xinitResult1;
+                    return queryResult;
                 }
                 return finalResult;
             }
@@ -352,25 +352,25 @@ namespace Solritix.Api
                     // one.
                     foreach (var item in (temp.data as csxtysbInit).sbxxGrid)
                     {
-                        foreach (var item2 in item.symxGrid)
+                        foreach (var symx in item.symxGrid)
                         {
                             {
                                 // For the two marked sybzDm1 values, extendsData is sent as an
                                 // empty string.
-                                if (item2.sybzDm1 == "104010103000990120181101" || item2.sybzDm1 == "104010104010990420181101")
+                                if (symx.sybzDm1 == "104010103000990120181101" || symx.sybzDm1 == "104010104010990420181101")
                                 {
                                     list.Add(new KeyValuePair<cxssymxlx<sbxxSymxEntity>, sbxxSymxEntity>(new cxssymxlx<sbxxSymxEntity>() { }, new sbxxSymxEntity
                                     {
-                                        syuuid = item2.syuuid,
-                                        sybzDm1 = item2.sybzDm1
+                                        syuuid = symx.syuuid,
+                                        sybzDm1 = symx.sybzDm1
                                     }.Set("extendsData", "")));
                                 }
                                 else
                                 {
                                     list.Add(new KeyValuePair<cxssymxlx<sbxxSymxEntity>, sbxxSymxEntity>(new cxssymxlx<sbxxSymxEntity>() { }, new sbxxSymxEntity
                                     {
-                                        syuuid = item2.syuuid,
-                                        sybzDm1 = item2.sybzDm1
+                                        syuuid = symx.syuuid,
+                                        sybzDm1 = symx.sybzDm1
                                     }));
                                 }
                             }
