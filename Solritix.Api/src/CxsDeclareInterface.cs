@@ -119,7 +119,7 @@ namespace Solritix.Api
                 // The serialized payload is posted as a form value under the key cxsqczhn.
                 // SaveCxsData posts to the same endpoint under cxsqcsend.
                 string Body = "cxsqczhn=" + JsonConvert.SerializeObject(cxsSave);
-                string Html = WebClientWrapper.BuildRequest(Url).UseSETHeader(Url, Body).UseContent(System.Text.Encoding.UTF8.GetBytes(Body)).DownloadString(System.Text.Encoding.UTF8);
+                WebClientWrapper.BuildRequest(Url).UseSETHeader(Url, Body).UseContent(System.Text.Encoding.UTF8.GetBytes(Body)).DownloadString(System.Text.Encoding.UTF8);
                 #endregion              
                 // success is set once the request returns without throwing; the response text is
                 // not examined.
@@ -389,7 +389,7 @@ namespace Solritix.Api
                     // Posted under the key cxsqcsend; success is set once the call returns without
                     // throwing.
                     string Body = "cxsqcsend=" + JsonConvert.SerializeObject(CXSSAVE);
-                    string Html = WebClientWrapper.BuildRequest(Url).UseSETHeader(Url, Body).UseContent(System.Text.Encoding.UTF8.GetBytes(Body)).DownloadString(System.Text.Encoding.UTF8);
+                    WebClientWrapper.BuildRequest(Url).UseSETHeader(Url, Body).UseContent(System.Text.Encoding.UTF8.GetBytes(Body)).DownloadString(System.Text.Encoding.UTF8);
                     //设置获取成功文字
                     finalResult.success = true;
                     finalResult.message = "出口退(免.抵.退)税调点申报保存成功";
