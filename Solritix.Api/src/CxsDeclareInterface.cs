@@ -209,17 +209,17 @@ namespace Solritix.Api
                     CxsQcBack CxsQcBackBack = queryResult.data as CxsQcBack;
                     #region 右端表格数据赋值
                     // Only the first grid entry whose tax item code is 10101 or 10104 is used; any
-                    // further matching entries are ignored. If none matches, temp is null and the
+                    // further matching entries are ignored. If none matches, sbxx is null and the
                     // method returns the failure set in the else branch.
-                    CxssbxxGridlb temp = CxsQcBackBack.sbxxGrid.sbxxGridlb.FirstOrDefault(s => s.zsxmDm == "10101" || s.zsxmDm == "10104");
-                    if (temp != null)
+                    CxssbxxGridlb sbxx = CxsQcBackBack.sbxxGrid.sbxxGridlb.FirstOrDefault(s => s.zsxmDm == "10101" || s.zsxmDm == "10104");
+                    if (sbxx != null)
                     {
-                        temp.Set("bqsfsyxgmyhzc", bqsfsyxgmyhzc).Set("jzztdm", jzztdm);
-                        temp.Set("jzzcqq", jzzcqq).Set("jzzcqz", jzzcqz);
-                        // Replaces the whole grid list with the rows yielded by Loop over temp's
+                        sbxx.Set("bqsfsyxgmyhzc", bqsfsyxgmyhzc).Set("jzztdm", jzztdm);
+                        sbxx.Set("jzzcqq", jzzcqq).Set("jzzcqz", jzzcqz);
+                        // Replaces the whole grid list with the rows yielded by Loop over sbxx's
                         // symxGrid, keyed on sybzDm1. Entries that did not match the filter above
                         // are dropped from the copy sent on.
-                        CxsQcBackBack.sbxxGrid.sbxxGridlb = temp.Loop("sybzDm1", s1 => s1.symxGrid).AsList();
+                        CxsQcBackBack.sbxxGrid.sbxxGridlb = sbxx.Loop("sybzDm1", s1 => s1.symxGrid).AsList();
                         // Both parts are clones, so setting sbsxDm1 does not change CxsQcBackBack
                         // itself.
                         csxtysbInit csxtysb = new csxtysbInit
@@ -240,8 +240,8 @@ namespace Solritix.Api
                             #region 组装发送数据
                             CxsQcBack xCxsQcBackBack = requeryResult.data as CxsQcBack;
                             // Same filter as the first query. There is no null check here, so
-                            // xtemp is assumed to exist again after the write.
-                            CxssbxxGridlb xtemp = xCxsQcBackBack.sbxxGrid.sbxxGridlb.FirstOrDefault(s => s.zsxmDm == "10101" || s.zsxmDm == "10104");
+                            // xsbxx is assumed to exist again after the write.
+                            CxssbxxGridlb xsbxx = xCxsQcBackBack.sbxxGrid.sbxxGridlb.FirstOrDefault(s => s.zsxmDm == "10101" || s.zsxmDm == "10104");
                             csxtysbInit xcsxtysb = new csxtysbInit
                             {
                                 cxstysbnsrxx = xCxsQcBackBack.Clone<csxtysbInit>().cxstysbnsrxx.Set("sbsxDm1", "DM0240030317"),
@@ -258,7 +258,7 @@ namespace Solritix.Api
 
 
                             //1040纳税申报表填报明细        
-                            foreach (var symx in xtemp.symxGrid)
+                            foreach (var symx in xsbxx.symxGrid)
                             {
                                 // Only these two sybzDm1 values carry extendsData, filled with the
                                 // bqsfsyxgmyhzc value passed in. All other rows send just syuuid
