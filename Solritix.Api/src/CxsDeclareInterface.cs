@@ -8,7 +8,6 @@ using Solritix.Tool;
 using TalleVel.Tool;
 using System.Windows.Forms;
 using System.Net.Security;
-using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 using Solritix.Api.Entity;
 
@@ -19,7 +18,6 @@ namespace Solritix.Api
     /// </summary>
     public class CxsDeclareInterface
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result GetCxsQcdata(cxsqcsend cxsqc)
         {
             try
@@ -111,7 +109,6 @@ namespace Solritix.Api
                 throw ex;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result SaveCxsDate(CxsSaveSend cxsSave, string nsrsbh)
         {
             try
@@ -122,7 +119,7 @@ namespace Solritix.Api
                 // The serialized payload is posted as a form value under the key cxsqczhn.
                 // SaveCxsData posts to the same endpoint under cxsqcsend.
                 string Body = "cxsqczhn=" + JsonConvert.SerializeObject(cxsSave);
-                string Html = WebClientWrapper.BuildRequest(Url).UseSETHeader(Url, Body).UseContent(System.Text.Encoding.UTF8.GetBytes(Body)).DownloadString(System.Text.Encoding.UTF8);
+                WebClientWrapper.BuildRequest(Url).UseSETHeader(Url, Body).UseContent(System.Text.Encoding.UTF8.GetBytes(Body)).DownloadString(System.Text.Encoding.UTF8);
                 #endregion              
                 // success is set once the request returns without throwing; the response text is
                 // not examined.
@@ -142,7 +139,6 @@ namespace Solritix.Api
         /// <param name="nsrsbh">纳税人识别号</param>
         /// <param name="custype">保存或报送</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result SaveDelcareCxsData(string nsrsbh, NsrRecrodDto nsrRecrod, string localdata, string skssqq, string skssqz, CusType custype)
         {
             try
@@ -202,29 +198,28 @@ namespace Solritix.Api
                 throw ex;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result InitCxsData(string nsrsbh, NsrRecrodDto nsrRecrod, string bqsfsyxgmyhzc, string jzztdm, string jzzcqq, string jzzcqz, string skssqq, string skssqz)
         {
             try
             {
                 Result finalResult = new Result();
-                Result xinitResult1 = DeclareInterface.GetAsyncWrite(nsrsbh, "DM082303", "ph082303d04", typeof(CxsQcBack), new Hashtable() { { "skssqq", skssqq }, { "skssqz", skssqz } });
-                if (xinitResult1.success)
+                Result queryResult = DeclareInterface.GetAsyncWrite(nsrsbh, "DM082303", "ph082303d04", typeof(CxsQcBack), new Hashtable() { { "skssqq", skssqq }, { "skssqz", skssqz } });
+                if (queryResult.success)
                 {
-                    CxsQcBack CxsQcBackBack = xinitResult1.data as CxsQcBack;
+                    CxsQcBack CxsQcBackBack = queryResult.data as CxsQcBack;
                     #region 右端表格数据赋值
                     // Only the first grid entry whose tax item code is 10101 or 10104 is used; any
-                    // further matching entries are ignored. If none matches, temp is null and the
+                    // further matching entries are ignored. If none matches, sbxx is null and the
                     // method returns the failure set in the else branch.
-                    CxssbxxGridlb temp = CxsQcBackBack.sbxxGrid.sbxxGridlb.FirstOrDefault(s => s.zsxmDm == "10101" || s.zsxmDm == "10104");
-                    if (temp != null)
+                    CxssbxxGridlb sbxx = CxsQcBackBack.sbxxGrid.sbxxGridlb.FirstOrDefault(s => s.zsxmDm == "10101" || s.zsxmDm == "10104");
+                    if (sbxx != null)
                     {
-                        temp.Set("bqsfsyxgmyhzc", bqsfsyxgmyhzc).Set("jzztdm", jzztdm);
-                        temp.Set("jzzcqq", jzzcqq).Set("jzzcqz", jzzcqz);
-                        // Replaces the whole grid list with the rows yielded by Loop over temp's
+                        sbxx.Set("bqsfsyxgmyhzc", bqsfsyxgmyhzc).Set("jzztdm", jzztdm);
+                        sbxx.Set("jzzcqq", jzzcqq).Set("jzzcqz", jzzcqz);
+                        // Replaces the whole grid list with the rows yielded by Loop over sbxx's
                         // symxGrid, keyed on sybzDm1. Entries that did not match the filter above
                         // are dropped from the copy sent on.
-                        CxsQcBackBack.sbxxGrid.sbxxGridlb = temp.Loop("sybzDm1", s1 => s1.symxGrid).AsList();
+                        CxsQcBackBack.sbxxGrid.sbxxGridlb = sbxx.Loop("sybzDm1", s1 => s1.symxGrid).AsList();
                         // Both parts are clones, so setting sbsxDm1 does not change CxsQcBackBack
                         // itself.
                         csxtysbInit csxtysb = new csxtysbInit
@@ -239,14 +234,14 @@ namespace Solritix.Api
 
                         // Queries again with the same period instead of reusing the data written
                         // above. The payload is then built from what the service now holds.
-                        Result xinitResult2 = DeclareInterface.GetAsyncWrite(nsrsbh, "DM082303", "ph082303d04", typeof(CxsQcBack), new Hashtable() { { "skssqq", skssqq }, { "skssqz", skssqz } });
-                        if (xinitResult2.success)
+                        Result requeryResult = DeclareInterface.GetAsyncWrite(nsrsbh, "DM082303", "ph082303d04", typeof(CxsQcBack), new Hashtable() { { "skssqq", skssqq }, { "skssqz", skssqz } });
+                        if (requeryResult.success)
                         {
                             #region 组装发送数据
-                            CxsQcBack xCxsQcBackBack = xinitResult2.data as CxsQcBack;
+                            CxsQcBack xCxsQcBackBack = requeryResult.data as CxsQcBack;
                             // Same filter as the first query. There is no null check here, so
-                            // xtemp is assumed to exist again after the write.
-                            CxssbxxGridlb xtemp = xCxsQcBackBack.sbxxGrid.sbxxGridlb.FirstOrDefault(s => s.zsxmDm == "10101" || s.zsxmDm == "10104");
+                            // xsbxx is assumed to exist again after the write.
+                            CxssbxxGridlb xsbxx = xCxsQcBackBack.sbxxGrid.sbxxGridlb.FirstOrDefault(s => s.zsxmDm == "10101" || s.zsxmDm == "10104");
                             csxtysbInit xcsxtysb = new csxtysbInit
                             {
                                 cxstysbnsrxx = xCxsQcBackBack.Clone<csxtysbInit>().cxstysbnsrxx.Set("sbsxDm1", "DM0240030317"),
@@ -263,27 +258,27 @@ namespace Solritix.Api
 
 
                             //1040纳税申报表填报明细        
-                            foreach (var xitem2 in xtemp.symxGrid)
+                            foreach (var symx in xsbxx.symxGrid)
                             {
                                 // Only these two sybzDm1 values carry extendsData, filled with the
                                 // bqsfsyxgmyhzc value passed in. All other rows send just syuuid
                                 // and sybzDm1.
-                                if (xitem2.sybzDm1 == "104010103000990120181101" || xitem2.sybzDm1 == "104010104010990420181101")
+                                if (symx.sybzDm1 == "104010103000990120181101" || symx.sybzDm1 == "104010104010990420181101")
                                 {
                                     // The key of each pair is always an empty cxssymxlx; only the
                                     // value holds row data.
                                     list.Add(new KeyValuePair<cxssymxlx<sbxxSymxEntity>, sbxxSymxEntity>(new cxssymxlx<sbxxSymxEntity>() { }, new sbxxSymxEntity
                                     {
-                                        syuuid = xitem2.syuuid,
-                                        sybzDm1 = xitem2.sybzDm1
+                                        syuuid = symx.syuuid,
+                                        sybzDm1 = symx.sybzDm1
                                     }.Set("extendsData", bqsfsyxgmyhzc)));
                                 }
                                 else
                                 {
                                     list.Add(new KeyValuePair<cxssymxlx<sbxxSymxEntity>, sbxxSymxEntity>(new cxssymxlx<sbxxSymxEntity>() { }, new sbxxSymxEntity
                                     {
-                                        syuuid = xitem2.syuuid,
-                                        sybzDm1 = xitem2.sybzDm1
+                                        syuuid = symx.syuuid,
+                                        sybzDm1 = symx.sybzDm1
                                     }));
                                 }
                             }
@@ -300,7 +295,7 @@ namespace Solritix.Api
                         }
                         else
                         {
-                            return xinitResult2;
+                            return requeryResult;
                         }
                         #endregion
                     }
@@ -314,7 +309,7 @@ namespace Solritix.Api
                 }
                 else
                 {
-                    return xinitResult1;
+                    return queryResult;
                 }
                 return finalResult;
             }
@@ -336,7 +331,6 @@ namespace Solritix.Api
         /// <param name="skssqq">税款所属起期</param>
         /// <param name="skssqz">税款所属止期</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result SaveCxsData(CxsQcBack cxsQc, string nsrsbh, NsrRecrodDto nsrRecrod, string bqsfsyxgmyhzc, string jzzt, string jzzcqq, string jzzcqz, string skssqq, string skssqz)
         {
             try
@@ -358,25 +352,25 @@ namespace Solritix.Api
                     // one.
                     foreach (var item in (temp.data as csxtysbInit).sbxxGrid)
                     {
-                        foreach (var item2 in item.symxGrid)
+                        foreach (var symx in item.symxGrid)
                         {
                             {
                                 // For the two marked sybzDm1 values, extendsData is sent as an
                                 // empty string.
-                                if (item2.sybzDm1 == "104010103000990120181101" || item2.sybzDm1 == "104010104010990420181101")
+                                if (symx.sybzDm1 == "104010103000990120181101" || symx.sybzDm1 == "104010104010990420181101")
                                 {
                                     list.Add(new KeyValuePair<cxssymxlx<sbxxSymxEntity>, sbxxSymxEntity>(new cxssymxlx<sbxxSymxEntity>() { }, new sbxxSymxEntity
                                     {
-                                        syuuid = item2.syuuid,
-                                        sybzDm1 = item2.sybzDm1
+                                        syuuid = symx.syuuid,
+                                        sybzDm1 = symx.sybzDm1
                                     }.Set("extendsData", "")));
                                 }
                                 else
                                 {
                                     list.Add(new KeyValuePair<cxssymxlx<sbxxSymxEntity>, sbxxSymxEntity>(new cxssymxlx<sbxxSymxEntity>() { }, new sbxxSymxEntity
                                     {
-                                        syuuid = item2.syuuid,
-                                        sybzDm1 = item2.sybzDm1
+                                        syuuid = symx.syuuid,
+                                        sybzDm1 = symx.sybzDm1
                                     }));
                                 }
                             }
@@ -395,7 +389,7 @@ namespace Solritix.Api
                     // Posted under the key cxsqcsend; success is set once the call returns without
                     // throwing.
                     string Body = "cxsqcsend=" + JsonConvert.SerializeObject(CXSSAVE);
-                    string Html = WebClientWrapper.BuildRequest(Url).UseSETHeader(Url, Body).UseContent(System.Text.Encoding.UTF8.GetBytes(Body)).DownloadString(System.Text.Encoding.UTF8);
+                    WebClientWrapper.BuildRequest(Url).UseSETHeader(Url, Body).UseContent(System.Text.Encoding.UTF8.GetBytes(Body)).DownloadString(System.Text.Encoding.UTF8);
                     //设置获取成功文字
                     finalResult.success = true;
                     finalResult.message = "出口退(免.抵.退)税调点申报保存成功";
