@@ -57,9 +57,9 @@ namespace EVROVEL.Main
                     return;
                 }
 
-                var list1 = this.allUsersInfos.OrderByDescending(m => m.MODIFYTIME).ToList();
+                var sortedUsers = this.allUsersInfos.OrderByDescending(m => m.MODIFYTIME).ToList();
 
-                this.ddlUserLst.SetPagingSource((from s in list1 where s.DELFLAG == 0 select s).ToList(), true);
+                this.ddlUserLst.SetPagingSource((from s in sortedUsers where s.DELFLAG == 0 select s).ToList(), true);
 
                 this.ddlUserLst.ExMemberPath = "TELEPHONE";
                 this.ddlUserLst.ExTextMember = "TELEPHONE";
@@ -71,7 +71,7 @@ namespace EVROVEL.Main
                     return;
                 }
 
-                PLATFORM_USER platFormUser = (from s in list1 where s.TELEPHONE == userInfo.TELEPHONE && s.DELFLAG == 0 select s).FirstOrDefault();
+                PLATFORM_USER platFormUser = (from s in sortedUsers where s.TELEPHONE == userInfo.TELEPHONE && s.DELFLAG == 0 select s).FirstOrDefault();
 
                 this.ddlUserLst.SelectByValue(userInfo.TELEPHONE);
                 this.password = platFormUser == null ? null : platFormUser.PASSWORD;
@@ -219,18 +219,18 @@ namespace EVROVEL.Main
 
                         // 将用户的手机号,密码,name,userID,token,roleID,roleName,officeID,areaID保存在用户信息文件
                         WriteJson writejson = null;
-                        string s = phoneNum + "," + pwd + "," + result.Result.data.name + "," + result.Result.data.userId + "," +
+                        string loginLine = phoneNum + "," + pwd + "," + result.Result.data.name + "," + result.Result.data.userId + "," +
                                                 result.Result.data.token + "," + result.Result.data.roleIds + "," + roleName + "," + result.Result.data.officeId + "," +
                                                 result.Result.data.areaId;
                         if (this.RemberePwdCheckBox.Checked)
                         {
-                            string s1 = ValueEncrypt.Encrypt(s, UpdateConstParam.ENCRYPTKEY);
+                            string encryptedLogin = ValueEncrypt.Encrypt(loginLine, UpdateConstParam.ENCRYPTKEY);
 
                             writejson = new WriteJson(LocalFileDic.UserInfoPath);
-                            writejson.WriteUserInfoToJsonFile("webAPITicketGroup", s1, getMcById("webAPITicketGroup"));
+                            writejson.WriteUserInfoToJsonFile("webAPITicketGroup", encryptedLogin, getMcById("webAPITicketGroup"));
                         }
 
-                        DbHelperSQLite.UpdateDbUserInfo(s);
+                        DbHelperSQLite.UpdateDbUserInfo(loginLine);
 
                         // 更新用户表信息
                         this.updateUser(phoneNum, pwd, result.Result);
@@ -406,59 +406,59 @@ namespace EVROVEL.Main
             return item;
         }
 
-        private void updateUser(string phone, string pwd, UserLoginRet obj)
+        private void updateUser(string phone, string pwd, UserLoginRet loginRet)
         {
             //注册用户时，数据插入记录表中
             PLATFORM_USER platformUser = new PLATFORM_USER();
 
             platformUser.DELFLAG = 0;
             platformUser.FLAG = null;
-            platformUser.ID = obj.data.userId;
+            platformUser.ID = loginRet.data.userId;
             platformUser.MODIFYTIME = DateTime.Now;
             platformUser.TELEPHONE = phone;
             platformUser.PASSWORD = pwd;
 
-            platformUser.USERNAME = obj.data.name;
-            platformUser.CHSNAME = obj.data.chineseName;
+            platformUser.USERNAME = loginRet.data.name;
+            platformUser.CHSNAME = loginRet.data.chineseName;
 
-            platformUser.ROLEIDS = obj.data.roleIds;
+            platformUser.ROLEIDS = loginRet.data.roleIds;
 
-            platformUser.TOKEN = obj.data.token;
-            platformUser.COMID = obj.data.officeId;
-            platformUser.EMAIL = obj.data.email;
-            platformUser.TAXNO = obj.data.taxNo;
+            platformUser.TOKEN = loginRet.data.token;
+            platformUser.COMID = loginRet.data.officeId;
+            platformUser.EMAIL = loginRet.data.email;
+            platformUser.TAXNO = loginRet.data.taxNo;
 
-            platformUser.BUSINESSCATEGORYDESC = obj.data.businessCategoryDesc;
-            platformUser.CORPNO = obj.data.corpNo;
+            platformUser.BUSINESSCATEGORYDESC = loginRet.data.businessCategoryDesc;
+            platformUser.CORPNO = loginRet.data.corpNo;
 
             platformUser.ACCSTATUS = 0;
 
             platformUser.MACHINEID = this.getMcById("webAPITicketGroup");
 
-            if (DateTime.TryParseExact(obj.data.registrationTime, "yyyy-MM-dd HH:mm:ss", null, DateTimeStyles.None, out DateTime time))
+            if (DateTime.TryParseExact(loginRet.data.registrationTime, "yyyy-MM-dd HH:mm:ss", null, DateTimeStyles.None, out DateTime time))
             {
                 platformUser.REGDATE = time;
             }
 
-            platformUser.REGNO = obj.data.shopCode;
-            platformUser.THREEREGNO = obj.data.threeRegNo;
-            platformUser.REGID = obj.data.shopId;
+            platformUser.REGNO = loginRet.data.shopCode;
+            platformUser.THREEREGNO = loginRet.data.threeRegNo;
+            platformUser.REGID = loginRet.data.shopId;
             platformUser.ISMEMORIZED = this.RemberePwdCheckBox.Checked ? "True" : "False";
             platformUser.AUTOLOGIN = this.autoLoginCheckBox.Checked ? "True" : "False";
 
             LoginApp.Instance.UpdateUserInfo(platformUser);
 
-            this.updateArea(obj);
+            this.updateArea(loginRet);
         }
 
-        private void updateArea(UserLoginRet obj)
+        private void updateArea(UserLoginRet loginRet)
         {
-            if (obj.data.areaId == null || String.IsNullOrEmpty(obj.data.areaId))
+            if (loginRet.data.areaId == null || String.IsNullOrEmpty(loginRet.data.areaId))
             {
                 return;
             }
 
-            string areaId = obj.data.areaId.ToString();
+            string areaId = loginRet.data.areaId.ToString();
 
             ReturnType<List<NoListEntry>> result = EVROVEL.Application.ApplicationFactory.consumer.AreaGetSyncList();
 
@@ -483,7 +483,7 @@ namespace EVROVEL.Main
                 }
             }
 
-            EtaxSetInfo rakkhEtaxSetInfo = new EtaxSetInfo();
+            EtaxSetInfo etaxSetInfo = new EtaxSetInfo();
 
             if (entry == null)
             {
@@ -491,12 +491,12 @@ namespace EVROVEL.Main
             }
             else
             {
-                rakkhEtaxSetInfo.SaveShopCode = entry.no;
+                etaxSetInfo.SaveShopCode = entry.no;
 
-                Logger.Info("区域列表同期开始。取得区域码：" + rakkhEtaxSetInfo.SaveShopCode + "。");
+                Logger.Info("区域列表同期开始。取得区域码：" + etaxSetInfo.SaveShopCode + "。");
             }
 
-            LoginApp.Instance.UpdateEtaxSetInfo(rakkhEtaxSetInfo);
+            LoginApp.Instance.UpdateEtaxSetInfo(etaxSetInfo);
         }
 
         private void MainTxtBox_PreviewKeyDown(object sender, KeyEventArgs e)

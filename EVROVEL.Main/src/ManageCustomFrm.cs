@@ -767,11 +767,11 @@ namespace EVROVEL.Main
                 btn.Enabled = false;
             });
 
-            EtaxSetInfo rakkhEtaxSetInfo = UserInfoHelper.GetEtaxSetInfoByUserId();
+            EtaxSetInfo etaxSetInfo = UserInfoHelper.GetEtaxSetInfoByUserId();
 
             ActionArgsDTO dtoobj = new ActionArgsDTO();
 
-            dtoobj.categoryNo = UploadApp.Instance.ConvertSeqNoTo2Str(Convert.ToInt32(rakkhEtaxSetInfo.CATEGORYID));
+            dtoobj.categoryNo = UploadApp.Instance.ConvertSeqNoTo2Str(Convert.ToInt32(etaxSetInfo.CATEGORYID));
             dtoobj.customCode = code;
             dtoobj.customName = name;
 
@@ -790,7 +790,7 @@ namespace EVROVEL.Main
                 aguIdStr = "10";
             }
 
-            dtoobj.agentId = UploadApp.Instance.ConvertAgentIdTo4Str(Convert.ToInt32(rakkhEtaxSetInfo.AGENTID));
+            dtoobj.agentId = UploadApp.Instance.ConvertAgentIdTo4Str(Convert.ToInt32(etaxSetInfo.AGENTID));
             dtoobj.aguId = aguIdStr;
 
             ExecuteOptionsDTO optionsDTO = new ExecuteOptionsDTO();
@@ -811,13 +811,13 @@ namespace EVROVEL.Main
             bool resultflag = invoker.CallReflection<UploadCommand>();
         }
 
-        void CallBack(TEventEntity arg1, bool arg2, Exception arg3)
+        void CallBack(TEventEntity entity, bool success, Exception error)
         {
             Logger.Info(GetType(), "执行完成。");
 
-            PLATFORM_CUSTOM p = arg1.e as PLATFORM_CUSTOM;
+            PLATFORM_CUSTOM p = entity.e as PLATFORM_CUSTOM;
 
-            if (arg3 != null)
+            if (error != null)
             {
                 Logger.Info(GetType(), "执行失败");
                 BGMsgBox.ShowError("执行失败");
@@ -827,7 +827,7 @@ namespace EVROVEL.Main
                 if (p != null)
                 {
                     Logger.Info(GetType(), "执行成功");
-                    BGMsgBox.ShowInformation(arg1.subMsg.Split('^')[0]);
+                    BGMsgBox.ShowInformation(entity.subMsg.Split('^')[0]);
                 }
                 else
                 {
