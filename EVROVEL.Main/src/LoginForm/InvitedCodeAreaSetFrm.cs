@@ -41,7 +41,7 @@ namespace EVROVEL.Main.LoginForm
         /// </summary>
         /// <param name="s"></param>
         /// <returns></returns>
-        private bool Replace(QhDataRet s)
+        private bool MatchesTypedText(QhDataRet s)
         {
             return s.iname.Contains(typedText) || s.iname.Replace("市","").Replace("区","").Replace("自治州","").Replace("自治区","").Replace("省","").Replace("回族","").Replace("土家族","")
 
@@ -76,7 +76,7 @@ namespace EVROVEL.Main.LoginForm
         private ValidationInformationResult GetBGDropDownList_Validation(object value)
         {
             typedText = Convert.ToString(value);
-            List<QhDataRet> qhDataRets = qhDatas.FindAll(Replace);
+            List<QhDataRet> qhDataRets = qhDatas.FindAll(MatchesTypedText);
             allAreaCombox.GetBGDropDownList.DataSource = qhDataRets;
             return new ValidationInformationResult() { ValidationResult = true };
         }
