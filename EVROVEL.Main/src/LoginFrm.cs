@@ -92,7 +92,6 @@ namespace EVROVEL.Main
         //退出按钮
         private void closeBtn_Click(object sender, EventArgs e)
         {
-            Type type = CommandInvoker.Instance.GetType<AppExitCommand>();
             CommandInvoker.Instance.CallReflection<AppExitCommand>();
         }
 
@@ -188,7 +187,6 @@ namespace EVROVEL.Main
 
                 GuideMapFrm frm;
 
-                bool flag = false;
                 if (result.Successful && result.Result != null)
                 {
                     if (result.Result.code == "0000")
@@ -357,7 +355,6 @@ namespace EVROVEL.Main
                         frm.Show();
 
                         this.Dispose();
-                        flag = true;
                     }
                     else
                     {
@@ -402,8 +399,7 @@ namespace EVROVEL.Main
         private string getMcById(string id)
         {
             DbHelperSQLite dbHelperSQLite = new DbHelperSQLite();
-            string item = dbHelperSQLite.GetSingle("select val from m_MachineID where id = (@id)", new System.Data.SQLite.SQLiteParameter("@id", id)).ToString();
-            return item;
+            return dbHelperSQLite.GetSingle("select val from m_MachineID where id = (@id)", new System.Data.SQLite.SQLiteParameter("@id", id)).ToString();
         }
 
         private void updateUser(string phone, string pwd, UserLoginRet loginRet)
@@ -458,7 +454,7 @@ namespace EVROVEL.Main
                 return;
             }
 
-            string areaId = loginRet.data.areaId.ToString();
+            string areaId = loginRet.data.areaId;
 
             ReturnType<List<NoListEntry>> result = EVROVEL.Application.ApplicationFactory.consumer.AreaGetSyncList();
 

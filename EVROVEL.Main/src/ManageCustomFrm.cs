@@ -108,7 +108,7 @@ namespace EVROVEL.Main
             {
                 this.btnImport.Enabled = false;
 
-                if (invoker.CallReflection<ImportCustomCommand>()) { }
+                invoker.CallReflection<ImportCustomCommand>();
             }
             catch (Exception ex)
             {
@@ -808,7 +808,7 @@ namespace EVROVEL.Main
             invoker.uploadIsAsync = true;
             invoker.UploadParamOneOnly = false;
 
-            bool resultflag = invoker.CallReflection<UploadCommand>();
+            invoker.CallReflection<UploadCommand>();
         }
 
         void CallBack(TEventEntity entity, bool success, Exception error)
