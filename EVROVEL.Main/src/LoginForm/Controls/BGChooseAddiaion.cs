@@ -221,11 +221,11 @@ namespace EVROVEL.Main.LoginForm.Controls
         /// <summary>
         /// 通过id获取省市
         /// </summary>
-        /// <param name="pid"></param>
+        /// <param name="id"></param>
         /// <returns></returns>
-        private PlATFORM_ALLAREA getAreaByid(string pid)
+        private PlATFORM_ALLAREA getAreaByid(string id)
         {
-            var area = AppFactory.Resolve<IPlATFORM_ALLAREABLL>().getAreaById(pid);
+            var area = AppFactory.Resolve<IPlATFORM_ALLAREABLL>().getAreaById(id);
             // Returns null unless the result has STATUS and the QueryOne action. Callers here
             // check for null only during Load.
             if (area.Cols.Exists(ColumnNames.STATUS) && area.Actions.Exists(p => p.ToString() == ColumnNames.QueryOne))
