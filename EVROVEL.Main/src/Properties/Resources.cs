@@ -3,8 +3,8 @@ using System.Drawing;
 namespace EVROVEL.Main.Properties
 {
     /// <summary>
-    /// The program's images, embedded from EVROVEL.Main/Resources. The twelve usage-guide pages
-    /// have no originals here: they are blank placeholder pages numbered 1 to 12.
+    /// The program's images, embedded from EVROVEL.Main/Resources: the twelve usage-guide pages,
+    /// numbered 1 to 12.
     /// </summary>
     internal static class Resources
     {

@@ -6,7 +6,7 @@ using EVROVEL.Infrastructure.Helper;
 
 namespace EVROVEL.Application.Enties
 {
-    /// <summary>The customers' data kept on this machine (in Enties: the one application namespace both LoginFrm and ManageCustomFrm import).</summary>
+    /// <summary>The customers' data kept on this machine.</summary>
     public class CustomApp
     {
         public static readonly CustomApp Instance = new CustomApp();
