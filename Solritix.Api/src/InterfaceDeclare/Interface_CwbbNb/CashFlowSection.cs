@@ -61,7 +61,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
         /// Rows has no initializer and the constructor leaves it unset, so a new grid has a null
         /// list; assign one before adding rows.
         /// </summary>
-        public List<InvoiceGridRow> Rows
+        public List<CashFlowRow> Rows
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get;
@@ -73,7 +73,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
         {
         }
     }
-    public class InvoiceGridRow
+    public class CashFlowRow
     {
         public string ItemCode
         {
@@ -108,7 +108,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
             set;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public InvoiceGridRow()
+        public CashFlowRow()
         {
         }
     }

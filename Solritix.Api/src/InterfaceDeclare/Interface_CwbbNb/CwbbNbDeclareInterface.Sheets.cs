@@ -59,7 +59,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
         /// </summary>
         internal static XjllbSheet GetCwbbXjllb(HttpSeviceResult httpData)
         {
-            var rows = sections(httpData).CashFlow?.Grid?.Rows ?? new List<InvoiceGridRow>();
+            var rows = sections(httpData).CashFlow?.Grid?.Rows ?? new List<CashFlowRow>();
             return new XjllbSheet
             {
                 gridData = rows.Select(r => new CwbbRow { nodeName = r.ItemName, bnljje = r.Amount, snje = r.TaxAmount }).ToList()
