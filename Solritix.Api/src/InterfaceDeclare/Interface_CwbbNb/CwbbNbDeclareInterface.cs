@@ -43,8 +43,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
 
         internal override string getInitDataFromServ(GetQcSevInterfaceParam param)
         {
-            var result = HttpSevice.DataTransferHttplWebService("ListQcData", param.Nsrsbh, param.Skssqq, param.Skssqz);
-            return result;
+            return HttpSevice.DataTransferHttplWebService("ListQcData", param.Nsrsbh, param.Skssqq, param.Skssqz);
         }
 
         protected override string processDeclareData(string nsrsbh, string djxh, string declareMonth, CusType cusType, string qcData, string declareData)
@@ -167,8 +166,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
                 IncomeStatement = getLrb(cwbbdata, nsrsbh, nsrRecrod, skssqq, skssqz),
                 CashFlowStatement = getXjllb(cwbbdata, nsrsbh, nsrRecrod, skssqq, skssqz),
             };
-            var xmlString = xmlModel.ToXml();
-            return xmlString;
+            return xmlModel.ToXml();
         }
 
         private BalanceSheetReport getZcfzb(CwbbNbPostData cwbbdata, string nsrsbh, NsrRecrodDto nsrRecrod,
