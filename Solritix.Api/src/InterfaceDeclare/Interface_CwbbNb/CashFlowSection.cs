@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using System.Runtime.CompilerServices;
 namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
 {
     /// <summary>
@@ -13,16 +12,12 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
     {
         public string TaxpayerId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public string TaxpayerName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         /// <summary>
@@ -31,26 +26,19 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
         /// </summary>
         public string DeclarationDate
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public string TaxPeriodStart
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public string TaxPeriodEnd
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public CashFlowHeader()
         {
         }
@@ -63,12 +51,9 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
         /// </summary>
         public List<CashFlowRow> Rows
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public CashFlowGrid()
         {
         }
@@ -77,16 +62,12 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
     {
         public string ItemCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public string ItemName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         /// <summary>
@@ -95,19 +76,14 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
         /// </summary>
         public string Amount
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public string TaxAmount
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public CashFlowRow()
         {
         }

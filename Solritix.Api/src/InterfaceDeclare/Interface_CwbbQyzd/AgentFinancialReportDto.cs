@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 {
@@ -15,9 +14,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
         {
             // Lower-case name kept so that it maps directly to the matching key when serialised by
             // name; renaming it changes the serialised key unless a mapping attribute is added.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -26,9 +23,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
         /// </summary>
         public BalanceSheetVO BalanceSheet
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -40,9 +35,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
             // The income and cash-flow parts reference types defined outside this file; any part
             // that is not set stays null and is serialised as null or left out, depending on
             // serializer settings.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -51,9 +44,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
         /// </summary>
         public XjllbSummary CashFlowStatement
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
     }
@@ -70,9 +61,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
         {
             // The header carries only identity and period fields; the statements themselves are
             // held on the parent object.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -81,9 +70,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
         /// </summary>
 		public string IdCardNumber
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -92,9 +79,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
         /// </summary>
 		public string RegistrationNumber
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -103,9 +88,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		/// </summary>
 		public string TaxpayerName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -116,9 +99,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
         {
             // The period bounds are text, so their format and the order of start and end are left
             // to the caller.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -127,9 +108,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		/// </summary>
 		public string TaxPeriodEnd
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -146,9 +125,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
         public List<ZcfzbReportRow> bdxxGrid
         {
             // The list starts as null, not empty, so callers must create it before adding rows.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
     }
