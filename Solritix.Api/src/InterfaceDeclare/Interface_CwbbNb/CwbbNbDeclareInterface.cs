@@ -78,10 +78,10 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
             }
             // The same dictionary feeds all three analyses; each one chooses its fields by
             // ParamType.
-            var d = param.HttpData.ObjToDic();
+            var cells = param.HttpData.ObjToDic();
             //操作资产负债表
             BalanceSheetReport zcfzbForm;
-            var assetsParam = new CwbbNbParam(ParamType.Assets, d,
+            var assetsParam = new CwbbNbParam(ParamType.Assets, cells,
                 param.Nsrsbh, nsrRecord, param.Uid, param.SkssqQ, param.SkssqZ);
             // The statements are built in order, and the first failure stops the run before later
             // statements are attempted; the error message is left for the analysis to set.
@@ -94,7 +94,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
             }
             //操作利润表
             IncomeStatementReport lrbForm;
-            var profitParam = new CwbbNbParam(ParamType.Profit, d,
+            var profitParam = new CwbbNbParam(ParamType.Profit, cells,
                 param.Nsrsbh, nsrRecord, param.Uid, param.SkssqQ, param.SkssqZ);
             DataBox.IsSuccess = ProfitAnalysis(profitParam, out lrbForm);
             if (!DataBox.IsSuccess)
@@ -105,7 +105,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
             }
             //操作现金流量表
             CashFlowStatementReport xjllbForm;
-            var cashParam = new CwbbNbParam(ParamType.CashFlow, d,
+            var cashParam = new CwbbNbParam(ParamType.CashFlow, cells,
                 param.Nsrsbh, nsrRecord, param.Uid, param.SkssqQ, param.SkssqZ);
             DataBox.IsSuccess = CashFlowAnalysis(cashParam, out xjllbForm);
             if (!DataBox.IsSuccess)
@@ -359,10 +359,10 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbNb
                 result.Msg = httpData.ResultData.ToString();
                 return result;
             }
-            var zdzc = GetCwbbZcfz(httpData);
+            var zcfzb = GetCwbbZcfz(httpData);
             var lrb = GetCwbbLrb(httpData);
             var xjllb = GetCwbbXjllb(httpData);
-            result.Data = new CwbbNbPostData { zcfzb = zdzc, lrb = lrb, xjllb = xjllb };
+            result.Data = new CwbbNbPostData { zcfzb = zcfzb, lrb = lrb, xjllb = xjllb };
             result.Status = 1;
             return result;
         }
