@@ -16,7 +16,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section04 { get; set; }
 
-		private decimal _C5_4
+		private decimal Subtotal05
 		{
 			get
 			{
@@ -30,7 +30,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		{
 			get
 			{
-				return CalcUtil.FormatTotalValue(_C5_4);
+				return CalcUtil.FormatTotalValue(Subtotal05);
 			}
 		}
 
@@ -46,7 +46,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section09 { get; set; }
 
-		private decimal _C10_4
+		private decimal Subtotal10
 		{
 			get
 			{
@@ -58,7 +58,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		{
 			get
 			{
-				return CalcUtil.FormatTotalValue(_C10_4);
+				return CalcUtil.FormatTotalValue(Subtotal10);
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			{
 				// Net equals inflow subtotal minus outflow subtotal, worked in decimal before
 				// formatting; inflows 100 and outflows 130 give a net of -30.
-				return CalcUtil.FormatTotalValue(_C5_4 - _C10_4);
+				return CalcUtil.FormatTotalValue(Subtotal05 - Subtotal10);
 			}
 		}
 
@@ -85,7 +85,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section15 { get; set; }
 
-		private decimal _C16_4
+		private decimal Subtotal16
 		{
 			get
 			{
@@ -97,7 +97,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		{
 			get
 			{
-				return CalcUtil.FormatTotalValue(_C16_4);
+				return CalcUtil.FormatTotalValue(Subtotal16);
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section19 { get; set; }
 
-		private decimal _C20_4
+		private decimal Subtotal20
 		{
 			get
 			{
@@ -122,7 +122,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		{
 			get
 			{
-				return CalcUtil.FormatTotalValue(_C20_4);
+				return CalcUtil.FormatTotalValue(Subtotal20);
 			}
 		}
 
@@ -133,7 +133,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			{
 				// Same pattern as Section11: the Section16 subtotal minus the Section20 subtotal,
 				// so editing Sections 12 to 19 changes this value.
-				return CalcUtil.FormatTotalValue(_C16_4 - _C20_4);
+				return CalcUtil.FormatTotalValue(Subtotal16 - Subtotal20);
 			}
 		}
 
@@ -146,7 +146,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section24 { get; set; }
 
-		private decimal _C25_4
+		private decimal Subtotal25
 		{
 			get
 			{
@@ -158,7 +158,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		{
 			get
 			{
-				return CalcUtil.FormatTotalValue(_C25_4);
+				return CalcUtil.FormatTotalValue(Subtotal25);
 			}
 		}
 
@@ -171,7 +171,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		[HtmlTagName(ElementTypeEnum.input)]
 		public string Section28 { get; set; }
 
-		private decimal _C29_4
+		private decimal Subtotal29
 		{
 			get
 			{
@@ -183,7 +183,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 		{
 			get
 			{
-				return CalcUtil.FormatTotalValue(_C29_4);
+				return CalcUtil.FormatTotalValue(Subtotal29);
 			}
 		}
 
@@ -194,7 +194,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CwbbQyzd
 			{
 				// Section25 subtotal minus Section29 subtotal, taken from the unformatted decimals
 				// so rounding in FormatTotalValue is applied once.
-				return CalcUtil.FormatTotalValue(_C25_4 - _C29_4);
+				return CalcUtil.FormatTotalValue(Subtotal25 - Subtotal29);
 			}
 		}
 
