@@ -17,10 +17,10 @@ namespace EVROVEL.Main
     {
         private const string ywdm = "register";
         /// <summary>
-        /// Nothing in this class sets flag to false, so the countdown loop ends only through its
+        /// Nothing in this class sets keepCounting to false, so the countdown loop ends only through its
         /// break.
         /// </summary>
-        private bool flag = true;
+        private bool keepCounting = true;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel HeaderPanel;
         private System.Windows.Forms.Panel BodyPanel;
@@ -101,7 +101,7 @@ namespace EVROVEL.Main
                             // through InvokeEx, and count is shared by the closures.
                             ThreadPool.QueueUserWorkItem((o) =>
                             {
-                                while (flag)
+                                while (keepCounting)
                                 {
                                     this.InvokeEx(u =>
                                     {

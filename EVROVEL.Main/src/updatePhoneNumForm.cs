@@ -104,10 +104,10 @@ namespace EVROVEL.Main
         }
 
         /// <summary>
-        /// Nothing in this class sets flag to false, so the countdown loop ends only through its
+        /// Nothing in this class sets keepCounting to false, so the countdown loop ends only through its
         /// break.
         /// </summary>
-        private bool flag = true;
+        private bool keepCounting = true;
 
         //更新验证码样式
         private void updateYzmcodeStyle()
@@ -172,7 +172,7 @@ namespace EVROVEL.Main
                                         // marshalled through InvokeEx.
                                         ThreadPool.QueueUserWorkItem((o) =>
                                         {
-                                            while (flag)
+                                            while (keepCounting)
                                             {
                                                 this.InvokeEx(u =>
                                                 {
