@@ -195,7 +195,7 @@ namespace EVROVEL.Main
                 return;
             }
             // The loading overlay covers the whole form until the registration outcome is handled
-            // in ab, which disposes it.
+            // in showOutcome, which disposes it.
             LoadingFrm loading = new LoadingFrm();
             loading.TopLevel = false;
             loading.Location = new System.Drawing.Point(20, 78);
@@ -204,15 +204,15 @@ namespace EVROVEL.Main
             loading.Visible = true;
             loading.BringToFront();
             
-            var f = new Func<KG.Application.ReturnType<string>>(() =>
+            var register = new Func<KG.Application.ReturnType<string>>(() =>
             {
                 return DataProxy.GetIntance().Registerd(phoneNum, pwd, verfication, "2", invitedCode);
                 
             });
-            var result = Caller.Instance.AsynCall(f, 300);
-            // ab runs once the asynchronous call signals. It removes the message handler and the
+            var result = Caller.Instance.AsynCall(register, 300);
+            // showOutcome runs once the asynchronous call signals. It removes the message handler and the
             // overlay before looking at the result.
-            Action ab = () =>
+            Action showOutcome = () =>
             {
                 DataProxy.GetIntance().RemoveFormMsgHandle(ExtraKeys.INNER_FORM_MSG);
                 loading.Visible = false;
@@ -241,7 +241,7 @@ namespace EVROVEL.Main
                     this.Close();
                 }
             };
-            ab.AsyCall(result.Sign);
+            showOutcome.AsyCall(result.Sign);
         }
 
         private List<QhDataRet> GetAreaByInvitedCode(string invitedCode)
