@@ -52,15 +52,15 @@ namespace EVROVEL.Main
         {
             // An empty string returns true because the loop never runs. Only ASCII 0-9 count as
             // digits, so "12a4" returns false.
-            bool flag = true;
+            bool allDigits = true;
             char[] chars = str.ToCharArray();
             foreach (char c in chars)
             {
-                flag = c >= '0' && c <= '9' ? true : false;
-                if (!flag)
+                allDigits = c >= '0' && c <= '9';
+                if (!allDigits)
                     break;
             }
-            return flag;
+            return allDigits;
         }
 
         //关闭窗体
