@@ -115,8 +115,7 @@ namespace EVROVEL.Main
                         {
                             if (s.Id == (int)TEvent.INVITED_CODE)
                             {
-                                bool result = s.ToResult<bool>();
-                                if (result)
+                                if (s.ToResult<bool>())
                                 {
                                     MessageBoxEx.Show("变更邀请码成功");
                                     // On success the label is updated first, then updateArea asks
