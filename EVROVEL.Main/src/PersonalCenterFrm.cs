@@ -235,7 +235,7 @@ namespace EVROVEL.Main
                         DataProxy.GetIntance().QueryCurrent(CallBack);
                         DataProxy.GetIntance().QueryHistory(CallBack, 1, 5);
                         DataProxy.GetIntance().FindGameInfo(CallBack);
-                        DataProxy.GetIntance().GetBindGames3(CallBack);
+                        DataProxy.GetIntance().GetBindGames(CallBack);
 
                     }
                     else

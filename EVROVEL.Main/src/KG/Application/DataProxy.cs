@@ -179,7 +179,7 @@ namespace KG.Application
         }
 
         /// <summary>The games the customer's current sign-ups bind.</summary>
-        public void GetBindGames3(Action<TEventEntity, bool, Exception> callBack)
+        public void GetBindGames(Action<TEventEntity, bool, Exception> callBack)
         {
             Send("games", new { loginName = CusInfo.LoginName, bound = true }, (int)TEvent.BIND_GAMES, callBack, null);
         }
