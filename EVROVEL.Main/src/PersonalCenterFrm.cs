@@ -251,15 +251,15 @@ namespace EVROVEL.Main
                 {
                     // Item1 above zero means there are records. Item2 feeds the view and Item3
                     // picks its caption.
-                    if (DataProxy.GetIntance().Info.Item1 > 0)
+                    if (DataProxy.GetIntance().HistorySigns.Item1 > 0)
                     {
                      
-                        this.historyInfo = new PersonalCenterHistoryInfo(DataProxy.GetIntance().Info.Item2);
+                        this.historyInfo = new PersonalCenterHistoryInfo(DataProxy.GetIntance().HistorySigns.Item2);
                         historyInfo.Visible = true;
                         historyInfo.Dock = DockStyle.Fill;
                         bgPanel1.Controls.Add(historyInfo);
                         // Bag types not listed here leave label4 with its designer text.
-                        switch (DataProxy.GetIntance().Info.Item3)
+                        switch (DataProxy.GetIntance().HistorySigns.Item3)
                         {
                             case NodeDowload.Common.TEnumBagType.BAG_KEY:
                                 historyInfo.label4.Text = "本宝签单";

@@ -80,7 +80,7 @@ namespace KG.Application
         public Tuple<List<SignInfo>, TEnumBagType> CurrSigns { get; private set; }
 
         /// <summary>The history from the last QueryHistory: total count, the page asked for, their kind.</summary>
-        public Tuple<int, List<SignInfo>, TEnumBagType> Info { get; private set; }
+        public Tuple<int, List<SignInfo>, TEnumBagType> HistorySigns { get; private set; }
 
         public void SaveCusInfo(CusInfoEntity info)
         {
@@ -169,7 +169,7 @@ namespace KG.Application
         public void QueryHistory(Action<TEventEntity, bool, Exception> callBack, int page, int size)
         {
             Send("signs/history", new { loginName = CusInfo.LoginName, page, size }, (int)TEvent.QUERY_HISTORY, callBack,
-                reply => Info = Tuple.Create((int)reply["total"], reply["data"].ToObject<List<SignInfo>>(), reply["bagType"].ToObject<TEnumBagType>()));
+                reply => HistorySigns = Tuple.Create((int)reply["total"], reply["data"].ToObject<List<SignInfo>>(), reply["bagType"].ToObject<TEnumBagType>()));
         }
 
         /// <summary>The games the customer's sign-ups are for.</summary>
