@@ -84,7 +84,7 @@ namespace EVROVEL.Main.Cancellation
                                 timer = new Timer(this.components);
                                 timer.Interval = 970;//1s time
                                 timer.Enabled = true;
-                                timer.Tick += (oj, able) =>
+                                timer.Tick += (o, args) =>
                                 {
                                     // Every tick disables the button again until the count runs
                                     // out.
