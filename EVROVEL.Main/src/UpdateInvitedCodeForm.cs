@@ -52,15 +52,15 @@ namespace EVROVEL.Main
         {
             // An empty string returns true because the loop never runs. Only ASCII 0-9 count as
             // digits, so "12a4" returns false.
-            bool flag = true;
+            bool allDigits = true;
             char[] chars = str.ToCharArray();
             foreach (char c in chars)
             {
-                flag = c >= '0' && c <= '9' ? true : false;
-                if (!flag)
+                allDigits = c >= '0' && c <= '9';
+                if (!allDigits)
                     break;
             }
-            return flag;
+            return allDigits;
         }
 
         //关闭窗体
@@ -115,8 +115,7 @@ namespace EVROVEL.Main
                         {
                             if (s.Id == (int)TEvent.INVITED_CODE)
                             {
-                                bool result = s.ToResult<bool>();
-                                if (result)
+                                if (s.ToResult<bool>())
                                 {
                                     MessageBoxEx.Show("变更邀请码成功");
                                     // On success the label is updated first, then updateArea asks
