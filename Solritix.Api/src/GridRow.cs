@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 
 namespace Solritix.Api
 {
@@ -93,14 +92,10 @@ namespace Solritix.Api
 
 		public string ItemUuid
 		{
-			// NoInlining keeps each accessor a real method call, so it shows up as its own frame
-			// in stack traces and can be intercepted.
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _itemUuid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_itemUuid = value;
@@ -109,12 +104,10 @@ namespace Solritix.Api
 
 		public string ApprovalUuid
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _approvalUuid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_approvalUuid = value;
@@ -127,12 +120,10 @@ namespace Solritix.Api
 		/// </summary>
 		public string lcslid
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _lcslid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_lcslid = value;
@@ -141,12 +132,10 @@ namespace Solritix.Api
 
 		public string RegistrationSerial
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _registrationSerial;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_registrationSerial = value;
@@ -155,12 +144,10 @@ namespace Solritix.Api
 
 		public string ProjectCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _projectCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_projectCode = value;
@@ -169,12 +156,10 @@ namespace Solritix.Api
 
 		public string CategoryCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _categoryCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_categoryCode = value;
@@ -183,12 +168,10 @@ namespace Solritix.Api
 
 		public string PeriodStart
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _periodStart;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_periodStart = value;
@@ -197,12 +180,10 @@ namespace Solritix.Api
 
 		public string PeriodEnd
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _periodEnd;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_periodEnd = value;
@@ -211,12 +192,10 @@ namespace Solritix.Api
 
 		public string ObservedDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _observedDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_observedDate = value;
@@ -225,12 +204,10 @@ namespace Solritix.Api
 
 		public string TaxItemTypeCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _taxItemTypeCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_taxItemTypeCode = value;
@@ -239,12 +216,10 @@ namespace Solritix.Api
 
 		public string ItemType
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _itemType;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_itemType = value;
@@ -253,12 +228,10 @@ namespace Solritix.Api
 
 		public string ItemAmount
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _itemAmount;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_itemAmount = value;
@@ -267,12 +240,10 @@ namespace Solritix.Api
 
 		public string ItemRatio
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _itemRatio;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_itemRatio = value;
@@ -281,12 +252,10 @@ namespace Solritix.Api
 
 		public string Remark
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _remark;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_remark = value;
@@ -295,12 +264,10 @@ namespace Solritix.Api
 
 		public string CollectionCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _collectionCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_collectionCode = value;
@@ -309,12 +276,10 @@ namespace Solritix.Api
 
 		public string BusinessVoucherUuid
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _businessVoucherUuid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_businessVoucherUuid = value;
@@ -327,12 +292,10 @@ namespace Solritix.Api
 		/// </summary>
 		public string EntryDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _entryDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_entryDate = value;
@@ -341,12 +304,10 @@ namespace Solritix.Api
 
 		public string EntryUserCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _entryUserCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_entryUserCode = value;
@@ -355,12 +316,10 @@ namespace Solritix.Api
 
 		public string ModifiedDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _modifiedDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_modifiedDate = value;
@@ -369,12 +328,10 @@ namespace Solritix.Api
 
 		public string ModifiedUserCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _modifiedUserCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_modifiedUserCode = value;
@@ -383,12 +340,10 @@ namespace Solritix.Api
 
 		public string TaxpayerScopeCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _taxpayerScopeCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_taxpayerScopeCode = value;
@@ -399,7 +354,6 @@ namespace Solritix.Api
 		/// A public parameterless constructor lets the row be created empty and filled one property
 		/// at a time, as binders and serializers do.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public GridRow()
 		{
 		}

@@ -1,7 +1,5 @@
 namespace Solritix.Api
 {
-    using System.Runtime.CompilerServices;
-
     /// <summary>
     /// Plain data holder for the head-office part of a branch-allocated return. Every value,
     /// including dates and amounts, is kept as a string, so no parsing, range check or rounding
@@ -40,11 +38,6 @@ namespace Solritix.Api
         private string reliefApportionment;
         private string reportCurrentFlag;
 
-        /// <summary>
-        /// The NoInlining attribute on this constructor and on every accessor keeps each one a real
-        /// call; it changes no behaviour, so removing it leaves values the same.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public HeadOfficeInfo()
         {
         }
@@ -55,140 +48,112 @@ namespace Solritix.Api
         /// </summary>
         public string BranchAllocHeadOfficeUuid
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.branchAllocHeadOfficeUuid;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.branchAllocHeadOfficeUuid = value;
         }
 
         public string BatchSerialNo
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.batchSerialNo;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.batchSerialNo = value;
         }
 
         public string DeclarationUuid
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.declarationUuid;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.declarationUuid = value;
         }
 
         public string TaxPeriodStart
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.taxPeriodStart;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.taxPeriodStart = value;
         }
 
         public string TaxPeriodEnd
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.taxPeriodEnd;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.taxPeriodEnd = value;
         }
 
         public string HeadOfficeTaxpayerId
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.headOfficeTaxpayerId;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.headOfficeTaxpayerId = value;
         }
 
         public string HeadOfficeRegistrationNo
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.headOfficeRegistrationNo;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.headOfficeRegistrationNo = value;
         }
 
         public string TaxPayable
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.taxPayable;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.taxPayable = value;
         }
 
         public string HeadOfficeApportionedTax
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.headOfficeApportionedTax;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.headOfficeApportionedTax = value;
         }
 
         public string HeadOfficeCentralFinanceTax
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.headOfficeCentralFinanceTax;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.headOfficeCentralFinanceTax = value;
         }
 
         public string BranchApportionedTax
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.branchApportionedTax;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.branchApportionedTax = value;
         }
 
         public string TaxReliefFlag
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.taxReliefFlag;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.taxReliefFlag = value;
         }
 
         public string ReliefApportionment
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.reliefApportionment;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.reliefApportionment = value;
         }
 
         public string ReportCurrentFlag
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => 
                 this.reportCurrentFlag;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => 
                 this.reportCurrentFlag = value;
         }

@@ -9,7 +9,6 @@ using Solritix.Api.InterfaceDeclare.Interface_JmxzDm.Dto;
 using Solritix.Core.Utility;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 
 namespace Solritix.Api
@@ -21,7 +20,6 @@ namespace Solritix.Api
         /// yzpzzldm is typed as the TaxCategoryCode enum, while djzclx stays a raw string passed
         /// through as given.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result GetJmxzDmList(string nsrsbh,TaxCategoryCode yzpzzldm, string djzclx)
         {
             var send = new JmxzDmSend
