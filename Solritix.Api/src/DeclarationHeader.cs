@@ -1,5 +1,3 @@
-using System.Diagnostics;
-
 namespace Solritix.Api
 {
 	/// <summary>
@@ -9,51 +7,26 @@ namespace Solritix.Api
 	/// </summary>
 	public class DeclarationHeader
 	{
-		/// <summary>
-		/// The backing fields are hidden from the debugger so each value shows once, under its
-		/// property, rather than twice.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string voucherUuid;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string registrationNumber;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefItemCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxItemCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxSubItemCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefCategoryCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefSubcategoryCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefDocumentCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefTypeCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefMethodCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefMaterialCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefStartDate;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefEndDate;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxReliefNatureCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxReliefCategoryCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxReliefSubcategoryCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reductionRatio;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reductionRate;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reductionAmount;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reductionDate;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string landExemptionFlag;
 
 		public string VoucherUuid

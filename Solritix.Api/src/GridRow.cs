@@ -1,5 +1,3 @@
-using System.Diagnostics;
-
 namespace Solritix.Api
 {
 	/// <summary>
@@ -8,86 +6,61 @@ namespace Solritix.Api
 	/// </summary>
 	public class GridRow
 	{
-		/// <summary>
-		/// Every backing field is hidden from the debugger, so inspect a row through its
-		/// properties; each property reads and writes only its own field.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _taxpayerScopeCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _modifiedUserCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _modifiedDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _entryUserCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _entryDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _businessVoucherUuid;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _collectionCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _remark;
 
 		/// <summary>
 		/// The ratio is kept as text, so callers must parse it themselves and cannot assume a
 		/// numeric range or format.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _itemRatio;
 
 		/// <summary>
 		/// The amount is kept as text as well; summing or comparing amounts needs an explicit
 		/// conversion, and a null or empty value must be handled before that.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _itemAmount;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _itemType;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _taxItemTypeCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _observedDate;
 
 		/// <summary>
 		/// The period bounds are separate strings, and nothing here checks that the start comes
 		/// before the end or that either is present.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _periodEnd;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _periodStart;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _categoryCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _projectCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _registrationSerial;
 
 		/// <summary>
 		/// The lowercase property name is kept as it stands, since callers bind to this exact name.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _lcslid;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _approvalUuid;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _itemUuid;
 
 		public string ItemUuid
