@@ -39,11 +39,10 @@ namespace Solritix.Api
 			{
 				// The string inequality operator compares by value and accepts null on either
 				// side. Setting null, an empty string, or the same text again never throws.
-				bool flag = this.voucherUuid != value;
 				// With no change notification or side effect, skipping an equal value leaves the
 				// same state a plain assignment would. Adding an event here later would fire only
 				// on real changes.
-				if (flag)
+				if (this.voucherUuid != value)
 				{
 					this.voucherUuid = value;
 				}
@@ -58,8 +57,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.registrationNumber != value;
-				if (flag)
+				if (this.registrationNumber != value)
 				{
 					this.registrationNumber = value;
 				}
@@ -74,8 +72,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefItemCode != value;
-				if (flag)
+				if (this.reliefItemCode != value)
 				{
 					this.reliefItemCode = value;
 				}
@@ -90,8 +87,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxItemCode != value;
-				if (flag)
+				if (this.taxItemCode != value)
 				{
 					this.taxItemCode = value;
 				}
@@ -106,8 +102,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxSubItemCode != value;
-				if (flag)
+				if (this.taxSubItemCode != value)
 				{
 					this.taxSubItemCode = value;
 				}
@@ -122,8 +117,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefCategoryCode != value;
-				if (flag)
+				if (this.reliefCategoryCode != value)
 				{
 					this.reliefCategoryCode = value;
 				}
@@ -138,8 +132,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefSubcategoryCode != value;
-				if (flag)
+				if (this.reliefSubcategoryCode != value)
 				{
 					this.reliefSubcategoryCode = value;
 				}
@@ -154,8 +147,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefDocumentCode != value;
-				if (flag)
+				if (this.reliefDocumentCode != value)
 				{
 					this.reliefDocumentCode = value;
 				}
@@ -170,8 +162,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefTypeCode != value;
-				if (flag)
+				if (this.reliefTypeCode != value)
 				{
 					this.reliefTypeCode = value;
 				}
@@ -186,8 +177,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefMethodCode != value;
-				if (flag)
+				if (this.reliefMethodCode != value)
 				{
 					this.reliefMethodCode = value;
 				}
@@ -202,8 +192,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefMaterialCode != value;
-				if (flag)
+				if (this.reliefMaterialCode != value)
 				{
 					this.reliefMaterialCode = value;
 				}
@@ -222,8 +211,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefStartDate != value;
-				if (flag)
+				if (this.reliefStartDate != value)
 				{
 					this.reliefStartDate = value;
 				}
@@ -238,8 +226,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefEndDate != value;
-				if (flag)
+				if (this.reliefEndDate != value)
 				{
 					this.reliefEndDate = value;
 				}
@@ -254,8 +241,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxReliefNatureCode != value;
-				if (flag)
+				if (this.taxReliefNatureCode != value)
 				{
 					this.taxReliefNatureCode = value;
 				}
@@ -270,8 +256,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxReliefCategoryCode != value;
-				if (flag)
+				if (this.taxReliefCategoryCode != value)
 				{
 					this.taxReliefCategoryCode = value;
 				}
@@ -286,8 +271,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxReliefSubcategoryCode != value;
-				if (flag)
+				if (this.taxReliefSubcategoryCode != value)
 				{
 					this.taxReliefSubcategoryCode = value;
 				}
@@ -306,8 +290,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reductionRatio != value;
-				if (flag)
+				if (this.reductionRatio != value)
 				{
 					this.reductionRatio = value;
 				}
@@ -322,8 +305,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reductionRate != value;
-				if (flag)
+				if (this.reductionRate != value)
 				{
 					this.reductionRate = value;
 				}
@@ -338,8 +320,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reductionAmount != value;
-				if (flag)
+				if (this.reductionAmount != value)
 				{
 					this.reductionAmount = value;
 				}
@@ -354,8 +335,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reductionDate != value;
-				if (flag)
+				if (this.reductionDate != value)
 				{
 					this.reductionDate = value;
 				}
@@ -374,8 +354,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.landExemptionFlag != value;
-				if (flag)
+				if (this.landExemptionFlag != value)
 				{
 					this.landExemptionFlag = value;
 				}
