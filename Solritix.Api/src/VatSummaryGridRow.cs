@@ -5,7 +5,7 @@ namespace Solritix.Api;
 /// formatting are left to whoever fills or reads the row, and nothing here checks that two figures
 /// agree.
 /// </summary>
-public class GridRow2
+public class VatSummaryGridRow
 {
 	/// <summary>
 	/// Only ReportType and ColumnName label the row. Every property defaults to null, so a figure
