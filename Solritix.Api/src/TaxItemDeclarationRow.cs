@@ -6,7 +6,7 @@ namespace Solritix.Api
     /// Newtonsoft.Json's default settings, property names serve as JSON keys, so renaming one
     /// changes the exchanged row.
     /// </summary>
-    public class DeclarationGrid3
+    public class TaxItemDeclarationRow
 {
 		public string TaxItemCode
 		{
