@@ -8,14 +8,14 @@ namespace Solritix.Api
         /// <summary>
         /// 企业会计准则
         /// </summary>
-        public static string EnterpriseAccountingAmount = "36";
+        public static string EnterpriseAccountingStandardsCode = "36";
         /// <summary>
         /// 小企业会计准则
         /// </summary>
-        public static string ExtendedAccountingAmount = "39";
+        public static string SmallEnterpriseAccountingStandardsCode = "39";
         /// <summary>
         /// 企业会计制度
         /// </summary>
-        public static string EnterpriseAccountingItem = "32";
+        public static string EnterpriseAccountingSystemCode = "32";
     }
 }
