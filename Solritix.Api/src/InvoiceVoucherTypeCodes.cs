@@ -9,7 +9,7 @@ namespace Solritix.Api
         /// <summary>
         /// 增值税小规模
         /// </summary>
-        public static string VatSpecialInvoiceCode = "BDA0610606";
+        public static string VatSmallScaleTaxpayerCode = "BDA0610606";
         /// <summary>
         /// 增值税一般纳税人
         /// </summary>

@@ -14,7 +14,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CommonConvert
         {
             switch (yzpzzldm)
             {
-                case TaxCategoryCode.ZzsXgm: return InvoiceVoucherTypeCodes.VatSpecialInvoiceCode;
+                case TaxCategoryCode.ZzsXgm: return InvoiceVoucherTypeCodes.VatSmallScaleTaxpayerCode;
                 case TaxCategoryCode.ZzsYbnsr: return InvoiceVoucherTypeCodes.VatGeneralTaxpayerCode;
                 case TaxCategoryCode.YhsMonth: return InvoiceVoucherTypeCodes.YhsMonth;
                 case TaxCategoryCode.YhsQuarter: return InvoiceVoucherTypeCodes.YhsQuarter;
