@@ -75,8 +75,7 @@ namespace Solritix.Api
         {
             // Returns the list directly rather than a Result, so an empty or null outcome is not
             // turned into a failure message.
-            var data = DeclareState.GetYDeclaredInfo(nsrsbh, djxh, skssqq, skssqz);
-            return data;
+            return DeclareState.GetYDeclaredInfo(nsrsbh, djxh, skssqq, skssqz);
         }
         /// <summary>
         /// 获取已申报数据
@@ -84,8 +83,7 @@ namespace Solritix.Api
         public static List<DeclarationInfoRow> GetYDeclaredInfo(string nsrsbh, string djxh,string sbrq)
         {
             // Overload keyed by a single filing date sbrq instead of a tax period start and end.
-            var data = DeclareState.GetYDeclaredInfo(nsrsbh, djxh, sbrq);
-            return data;
+            return DeclareState.GetYDeclaredInfo(nsrsbh, djxh, sbrq);
         }
         /// <summary>
         /// 获取跨省申报信息
