@@ -34,9 +34,8 @@ namespace Solritix.Api
             BaseDto baseInfo = new BaseDto();
             // The parameter code and the tax number are wrapped in tag-style strings, which
             // SaveData then splits back into key/value pairs.
-            string value = SendServiceHelper.PostData(baseInfo, "<csbm>" + param_code + "</csbm>" +
+            return SendServiceHelper.PostData(baseInfo, "<csbm>" + param_code + "</csbm>" +
                                                                 "<nsrsbh>" + baseInfo.YHSZSF + "</nsrsbh>");
-            return value;
         }
 
         /// <summary>
