@@ -87,45 +87,41 @@ namespace Solritix.Api
 
 
 
-        /// <summary>
-        /// Despite the name, this holds the original value of machinery or other fixed assets, with
-        /// no restriction to accelerated assets.
-        /// </summary>
-        private string _acceleratedAssetOriginalValue;
+        private string _machineryOriginalValue;
 
         /// <summary>
         /// 机器设备或其他固定资产原值
         /// </summary>
-        public string AcceleratedAssetOriginalValue
+        public string MachineryOriginalValue
         {
-            get { return this._acceleratedAssetOriginalValue; }
-            set { this._acceleratedAssetOriginalValue = value; }
+            get { return this._machineryOriginalValue; }
+            set { this._machineryOriginalValue = value; }
         }
 
 
 
-        private string _acceleratedAssetCurrentDeduction;
+        private string _machineryCurrentDeduction;
 
         /// <summary>
         /// 机器设备或其他固定资产本期折旧(或摊销)额
         /// </summary>
-        public string AcceleratedAssetCurrentDeduction
+        public string MachineryCurrentDeduction
         {
-            get { return this._acceleratedAssetCurrentDeduction; }
-            set { this._acceleratedAssetCurrentDeduction = value; }
+            get { return this._machineryCurrentDeduction; }
+            set { this._machineryCurrentDeduction = value; }
         }
 
 
 
-        private string _acceleratedAssetAccumulatedDeduction;
+        private string _machineryAccumulatedDeduction;
 
         /// <summary>
         /// 机器设备或其他固定资产累计折旧(或摊销)
         /// </summary>
-        public string AcceleratedAssetAccumulatedDeduction
+        public string MachineryAccumulatedDeduction
         {
-            get { return this._acceleratedAssetAccumulatedDeduction; }
-            set { this._acceleratedAssetAccumulatedDeduction = value; }
+            get { return this._machineryAccumulatedDeduction; }
+            set { this._machineryAccumulatedDeduction = value; }
         }
 
 
