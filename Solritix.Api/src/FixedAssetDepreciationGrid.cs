@@ -82,36 +82,28 @@ namespace Solritix.Api
 
 
 
-        /// <summary>
-        /// Despite the name, this holds the year's cumulative actual direct depreciation, not a
-        /// deduction total.
-        /// </summary>
-        private string _cumulativeDeductionTotal;
+        private string _cumulativeDirectDepreciation;
 
         /// <summary>
         /// 本年累计实际直接折旧额
         /// </summary>
-        public string CumulativeDeductionTotal
+        public string CumulativeDirectDepreciation
         {
-            get { return this._cumulativeDeductionTotal; }
-            set { this._cumulativeDeductionTotal = value; }
+            get { return this._cumulativeDirectDepreciation; }
+            set { this._cumulativeDirectDepreciation = value; }
         }
 
 
 
-        /// <summary>
-        /// Holds the cumulative accelerated depreciation amount; the name does not match that
-        /// label.
-        /// </summary>
-        private string _cumulativeDeductionAfter;
+        private string _cumulativeAcceleratedDepreciation;
 
         /// <summary>
         /// 本年累计实际按加速折旧额
         /// </summary>
-        public string CumulativeDeductionAfter
+        public string CumulativeAcceleratedDepreciation
         {
-            get { return this._cumulativeDeductionAfter; }
-            set { this._cumulativeDeductionAfter = value; }
+            get { return this._cumulativeAcceleratedDepreciation; }
+            set { this._cumulativeAcceleratedDepreciation = value; }
         }
 
 
