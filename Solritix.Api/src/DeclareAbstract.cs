@@ -331,7 +331,7 @@ namespace Solritix.Api
 
             // Any positive return code means the period check failed and stops the flow with its
             // message.
-            if ((int)zqcheckRes.getReturnCode() > 0)
+            if (zqcheckRes.getReturnCode() > 0)
             {
                 throw new MsgException(zqcheckRes.getReturnResultMsg());
             }
@@ -709,7 +709,7 @@ namespace Solritix.Api
                 // 数据抽取到本地
                 JObject objData = jObject.data;
                 // 获取试错结果
-                szsbbzxtxh = (string)objData.Value<JObject>("oprateResultSzsbbzxtxh").Value<string>("szsbbzxtxh");
+                szsbbzxtxh = objData.Value<JObject>("oprateResultSzsbbzxtxh").Value<string>("szsbbzxtxh");
 
                 FileLoger.loger.Info("保存成功");
             }
