@@ -1,5 +1,3 @@
-using System.Diagnostics;
-
 namespace Solritix.Api
 {
 	/// <summary>
@@ -9,51 +7,26 @@ namespace Solritix.Api
 	/// </summary>
 	public class DeclarationHeader
 	{
-		/// <summary>
-		/// The backing fields are hidden from the debugger so each value shows once, under its
-		/// property, rather than twice.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string voucherUuid;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string registrationNumber;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefItemCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxItemCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxSubItemCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefCategoryCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefSubcategoryCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefDocumentCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefTypeCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefMethodCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefMaterialCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefStartDate;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefEndDate;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxReliefNatureCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxReliefCategoryCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxReliefSubcategoryCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reductionRatio;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reductionRate;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reductionAmount;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reductionDate;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string landExemptionFlag;
 
 		public string VoucherUuid
@@ -66,11 +39,10 @@ namespace Solritix.Api
 			{
 				// The string inequality operator compares by value and accepts null on either
 				// side. Setting null, an empty string, or the same text again never throws.
-				bool flag = this.voucherUuid != value;
 				// With no change notification or side effect, skipping an equal value leaves the
 				// same state a plain assignment would. Adding an event here later would fire only
 				// on real changes.
-				if (flag)
+				if (this.voucherUuid != value)
 				{
 					this.voucherUuid = value;
 				}
@@ -85,8 +57,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.registrationNumber != value;
-				if (flag)
+				if (this.registrationNumber != value)
 				{
 					this.registrationNumber = value;
 				}
@@ -101,8 +72,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefItemCode != value;
-				if (flag)
+				if (this.reliefItemCode != value)
 				{
 					this.reliefItemCode = value;
 				}
@@ -117,8 +87,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxItemCode != value;
-				if (flag)
+				if (this.taxItemCode != value)
 				{
 					this.taxItemCode = value;
 				}
@@ -133,8 +102,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxSubItemCode != value;
-				if (flag)
+				if (this.taxSubItemCode != value)
 				{
 					this.taxSubItemCode = value;
 				}
@@ -149,8 +117,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefCategoryCode != value;
-				if (flag)
+				if (this.reliefCategoryCode != value)
 				{
 					this.reliefCategoryCode = value;
 				}
@@ -165,8 +132,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefSubcategoryCode != value;
-				if (flag)
+				if (this.reliefSubcategoryCode != value)
 				{
 					this.reliefSubcategoryCode = value;
 				}
@@ -181,8 +147,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefDocumentCode != value;
-				if (flag)
+				if (this.reliefDocumentCode != value)
 				{
 					this.reliefDocumentCode = value;
 				}
@@ -197,8 +162,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefTypeCode != value;
-				if (flag)
+				if (this.reliefTypeCode != value)
 				{
 					this.reliefTypeCode = value;
 				}
@@ -213,8 +177,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefMethodCode != value;
-				if (flag)
+				if (this.reliefMethodCode != value)
 				{
 					this.reliefMethodCode = value;
 				}
@@ -229,8 +192,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefMaterialCode != value;
-				if (flag)
+				if (this.reliefMaterialCode != value)
 				{
 					this.reliefMaterialCode = value;
 				}
@@ -249,8 +211,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefStartDate != value;
-				if (flag)
+				if (this.reliefStartDate != value)
 				{
 					this.reliefStartDate = value;
 				}
@@ -265,8 +226,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reliefEndDate != value;
-				if (flag)
+				if (this.reliefEndDate != value)
 				{
 					this.reliefEndDate = value;
 				}
@@ -281,8 +241,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxReliefNatureCode != value;
-				if (flag)
+				if (this.taxReliefNatureCode != value)
 				{
 					this.taxReliefNatureCode = value;
 				}
@@ -297,8 +256,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxReliefCategoryCode != value;
-				if (flag)
+				if (this.taxReliefCategoryCode != value)
 				{
 					this.taxReliefCategoryCode = value;
 				}
@@ -313,8 +271,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxReliefSubcategoryCode != value;
-				if (flag)
+				if (this.taxReliefSubcategoryCode != value)
 				{
 					this.taxReliefSubcategoryCode = value;
 				}
@@ -333,8 +290,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reductionRatio != value;
-				if (flag)
+				if (this.reductionRatio != value)
 				{
 					this.reductionRatio = value;
 				}
@@ -349,8 +305,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reductionRate != value;
-				if (flag)
+				if (this.reductionRate != value)
 				{
 					this.reductionRate = value;
 				}
@@ -365,8 +320,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reductionAmount != value;
-				if (flag)
+				if (this.reductionAmount != value)
 				{
 					this.reductionAmount = value;
 				}
@@ -381,8 +335,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.reductionDate != value;
-				if (flag)
+				if (this.reductionDate != value)
 				{
 					this.reductionDate = value;
 				}
@@ -401,8 +354,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.landExemptionFlag != value;
-				if (flag)
+				if (this.landExemptionFlag != value)
 				{
 					this.landExemptionFlag = value;
 				}

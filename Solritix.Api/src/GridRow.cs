@@ -1,6 +1,3 @@
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
-
 namespace Solritix.Api
 {
 	/// <summary>
@@ -9,98 +6,69 @@ namespace Solritix.Api
 	/// </summary>
 	public class GridRow
 	{
-		/// <summary>
-		/// Every backing field is hidden from the debugger, so inspect a row through its
-		/// properties; each property reads and writes only its own field.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _taxpayerScopeCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _modifiedUserCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _modifiedDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _entryUserCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _entryDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _businessVoucherUuid;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _collectionCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _remark;
 
 		/// <summary>
 		/// The ratio is kept as text, so callers must parse it themselves and cannot assume a
 		/// numeric range or format.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _itemRatio;
 
 		/// <summary>
 		/// The amount is kept as text as well; summing or comparing amounts needs an explicit
 		/// conversion, and a null or empty value must be handled before that.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _itemAmount;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _itemType;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _taxItemTypeCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _observedDate;
 
 		/// <summary>
 		/// The period bounds are separate strings, and nothing here checks that the start comes
 		/// before the end or that either is present.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _periodEnd;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _periodStart;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _categoryCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _projectCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _registrationSerial;
 
 		/// <summary>
 		/// The lowercase property name is kept as it stands, since callers bind to this exact name.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _lcslid;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _approvalUuid;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _itemUuid;
 
 		public string ItemUuid
 		{
-			// NoInlining keeps each accessor a real method call, so it shows up as its own frame
-			// in stack traces and can be intercepted.
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _itemUuid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_itemUuid = value;
@@ -109,12 +77,10 @@ namespace Solritix.Api
 
 		public string ApprovalUuid
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _approvalUuid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_approvalUuid = value;
@@ -127,12 +93,10 @@ namespace Solritix.Api
 		/// </summary>
 		public string lcslid
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _lcslid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_lcslid = value;
@@ -141,12 +105,10 @@ namespace Solritix.Api
 
 		public string RegistrationSerial
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _registrationSerial;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_registrationSerial = value;
@@ -155,12 +117,10 @@ namespace Solritix.Api
 
 		public string ProjectCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _projectCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_projectCode = value;
@@ -169,12 +129,10 @@ namespace Solritix.Api
 
 		public string CategoryCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _categoryCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_categoryCode = value;
@@ -183,12 +141,10 @@ namespace Solritix.Api
 
 		public string PeriodStart
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _periodStart;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_periodStart = value;
@@ -197,12 +153,10 @@ namespace Solritix.Api
 
 		public string PeriodEnd
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _periodEnd;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_periodEnd = value;
@@ -211,12 +165,10 @@ namespace Solritix.Api
 
 		public string ObservedDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _observedDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_observedDate = value;
@@ -225,12 +177,10 @@ namespace Solritix.Api
 
 		public string TaxItemTypeCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _taxItemTypeCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_taxItemTypeCode = value;
@@ -239,12 +189,10 @@ namespace Solritix.Api
 
 		public string ItemType
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _itemType;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_itemType = value;
@@ -253,12 +201,10 @@ namespace Solritix.Api
 
 		public string ItemAmount
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _itemAmount;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_itemAmount = value;
@@ -267,12 +213,10 @@ namespace Solritix.Api
 
 		public string ItemRatio
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _itemRatio;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_itemRatio = value;
@@ -281,12 +225,10 @@ namespace Solritix.Api
 
 		public string Remark
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _remark;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_remark = value;
@@ -295,12 +237,10 @@ namespace Solritix.Api
 
 		public string CollectionCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _collectionCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_collectionCode = value;
@@ -309,12 +249,10 @@ namespace Solritix.Api
 
 		public string BusinessVoucherUuid
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _businessVoucherUuid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_businessVoucherUuid = value;
@@ -327,12 +265,10 @@ namespace Solritix.Api
 		/// </summary>
 		public string EntryDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _entryDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_entryDate = value;
@@ -341,12 +277,10 @@ namespace Solritix.Api
 
 		public string EntryUserCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _entryUserCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_entryUserCode = value;
@@ -355,12 +289,10 @@ namespace Solritix.Api
 
 		public string ModifiedDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _modifiedDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_modifiedDate = value;
@@ -369,12 +301,10 @@ namespace Solritix.Api
 
 		public string ModifiedUserCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _modifiedUserCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_modifiedUserCode = value;
@@ -383,12 +313,10 @@ namespace Solritix.Api
 
 		public string TaxpayerScopeCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _taxpayerScopeCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_taxpayerScopeCode = value;
@@ -399,7 +327,6 @@ namespace Solritix.Api
 		/// A public parameterless constructor lets the row be created empty and filled one property
 		/// at a time, as binders and serializers do.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public GridRow()
 		{
 		}
