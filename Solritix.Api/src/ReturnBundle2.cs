@@ -55,7 +55,7 @@ namespace Solritix.Api
 		public VatReturnInfo OtherItemsGrid { get; set; }
 
 		[JsonProperty("zzsybnsrldxxGrid")]
-		public ReportGrid3 LossDetailGrid { get; set; }
+		public RetainedCreditGrid RetainedCreditGrid { get; set; }
 
 		[JsonProperty("sbZzsybnsrsynqcsxxGrid")]
 		public RowGrid SectionFourGrid { get; set; }
