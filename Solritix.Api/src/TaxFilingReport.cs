@@ -5,7 +5,7 @@ namespace Solritix.Api
 	/// </summary>
 	public class TaxFilingReport
 	{
-		public TaxpayerInfoForm5 TaxpayerInfo
+		public HeadOfficeAllocationForm HeadOfficeAllocation
 		{
 			get;
 			set;

@@ -4,7 +4,7 @@ namespace Solritix.Api
 	/// Every amount and flag is a string, so the class neither parses nor checks any value or how
 	/// the tax figures relate.
 	/// </summary>
-	public class TaxpayerInfoForm5
+	public class HeadOfficeAllocationForm
 	{
 		public string HeadOfficeName
 		{
