@@ -189,19 +189,19 @@ namespace Solritix.Api
     /// <summary>
     /// 查询社保更多费种付款结果接口附件结果
     /// </summary>
-    public class AgentChannelResult3 : AgentChannelResult
+    public class AgentChannelBatchDebitResult : AgentChannelResult
     {
         /// <summary>
         /// 是否走批扣（综合征收）
         /// A走批扣，B协议扣款，C不走批扣未处理，D不走批扣处理完成
         /// </summary>
         [JsonProperty("sfzgpb")]
-        public string PurchaseFlag { get; set; }
+        public string BatchDebitFlag { get; set; }
     }
     /// <summary>
     /// 临时缴款通用返回结果，使用字典
     /// </summary>
-    public class AgentChannelResult4 : AgentChannelBaseResult
+    public class TempChannelDataResult : AgentChannelBaseResult
     {
         /// <summary>
         /// 根据实际结果返回数据，如有LYCode

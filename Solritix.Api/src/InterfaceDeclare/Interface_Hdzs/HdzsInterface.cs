@@ -53,7 +53,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Hdzs
             Drarotra_InterfacePostUrl.GetHdzsInfo,
             Global_Variable.SerializeToJson(agentHdzsInfoGet)
             );
-            var agentChannelResult = Global_Variable.DeserializeToObject<AgentChannelResult3>(
+            var agentChannelResult = Global_Variable.DeserializeToObject<AgentChannelBatchDebitResult>(
             agentResponse2Data.data
             );
 
@@ -91,7 +91,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Hdzs
             Drarotra_InterfacePostUrl.GetHdzsInfo,
             Global_Variable.SerializeToJson(agentHdzsInfoGet)
             );
-            var agentChannelResult = Global_Variable.DeserializeToObject<AgentChannelResult3>(
+            var agentChannelResult = Global_Variable.DeserializeToObject<AgentChannelBatchDebitResult>(
             agentResponse2Data.data
             );
 
