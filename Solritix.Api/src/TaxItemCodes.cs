@@ -34,7 +34,7 @@ namespace Solritix.Api
         /// <summary>
         /// 印花税
         /// </summary>
-        public static string UrbanMaintenanceTaxCode = "20301"; //印花税
+        public static string StampTaxCode = "20301"; //印花税
         /// <summary>
         /// 财务报表
         /// </summary>
@@ -42,6 +42,6 @@ namespace Solritix.Api
         /// <summary>
         /// 财务报表(年报)
         /// </summary>
-        public static string InternalFinancialReportCode = "10051";//财务报表(年报)
+        public static string AnnualFinancialReportCode = "10051";//财务报表(年报)
     }
 }

@@ -26,7 +26,7 @@ namespace Solritix.Api
         /// </summary>
         internal override DeclareRecord getSingleSzInfo(List<DeclareRecord> ysxxes)
         {
-            DeclareRecord ysxx = ysxxes.FirstOrDefault(s => TaxItemCodes.UrbanMaintenanceTaxCode.Equals(s.TaxItemCode) || "印花税".Equals(s.TaxItemName));
+            DeclareRecord ysxx = ysxxes.FirstOrDefault(s => TaxItemCodes.StampTaxCode.Equals(s.TaxItemCode) || "印花税".Equals(s.TaxItemName));
             if (null == ysxx)
             {
                 throw new MsgException(MessageResource.NO_DEC_LIST);
@@ -41,7 +41,7 @@ namespace Solritix.Api
         /// <returns></returns>
         internal override DeclareRecord getSingleSzInfo(string nsrsbh, string djxh)
         {
-            string szxxJson = HttpManager.getInstance().doDeclareRequest(nsrsbh, djxh, SbHelper.getSzDeclareInfo, new { zsxmDm = TaxItemCodes.UrbanMaintenanceTaxCode });
+            string szxxJson = HttpManager.getInstance().doDeclareRequest(nsrsbh, djxh, SbHelper.getSzDeclareInfo, new { zsxmDm = TaxItemCodes.StampTaxCode });
             JToken zsxmList = JObject.Parse(szxxJson).SelectToken("data.zsxmList");
             return getSingleSzInfo(zsxmList == null ? new List<DeclareRecord>() : zsxmList.ToObject<List<DeclareRecord>>());
         }
