@@ -308,13 +308,13 @@ namespace Solritix.Api
             cxsyhsSaveSend send = new cxsyhsSaveSend
             {
                 cjkblxxGrid = new List<CollectionRecordGridItem>(),
-                cjxxGrid = new List<ScoreGridItem>(),
+                cjxxGrid = new List<CollectionGridItem>(),
                 TaxpayerInfo = new TaxpayerInfoForm3 { RegistrationNo = nsrRecrod.djxh, TaxpayerName = nsrRecrod.nsrmc, TaxpayerId = nsrsbh, PeriodStart = first.TaxPeriodStart, PeriodEnd = first.TaxPeriodEnd, IndustryCode = nsrRecrod.uni_industry_dm, TaxBureauCode = nsrRecrod.skfjdm }
             };
             for (int i = 0; i < cxsyhsSave.Count; i++)
             {
                 InvoiceLineItem line = cxsyhsSave[i];
-                ScoreGridItem row = line.Clone<ScoreGridItem>();
+                CollectionGridItem row = line.Clone<CollectionGridItem>();
                 row.RecordId = i < items.Count ? items[i].UniqueId : Guid.NewGuid().ToString("N");
                 row.SourceRecordId = first.MainUniqueId;
                 row.TaxPeriodStart = first.TaxPeriodStart;

@@ -13,6 +13,6 @@ namespace Solritix.Api
     [JsonProperty("nsrxxForm")]
     public TaxpayerInfoForm3 TaxpayerInfo { get; set; }
 
-    public List<ScoreGridItem> cjxxGrid { get; set; }
+    public List<CollectionGridItem> cjxxGrid { get; set; }
   }
 }

@@ -6,7 +6,7 @@ namespace Solritix.Api
 	/// One voucher line of the declaration. Every property is a string, so amounts, rates and dates
 	/// travel exactly as the service formats them and no numeric or date parsing happens here.
 	/// </summary>
-	public class ScoreGridItem
+	public class CollectionGridItem
 	{
 		/// <summary>
 		/// JsonProperty keeps the service's field name on the wire; renaming the C# property is
