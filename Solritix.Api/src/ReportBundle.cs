@@ -20,7 +20,7 @@ namespace Solritix.Api
         /// <summary>
         /// 增值税附加税（费）减免税申报明细表
         /// </summary>
-        public TaxInvoiceDocument Attachments { get; set; }
+        public SurchargeReturn SurchargeReturn { get; set; }
     }
 
     /// <summary>

@@ -7,8 +7,8 @@ namespace Solritix.Api
     /// </summary>
     public class VatDeclarationDetails
     {
-        public List<TaxSummaryRow> ReductionItemGrid { get; set; }
+        public List<ReductionItemRow> ReductionItemGrid { get; set; }
 
-        public List<TaxDetailRow> ExemptionItemGrid { get; set; }
+        public List<ExemptionItemRow> ExemptionItemGrid { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace Solritix.Api
     /**
 	 * 小规模纳税人*减免税表明细表减税项目主表明细
 	 */
-    public class TaxSummaryRow
+    public class ReductionItemRow
     {
         /**
          * 二维表行向主键序列
@@ -44,7 +44,7 @@ namespace Solritix.Api
     /// <summary>
     /// 小规模纳税人 减免税表.2 免税项目明细表
     /// </summary>
-    public class TaxDetailRow
+    public class ExemptionItemRow
     {
         /**
          * 二维表行向主键序列
@@ -87,32 +87,32 @@ namespace Solritix.Api
     /// <summary>
     /// 增值税小规模纳税人附加税申报
     /// </summary>
-    public class TaxInvoiceDocument
+    public class SurchargeReturn
     {
 
         /// <summary>
         /// 附加税信息明细
         /// </summary>
-        public List<InvoiceInfoRow> InvoiceRows { get; set; }
+        public List<SurchargeRow> SurchargeRows { get; set; }
 
         /// <summary>
         /// 附加税信息表单
         /// </summary>
-        public InvoiceInfoForm InvoiceInfo { get; set; }
+        public SurchargeForm SurchargeInfo { get; set; }
     }
 
     /// <summary>
-    /// One tax line of the surcharge return, kept in TaxInvoiceDocument.InvoiceRows next to the
-    /// InvoiceInfoForm header. Every amount, rate, ratio and validity date here is a string, so
+    /// One tax line of the surcharge return, kept in SurchargeReturn.SurchargeRows next to the
+    /// SurchargeForm header. Every amount, rate, ratio and validity date here is a string, so
     /// this class parses nothing and checks no number or range. Whoever reads the values must
     /// handle empty, null or non-numeric text and agree on the format with the tax service. The
     /// class has no constructor and no initializers, so every property starts as null, and
-    /// InvoiceRows on the document also stays null until a caller assigns a list. EntryNo is the
+    /// SurchargeRows on the document also stays null until a caller assigns a list. EntryNo is the
     /// row key of the two-dimensional table, as on the two relief schedule rows, but nothing here
     /// enforces that it is unique or in order. The Merged* properties sit beside ReliefTypeCode and
     /// ReliefAmount as separate fields, and no code here ties one group to the other.
     /// </summary>
-    public class InvoiceInfoRow
+    public class SurchargeRow
     {
         /// <summary>
         /// 二维表行向主键序列
@@ -218,7 +218,7 @@ namespace Solritix.Api
     /// <summary>
     /// 附加税信息表单
     /// </summary>
-    public class InvoiceInfoForm
+    public class SurchargeForm
     {
         /// <summary>
         /// 所属期起
