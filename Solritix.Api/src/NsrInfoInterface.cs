@@ -410,13 +410,13 @@ namespace Solritix.Api
 
         private string message;
 
-        private string taxCertificateValidFrom;
+        private string reliefValidFrom;
 
-        private string taxCertificateStatusCode;
+        private string reliefSubjectCode;
 
-        private string isTaxCertificateEffective;
+        private string appliesSixTaxTwoFeeRelief;
 
-        private string taxCertificateValidTo;
+        private string reliefValidTo;
 
         /// <summary>
         /// Both rtnCode and msg have no JsonProperty and bind by their exact property names.
@@ -449,56 +449,56 @@ namespace Solritix.Api
         }
 
         [JsonProperty("jzzcyxqq")]
-        public string TaxCertificateValidFrom
+        public string ReliefValidFrom
         {
               
             get
             {
-                            return this.taxCertificateValidFrom;
+                            return this.reliefValidFrom;
             }
             set
             {
-                            this.taxCertificateValidFrom = value;
+                            this.reliefValidFrom = value;
             }
         }
 
         [JsonProperty("jzzcsyzt_dm")]
-        public string TaxCertificateStatusCode
+        public string ReliefSubjectCode
         {
               
             get
             {
-                            return this.taxCertificateStatusCode;
+                            return this.reliefSubjectCode;
             }
             set
             {
-                            this.taxCertificateStatusCode = value;
+                            this.reliefSubjectCode = value;
             }
         }
         [JsonProperty("sfsylslfjzzc")]
-        public string IsTaxCertificateEffective
+        public string AppliesSixTaxTwoFeeRelief
         {
               
             get
             {
-                            return this.isTaxCertificateEffective;
+                            return this.appliesSixTaxTwoFeeRelief;
             }
             set
             {
-                            this.isTaxCertificateEffective = value;
+                            this.appliesSixTaxTwoFeeRelief = value;
             }
         }
         [JsonProperty("jzzcyxqz")]
-        public string TaxCertificateValidTo
+        public string ReliefValidTo
         {
               
             get
             {
-                            return this.taxCertificateValidTo;
+                            return this.reliefValidTo;
             }
             set
             {
-                            this.taxCertificateValidTo = value;
+                            this.reliefValidTo = value;
             }
         }
     }
@@ -510,67 +510,67 @@ namespace Solritix.Api
     public class CheckSixTaxTwoFeeXwBack
     {
 
-        private string hasPhysicalCertificate;
+        private string hasInclusiveReliefQualification;
 
-        private string taxStatusCode;
+        private string reliefSubjectCode;
 
-        private string taxStatusService;
+        private string reliefSubjectScope;
 
-        private string isInWhitelist;
+        private string isSmallMicroEnterprise;
 
         [JsonProperty("hasphjmzg")]
-        public string HasPhysicalCertificate
+        public string HasInclusiveReliefQualification
         {
               
             get
             {
-                            return this.hasPhysicalCertificate;
+                            return this.hasInclusiveReliefQualification;
             }
             set
             {
-                            this.hasPhysicalCertificate = value;
+                            this.hasInclusiveReliefQualification = value;
             }
         }
 
         [JsonProperty("jzzcsyztDm")]
-        public string TaxStatusCode
+        public string ReliefSubjectCode
         {
               
             get
             {
-                            return this.taxStatusCode;
+                            return this.reliefSubjectCode;
             }
             set
             {
-                            this.taxStatusCode = value;
+                            this.reliefSubjectCode = value;
             }
         }
 
         [JsonProperty("jzzcsyztfw")]
-        public string TaxStatusService
+        public string ReliefSubjectScope
         {
               
             get
             {
-                            return this.taxStatusService;
+                            return this.reliefSubjectScope;
             }
             set
             {
-                            this.taxStatusService = value;
+                            this.reliefSubjectScope = value;
             }
         }
 
         [JsonProperty("sfxwqy")]
-        public string IsInWhitelist
+        public string IsSmallMicroEnterprise
         {
               
             get
             {
-                            return this.isInWhitelist;
+                            return this.isSmallMicroEnterprise;
             }
             set
             {
-                            this.isInWhitelist = value;
+                            this.isSmallMicroEnterprise = value;
             }
         }
     }

@@ -96,9 +96,9 @@ namespace Solritix.Api
             CollectionInfoItem first = yhslist.FirstOrDefault() ?? new CollectionInfoItem();
             JsyjShowDto jsyjShowDto = getYhsJsyjFromServ(nsrsbh, first.TaxPeriodStart, first.TaxPeriodEnd);
             CheckSixTaxTwoFeeXw xw = setSixTaxTwoFeeXw(nsrsbh);
-            bool sixTaxTwoFee = null != xw && "Y".Equals(xw.IsTaxCertificateEffective)
-                && string.CompareOrdinal(xw.TaxCertificateValidFrom ?? "", first.TaxPeriodEnd ?? "") <= 0
-                && (string.IsNullOrEmpty(xw.TaxCertificateValidTo) || string.CompareOrdinal(xw.TaxCertificateValidTo, first.TaxPeriodStart ?? "") >= 0);
+            bool sixTaxTwoFee = null != xw && "Y".Equals(xw.AppliesSixTaxTwoFeeRelief)
+                && string.CompareOrdinal(xw.ReliefValidFrom ?? "", first.TaxPeriodEnd ?? "") <= 0
+                && (string.IsNullOrEmpty(xw.ReliefValidTo) || string.CompareOrdinal(xw.ReliefValidTo, first.TaxPeriodStart ?? "") >= 0);
 
             List<InvoiceLineItem> rows = new List<InvoiceLineItem>();
             foreach (CollectionInfoItem yhsSbxx in yhslist)
