@@ -46,8 +46,7 @@ namespace Solritix.Api
 			{
 				// The value comparison handles null on either side, so clearing a field with null
 				// works like any other change.
-				bool flag = this.paymentUuid != value;
-				if (flag)
+				if (this.paymentUuid != value)
 				{
 					this.paymentUuid = value;
 				}
@@ -62,8 +61,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxItemCode != value;
-				if (flag)
+				if (this.taxItemCode != value)
 				{
 					this.taxItemCode = value;
 				}
@@ -78,8 +76,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxSubItemCode != value;
-				if (flag)
+				if (this.taxSubItemCode != value)
 				{
 					this.taxSubItemCode = value;
 				}
@@ -94,8 +91,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.registrationNumber != value;
-				if (flag)
+				if (this.registrationNumber != value)
 				{
 					this.registrationNumber = value;
 				}
@@ -113,8 +109,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxPeriodStart != value;
-				if (flag)
+				if (this.taxPeriodStart != value)
 				{
 					this.taxPeriodStart = value;
 				}
@@ -129,8 +124,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxPeriodEnd != value;
-				if (flag)
+				if (this.taxPeriodEnd != value)
 				{
 					this.taxPeriodEnd = value;
 				}
@@ -149,8 +143,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.payableAmount != value;
-				if (flag)
+				if (this.payableAmount != value)
 				{
 					this.payableAmount = value;
 				}
@@ -165,8 +158,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.payableBalance != value;
-				if (flag)
+				if (this.payableBalance != value)
 				{
 					this.payableBalance = value;
 				}
@@ -181,8 +173,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.collectionMethodCode != value;
-				if (flag)
+				if (this.collectionMethodCode != value)
 				{
 					this.collectionMethodCode = value;
 				}
@@ -197,8 +188,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxBureauCode != value;
-				if (flag)
+				if (this.taxBureauCode != value)
 				{
 					this.taxBureauCode = value;
 				}
@@ -213,8 +203,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.declarationDate != value;
-				if (flag)
+				if (this.declarationDate != value)
 				{
 					this.declarationDate = value;
 				}
@@ -229,8 +218,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.industryCode != value;
-				if (flag)
+				if (this.industryCode != value)
 				{
 					this.industryCode = value;
 				}
