@@ -293,9 +293,9 @@ namespace Solritix.Api
             return invoices;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string getLastStr(string str,int num)
+        private string getLastStr(string str,int length)
         {
-            return str == null || str.Length <= num ? str : str.Substring(str.Length - num);
+            return str == null || str.Length <= length ? str : str.Substring(str.Length - length);
         }
         /// <summary>
         /// 获取销项发票
