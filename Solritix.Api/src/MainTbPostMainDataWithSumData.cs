@@ -282,8 +282,7 @@ namespace Solritix.Api
             // all three fields empty.
             try
             {
-                var t = mainData["XSMX_XSMX_8"];
-                string[] arrTaxRate = ((string)t).Split('+');
+                string[] arrTaxRate = ((string)mainData["XSMX_XSMX_8"]).Split('+');
                 foreach (var tx in arrTaxRate)
                 {
                     // A part with no '0' digit goes to field13, otherwise to field14; with several

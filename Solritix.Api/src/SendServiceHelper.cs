@@ -68,8 +68,7 @@ namespace Solritix.Api
                     jsonResult.combineKey(pair.Key, pair.Value);
                 }
             }
-            OtdtServiceVisit osv = new OtdtServiceVisit();
-            return osv.DoDecleareData(jsonResult);
+            return new OtdtServiceVisit().DoDecleareData(jsonResult);
         }
     }
 }

@@ -165,8 +165,7 @@ namespace Solritix.Api
         /// <returns>MAC地址</returns>
         public virtual string GetMacByNetworkInterface()
         {
-            string mac = "";
-            return mac;
+            return "";
         }
 
         /// <summary>
