@@ -1,5 +1,3 @@
-using System.Diagnostics;
-
 namespace Solritix.Api
 {
 	/// <summary>
@@ -8,32 +6,17 @@ namespace Solritix.Api
 	/// </summary>
 	public class PaymentDetail
 	{
-		/// <summary>
-		/// Hidden from the debugger so only the property view lists each value.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string paymentUuid;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxItemCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxSubItemCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string registrationNumber;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPeriodStart;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPeriodEnd;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string payableAmount;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string payableBalance;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string collectionMethodCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxBureauCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string declarationDate;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string industryCode;
 
 		public string PaymentUuid

@@ -6,19 +6,17 @@ namespace Solritix.Api
     /// </summary>
     public class RowGrid
     {
-        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private System.Collections.Generic.List<GridModel> rows;
 
         public System.Collections.Generic.List<GridModel> Rows
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return rows; }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { rows = value; }
+            get { return rows; }
+            set { rows = value; }
         }
 
         /// <summary>
         /// The constructor leaves rows null, so Rows returns null until a list is assigned.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public RowGrid()
         {
         }

@@ -13,7 +13,6 @@ using Newtonsoft.Json.Linq;
 using Solritix.Api.AssemblyManage;
 using Solritix.Api.FrameWork.Http;
 using Solritix.Core.Utility;
-using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 
 namespace Solritix.Api
@@ -45,7 +44,6 @@ namespace Solritix.Api
         /// <summary>
         /// 代征网关查询：应答按 AgentChannelResult 转为 Result，data 为 TBack
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static Result Call<TBack>(string url, object send)
         {
             var raw = Drarotra_WebApi.PostRequestRaw(url, Global_Variable.SerializeToJson(send));
@@ -54,30 +52,22 @@ namespace Solritix.Api
             return result;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static decimal Amount(string text)
         {
             return decimal.Parse(text, CultureInfo.InvariantCulture);
         }
-        /// <summary>
-        /// NoInlining keeps each method as its own stack frame, so a call is never merged into its
-        /// caller. Every method in this class carries it.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result GetYbnsrSaleInvoice(string nsrsbh,string skssqq, string skssqz)
         {
             var back = HttpResponseUtility.GetApply(new GetHttpParam { code = "CW_XX_SaleInvoice", paramjson = new GetInvoiceDataSend { TaxpayerId = nsrsbh, PeriodStart = skssqq, PeriodEnd = skssqz } })
                 .ToMyObject<baseHttpBack<saleInvoiceXxgj>>();
             return new Result { success = back.Succ, Msg = back.ErrMsg, obj = back.jsonlb };
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result GetYbnsrInComeInvoice(string nsrsbh, string skssqq, string skssqz)
         {
             var back = HttpResponseUtility.GetApply(new GetHttpParam { code = "CW_XX_Invoice", paramjson = new GetInvoiceDataSend { TaxpayerId = nsrsbh, PeriodStart = skssqq, PeriodEnd = skssqz } })
                 .ToMyObject<GetInComeInvoiceBack>();
             return new Result { success = back.Succ, Msg = back.ErrMsg, obj = back };
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result GetXgmSaleInvoice(string nsrsbh,string skssqq , string skssqz)
         {
             var result = Call<DkfpxxResult>(Drarotra_InterfacePostUrl.XgmFpxxCx, new GetInvoiceDataSend { TaxpayerId = nsrsbh, PeriodStart = skssqq, PeriodEnd = skssqz });
@@ -87,7 +77,6 @@ namespace Solritix.Api
         /// <summary>
         /// 获取代开票信息
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         [Obsolete("接口已停用，由GetDkInvoices代替")]
         public static Result GetXgmDkInvoice(string nsrsbh, string skssqq, string skssqz)
         {
@@ -97,7 +86,6 @@ namespace Solritix.Api
             result.data = (result.data as DkfpxxResult)?.InvoiceGrid?.Records?.FirstOrDefault();
             return result;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result GetInovices(string nsrsbh,string djxh,string ssyfq, string ssyfz)
         {
             try
@@ -109,12 +97,10 @@ namespace Solritix.Api
                 return new Result { success = false, Msg = e.Message };
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string getZkInvoicesOld(string nsrsbh, string ssyfq, string ssyfz)
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string getZkInvoices(string nsrsbh, string ssyfq, string ssyfz)
         {
             var result = Call<InvoiceInfoBackDto>(Drarotra_InterfacePostUrl.ZkfpxxCx, new { nsrsbh, ssyfq, ssyfz });
@@ -123,12 +109,10 @@ namespace Solritix.Api
             var items = ((InvoiceInfoBackDto)result.data).SpecialGrid?.Items ?? new List<SpecialInvoiceItem>();
             return items.Sum(e => Amount(e.Amount)).ToString("0.00", CultureInfo.InvariantCulture);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string getDkInvoicesOld(string nsrsbh, string djxh, string ssyfq, string ssyfz)
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string getDkInvoices(string nsrsbh, string djxh, string ssyfq, string ssyfz)
         {
             var result = Call<InvoiceInfoBackDto>(Drarotra_InterfacePostUrl.DkfpxxCx, new { nsrsbh, djxh, ssyfq, ssyfz });
@@ -141,7 +125,6 @@ namespace Solritix.Api
         /// <summary>
         /// Callers that leave out throwException pass true.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static decimal GetDkInvoices(string nsrsbh, string djxh, string ssyfq, string ssyfz,bool throwException=true)
         {
             try
@@ -158,7 +141,6 @@ namespace Solritix.Api
         /// The six-parameter overload below takes the type as a string along with one free-form
         /// argument.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result InvoiceCheck(string nsrsbh,string fpdm,string fphm,string kprq,InvoiceType fplx,string jym,string je)
         {
             string code = fplxCodes[fplx];
@@ -168,7 +150,6 @@ namespace Solritix.Api
         /// The parameter order differs from the overload above: the type string comes before fpdm
         /// here. Positional string arguments swapped between the two overloads still compile.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result InvoiceCheck(string nsrsbh,string  strfplx,string  fpdm,string  fphm,string kprq,string other)
         {
             var send = JObject.FromObject(new InvoiceExaminationParam { InvoiceCode = fpdm, InvoiceNumber = fphm, IssueDate = kprq, InvoiceType = strfplx, other = other });
@@ -181,7 +162,6 @@ namespace Solritix.Api
         /// <summary>
         /// 查验的附加项：专用发票（01、08）为金额，其余为校验码后6位
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string checkOther(string fplx, string je, string jym)
         {
             return fplx == "01" || fplx == "08" ? je : getLastStr(jym, 6);
@@ -191,7 +171,6 @@ namespace Solritix.Api
         /// This is an instance method, unlike the static GetApproveInvoice, so it needs an object
         /// of this class.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<InvoiceMain> GetApproveIncomeInvoices(string nsrsbh,string ssyf)
         {
             var approved = GetApproveInvoice(nsrsbh, ssyf);
@@ -221,7 +200,6 @@ namespace Solritix.Api
         /// （2）选择节点属性：fplb gfshxx  gfmc
         /// （3）选择节点值：fpdm fphm fpzt fpztnew je se hzxxbbh hzbz kprq fyxmmx fplxdm
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Result GetApproveInvoice(string nsrsbh,string ssyf)
         {
             var result = Call<ApproveInvoiceBack>(Drarotra_InterfacePostUrl.YrzfpxxCx, new { nsrsbh, ssyf });
@@ -232,7 +210,6 @@ namespace Solritix.Api
         /// This is an instance method and private, so only the instance methods of this class can
         /// call it.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private InvoiceMain convertToInvoice(FpcyFpxxGrid fpxx,string fplx)
         {
             var head = fpxx.fpxxGridlb[0];
@@ -260,7 +237,6 @@ namespace Solritix.Api
         /// <param name="mmxx">电子税务局登录密码</param>
         /// <param name="kprqq">开票日期起</param>
         /// <param name="kprqz">开票日期止</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<InvoiceMain> GetSaleInvoices(string nsrsbh, string sfxx, string mmxx, string kprqq, string kprqz)
         {
             var login = new DzswjLoginInterface();
@@ -272,7 +248,6 @@ namespace Solritix.Api
             }
             return invoices;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         /// <summary>
         /// 从页面获取销项发票明细
         /// </summary>
@@ -292,7 +267,6 @@ namespace Solritix.Api
             }
             return invoices;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string getLastStr(string str,int length)
         {
             return str == null || str.Length <= length ? str : str.Substring(str.Length - length);
@@ -304,7 +278,6 @@ namespace Solritix.Api
         /// <param name="mmxx">电子税务局登录密码</param>
         /// <param name="kprqq">开票日期起</param>
         /// <param name="kprqz">开票日期止</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<ElectronicInvoiceInfo> GetSaleInvoicesFromDzswj(string nsrsbh, string sfxx, string mmxx, string kprqq, string kprqz)
         {
             var login = new DzswjLoginInterface();
@@ -314,7 +287,6 @@ namespace Solritix.Api
         /// The caller supplies cookieString. This method has no parameters for sfxx or mmxx, unlike
         /// GetSaleInvoicesFromDzswj.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         /// <summary>
         /// 获取销项发票信息
         /// </summary>
@@ -334,7 +306,6 @@ namespace Solritix.Api
         /// This takes the same arguments as getInvoiceExaminationParamByFplb but yields
         /// ElectronicInvoiceInfo instead of InvoiceMain.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         /// <summary>
         /// 从页面获取销项发票明细
         /// </summary>

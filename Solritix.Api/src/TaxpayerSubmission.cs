@@ -1,6 +1,3 @@
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
-
 namespace Solritix.Api
 {
 	/// <summary>
@@ -9,25 +6,16 @@ namespace Solritix.Api
 	/// </summary>
 	public class TaxpayerSubmission
 	{
-		/// <summary>
-		/// The backing field is hidden from the debugger so that only the property is listed.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string registrationSerial;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxpayerId;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxpayerName;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPeriodStart;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPeriodEnd;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPeriodCode;
 
 		/// <summary>
@@ -36,13 +24,10 @@ namespace Solritix.Api
 		/// </summary>
 		public string RegistrationSerial
 		{
-			// NoInlining keeps the accessor a separate call, so it shows in stack traces.
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.registrationSerial;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.registrationSerial = value;
@@ -51,12 +36,10 @@ namespace Solritix.Api
 
 		public string TaxpayerId
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxpayerId;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxpayerId = value;
@@ -65,12 +48,10 @@ namespace Solritix.Api
 
 		public string TaxpayerName
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxpayerName;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxpayerName = value;
@@ -83,12 +64,10 @@ namespace Solritix.Api
 		/// </summary>
 		public string TaxPeriodStart
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxPeriodStart;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxPeriodStart = value;
@@ -97,12 +76,10 @@ namespace Solritix.Api
 
 		public string TaxPeriodEnd
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxPeriodEnd;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxPeriodEnd = value;
@@ -111,12 +88,10 @@ namespace Solritix.Api
 
 		public string TaxPeriodCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxPeriodCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxPeriodCode = value;
