@@ -7,7 +7,7 @@ namespace Solritix.Api
     /// </summary>
     public class ReturnBundle
     {
-        public DeclarationGrid2 Declarations { get; set; }
+        public TaxReturnGrid Declarations { get; set; }
 
         public ExemptionGrid jmxxGrid { get; set; }
 
@@ -27,7 +27,7 @@ namespace Solritix.Api
     /// <summary>
     /// Wraps a list of declaration rows; Items is null until set.
     /// </summary>
-    public class DeclarationGrid2
+    public class TaxReturnGrid
     {
         public List<TaxReturnGridRow> Items { get; set; }
     }
