@@ -34,7 +34,7 @@ namespace Solritix.Api
     public string RegionCode { get; set; }
 
     [JsonProperty("jdxzDm")]
-    public string EconomicTypeCode { get; set; }
+    public string StreetCode { get; set; }
 
     [JsonProperty("zgswskfjDm")]
     public string TaxBureauCode { get; set; }

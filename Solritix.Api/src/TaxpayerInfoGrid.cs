@@ -92,7 +92,7 @@ namespace Solritix.Api
         /// 总分机构类型代码
         /// </summary>
         [JsonProperty("zfjglxDm")]
-        public string GovernmentAgencyTypeCode { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public string HeadBranchOrgTypeCode { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
         /// <summary>
         /// 法定代表人身份证件类型代码
         /// </summary>
@@ -147,7 +147,7 @@ namespace Solritix.Api
         /// 街道乡镇代码
         /// </summary>
         [JsonProperty("jdxzDm")]
-        public string StreetTypeCode { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public string StreetCode { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
         /// <summary>
         /// 街道乡镇名称
         /// </summary>
@@ -157,7 +157,7 @@ namespace Solritix.Api
         /// 国地税类型代码
         /// </summary>
         [JsonProperty("gdslxDm")]
-        public string ShareholderTypeCode { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public string StateLocalTaxTypeCode { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
         /// <summary>
         /// 税收档案编号
         /// </summary>
@@ -200,7 +200,7 @@ namespace Solritix.Api
         /// 数据归属地区
         /// </summary>
         [JsonProperty("sjgsdq")]
-        public string SupervisingRegionName { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public string DataRegion { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
         /// <summary>
         /// 登记机关代码
         /// </summary>
@@ -210,12 +210,12 @@ namespace Solritix.Api
         /// 课征主体登记类型代码
         /// </summary>
         [JsonProperty("kzztdjlxDm")]
-        public string ControlledStatusRegistrationTypeCode { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public string LevySubjectRegistrationTypeCode { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
         /// <summary>
         /// 跨区财产税主体登记标志
         /// </summary>
         [JsonProperty("kqccsztdjbz")]
-        public string ExtraStatusRegistrationFlag { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public string CrossRegionPropertyTaxRegistrationFlag { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
         /// <summary>
         /// 非居民企业标志
         /// </summary>
