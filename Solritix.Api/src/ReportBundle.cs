@@ -15,7 +15,7 @@ namespace Solritix.Api
         /// <summary>
         /// 增值税减免税申报明细表
         /// </summary>
-        public VatDeclarationDetails Summary { get; set; }
+        public VatDeclarationDetails ReliefDetails { get; set; }
 
         /// <summary>
         /// 增值税附加税（费）减免税申报明细表

@@ -13,7 +13,7 @@ namespace Solritix.Api
 
         public PrepaymentGrid Prepayments { get; set; }
 
-        public HeadOfficeInfo Certificate { get; set; }
+        public HeadOfficeInfo HeadOffice { get; set; }
 
         public BranchInfoGrid Branches { get; set; }
 
