@@ -1,5 +1,3 @@
-using System.Diagnostics;
-
 namespace Solritix.Api
 {
 	/// <summary>
@@ -8,32 +6,17 @@ namespace Solritix.Api
 	/// </summary>
 	public class PaymentDetail
 	{
-		/// <summary>
-		/// Hidden from the debugger so only the property view lists each value.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string paymentUuid;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxItemCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxSubItemCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string registrationNumber;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPeriodStart;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPeriodEnd;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string payableAmount;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string payableBalance;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string collectionMethodCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxBureauCode;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string declarationDate;
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string industryCode;
 
 		public string PaymentUuid
@@ -46,8 +29,7 @@ namespace Solritix.Api
 			{
 				// The value comparison handles null on either side, so clearing a field with null
 				// works like any other change.
-				bool flag = this.paymentUuid != value;
-				if (flag)
+				if (this.paymentUuid != value)
 				{
 					this.paymentUuid = value;
 				}
@@ -62,8 +44,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxItemCode != value;
-				if (flag)
+				if (this.taxItemCode != value)
 				{
 					this.taxItemCode = value;
 				}
@@ -78,8 +59,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxSubItemCode != value;
-				if (flag)
+				if (this.taxSubItemCode != value)
 				{
 					this.taxSubItemCode = value;
 				}
@@ -94,8 +74,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.registrationNumber != value;
-				if (flag)
+				if (this.registrationNumber != value)
 				{
 					this.registrationNumber = value;
 				}
@@ -113,8 +92,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxPeriodStart != value;
-				if (flag)
+				if (this.taxPeriodStart != value)
 				{
 					this.taxPeriodStart = value;
 				}
@@ -129,8 +107,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxPeriodEnd != value;
-				if (flag)
+				if (this.taxPeriodEnd != value)
 				{
 					this.taxPeriodEnd = value;
 				}
@@ -149,8 +126,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.payableAmount != value;
-				if (flag)
+				if (this.payableAmount != value)
 				{
 					this.payableAmount = value;
 				}
@@ -165,8 +141,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.payableBalance != value;
-				if (flag)
+				if (this.payableBalance != value)
 				{
 					this.payableBalance = value;
 				}
@@ -181,8 +156,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.collectionMethodCode != value;
-				if (flag)
+				if (this.collectionMethodCode != value)
 				{
 					this.collectionMethodCode = value;
 				}
@@ -197,8 +171,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.taxBureauCode != value;
-				if (flag)
+				if (this.taxBureauCode != value)
 				{
 					this.taxBureauCode = value;
 				}
@@ -213,8 +186,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.declarationDate != value;
-				if (flag)
+				if (this.declarationDate != value)
 				{
 					this.declarationDate = value;
 				}
@@ -229,8 +201,7 @@ namespace Solritix.Api
 			}
 			set
 			{
-				bool flag = this.industryCode != value;
-				if (flag)
+				if (this.industryCode != value)
 				{
 					this.industryCode = value;
 				}

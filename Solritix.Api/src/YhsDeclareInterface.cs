@@ -26,7 +26,7 @@ namespace Solritix.Api
         /// </summary>
         internal override DeclareRecord getSingleSzInfo(List<DeclareRecord> ysxxes)
         {
-            DeclareRecord ysxx = ysxxes.FirstOrDefault(s => TaxItemCodes.UrbanMaintenanceTaxCode.Equals(s.TaxItemCode) || "印花税".Equals(s.TaxItemName));
+            DeclareRecord ysxx = ysxxes.FirstOrDefault(s => TaxItemCodes.StampTaxCode.Equals(s.TaxItemCode) || "印花税".Equals(s.TaxItemName));
             if (null == ysxx)
             {
                 throw new MsgException(MessageResource.NO_DEC_LIST);
@@ -41,7 +41,7 @@ namespace Solritix.Api
         /// <returns></returns>
         internal override DeclareRecord getSingleSzInfo(string nsrsbh, string djxh)
         {
-            string szxxJson = HttpManager.getInstance().doDeclareRequest(nsrsbh, djxh, SbHelper.getSzDeclareInfo, new { zsxmDm = TaxItemCodes.UrbanMaintenanceTaxCode });
+            string szxxJson = HttpManager.getInstance().doDeclareRequest(nsrsbh, djxh, SbHelper.getSzDeclareInfo, new { zsxmDm = TaxItemCodes.StampTaxCode });
             JToken zsxmList = JObject.Parse(szxxJson).SelectToken("data.zsxmList");
             return getSingleSzInfo(zsxmList == null ? new List<DeclareRecord>() : zsxmList.ToObject<List<DeclareRecord>>());
         }
@@ -96,9 +96,9 @@ namespace Solritix.Api
             CollectionInfoItem first = yhslist.FirstOrDefault() ?? new CollectionInfoItem();
             JsyjShowDto jsyjShowDto = getYhsJsyjFromServ(nsrsbh, first.TaxPeriodStart, first.TaxPeriodEnd);
             CheckSixTaxTwoFeeXw xw = setSixTaxTwoFeeXw(nsrsbh);
-            bool sixTaxTwoFee = null != xw && "Y".Equals(xw.IsTaxCertificateEffective)
-                && string.CompareOrdinal(xw.TaxCertificateValidFrom ?? "", first.TaxPeriodEnd ?? "") <= 0
-                && (string.IsNullOrEmpty(xw.TaxCertificateValidTo) || string.CompareOrdinal(xw.TaxCertificateValidTo, first.TaxPeriodStart ?? "") >= 0);
+            bool sixTaxTwoFee = null != xw && "Y".Equals(xw.AppliesSixTaxTwoFeeRelief)
+                && string.CompareOrdinal(xw.ReliefValidFrom ?? "", first.TaxPeriodEnd ?? "") <= 0
+                && (string.IsNullOrEmpty(xw.ReliefValidTo) || string.CompareOrdinal(xw.ReliefValidTo, first.TaxPeriodStart ?? "") >= 0);
 
             List<InvoiceLineItem> rows = new List<InvoiceLineItem>();
             foreach (CollectionInfoItem yhsSbxx in yhslist)
@@ -308,13 +308,13 @@ namespace Solritix.Api
             cxsyhsSaveSend send = new cxsyhsSaveSend
             {
                 cjkblxxGrid = new List<CollectionRecordGridItem>(),
-                cjxxGrid = new List<ScoreGridItem>(),
+                cjxxGrid = new List<CollectionGridItem>(),
                 TaxpayerInfo = new TaxpayerInfoForm3 { RegistrationNo = nsrRecrod.djxh, TaxpayerName = nsrRecrod.nsrmc, TaxpayerId = nsrsbh, PeriodStart = first.TaxPeriodStart, PeriodEnd = first.TaxPeriodEnd, IndustryCode = nsrRecrod.uni_industry_dm, TaxBureauCode = nsrRecrod.skfjdm }
             };
             for (int i = 0; i < cxsyhsSave.Count; i++)
             {
                 InvoiceLineItem line = cxsyhsSave[i];
-                ScoreGridItem row = line.Clone<ScoreGridItem>();
+                CollectionGridItem row = line.Clone<CollectionGridItem>();
                 row.RecordId = i < items.Count ? items[i].UniqueId : Guid.NewGuid().ToString("N");
                 row.SourceRecordId = first.MainUniqueId;
                 row.TaxPeriodStart = first.TaxPeriodStart;
