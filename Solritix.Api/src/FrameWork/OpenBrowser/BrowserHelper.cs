@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using System.Runtime.CompilerServices;
 namespace Solritix.Api.FrameWork.OpenBrowser
 {
     /// <summary>
@@ -9,7 +8,6 @@ namespace Solritix.Api.FrameWork.OpenBrowser
     /// </summary>
     public class BrowserHelper
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void OpenDefaultBrowser(string url)
         {
             // Under Mono on Linux the desktop's default browser opens through xdg-open.
@@ -18,7 +16,6 @@ namespace Solritix.Api.FrameWork.OpenBrowser
             else
                 System.Diagnostics.Process.Start(url);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public BrowserHelper()
         {
         }

@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using System.Runtime.CompilerServices;
 namespace Solritix.Api.InterfaceDeclare.Interface_CommonConvert
 {
     /// <summary>
@@ -9,7 +8,6 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CommonConvert
     /// </summary>
     public class CommonConvertInterface
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ConvertToYzppzlDm(TaxCategoryCode yzpzzldm)
         {
             switch (yzpzzldm)
@@ -25,13 +23,11 @@ namespace Solritix.Api.InterfaceDeclare.Interface_CommonConvert
         /// <summary>
         /// Counterpart that takes the category code as a string instead of a TaxCategoryCode value.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ToYzppzlDm(string _yzpzzldm)
         {
             TaxCategoryCode code;
             return System.Enum.TryParse(_yzpzzldm, true, out code) ? ConvertToYzppzlDm(code) : null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public CommonConvertInterface()
         {
         }

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase
 {
@@ -14,9 +13,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase
 		{
 			// Static and process-wide, so every caller shares one value and a change affects all
 			// later requests; nothing here synchronises access across threads.
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get;
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set;
 		}
 	}

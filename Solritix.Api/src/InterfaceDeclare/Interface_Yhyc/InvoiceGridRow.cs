@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using System.Diagnostics;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
 {
@@ -10,59 +9,38 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
     /// </summary>
     public class InvoiceGridRow
     {
-        /// <summary>
-        /// The backing fields are hidden from the debugger, so inspect values through the
-        /// properties when debugging.
-        /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _djxh;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _nsrsbh;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _nsrmc;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _fplb;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _fpmc;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _fpdm;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _fphmd;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _lyfs;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _lyrq;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _lyyf;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _kjfs;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _kjje;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _kjqsrq;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _kjjsrq;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _yf;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _zffs;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _jyfs;
 
         /// <summary>

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using System.Diagnostics;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
 {
@@ -9,31 +8,22 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
     /// </summary>
     public class ServiceListingBack
     {
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private sfglfwsxqd_nsrxxGrid _taxpayerInfoGrid;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private PaymentApprovalGrid _paymentApprovalGrid;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private PreferentialPolicyGrid _preferentialPolicyGrid;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private PreferentialPolicyDetailGrid _preferentialPolicyDetailGrid;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private InvoiceGrid _invoiceGrid;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ReportGrid _reportGrid;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private AdjustmentGrid _adjustmentGrid;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private TaxpayerGrid _taxpayerGrid;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private AmountGrid _amountGrid;
 
         /// <summary>

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using System.Diagnostics;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
 {
@@ -9,29 +8,23 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
     /// </summary>
     public class ServiceListingSend
     {
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _djxh;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _nsrsbh;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _czydm;
 
         /// <summary>
         /// Sent exactly as stored; no hashing or masking happens in this class.
         /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _password;
 
         /// <summary>
         /// Free-form string passed straight through; the service, not this class, decides which
         /// date formats are accepted.
         /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _jzrq;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _meth;
 
         /// <summary>

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using System.Diagnostics;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
 {
@@ -10,7 +9,6 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
     /// </summary>
     public class sfglfwsxqd_nsrxxGrid
     {
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private List<TaxpayerInfo> _rows;
 
         /// <summary>

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 
 namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
 {
@@ -15,9 +14,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         {
             // A string rather than a bool, so whatever flag text the caller sets is passed on
             // unchanged and is not restricted to two values.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -26,9 +23,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         /// </summary>
         public string HandlerName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -37,9 +32,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         /// </summary>
         public string HandlerIdType
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -50,9 +43,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         {
             // Stored as plain text, so this personal ID number goes wherever the object is
             // serialised or logged.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -61,9 +52,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         /// </summary>
         public string HandlerAddress
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -72,9 +61,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         /// </summary>
         public string AgentName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -83,9 +70,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         /// </summary>
         public string AgentTaxNumber
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -95,9 +80,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         /// </summary>
         public string MSHY
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -106,9 +89,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         /// </summary>
         public string ExemptionTypeCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -117,9 +98,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         /// </summary>
         public string TaxMatterCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
     }
@@ -135,9 +114,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         /// </summary>
         public string TaxpayerIdNumber
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -148,9 +125,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         {
             // Upper-case name kept so that it maps directly to the matching key when serialised by
             // name.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -161,7 +136,6 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DeclareBase.Dto
         public string BankName { get; set; }
         public string BankTypeCode { get; set; }
         public string BankTypeName { get; set; }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ReceiveYhInfo()
         {
         }

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
@@ -16,9 +15,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         {
             // All fields are strings, so dates and amounts are passed through as text and are not
             // parsed or validated here; an unset field stays null.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -28,9 +25,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         [JsonProperty("nssbrq")]
         public string TaxFilingDate
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -40,9 +35,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         [JsonProperty("skssqq")]
         public string TaxPeriodStart
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -52,9 +45,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         [JsonProperty("skssqz")]
         public string TaxPeriodEnd
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -64,9 +55,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         [JsonProperty("nsqxmc")]
         public string TaxTypeName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -76,9 +65,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         [JsonProperty("zsxmDm")]
         public string LevyItemCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -88,9 +75,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         [JsonProperty("zsxmmc")]
         public string LevyItemName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -100,9 +85,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         [JsonProperty("zspmDm")]
         public string LevyCategoryCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -112,9 +95,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         [JsonProperty("zspmmc")]
         public string LevyCategoryName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -124,9 +105,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         [JsonProperty("yzpzzlDm")]
         public string VoucherTypeCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -138,9 +117,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         {
             // Kept as a string, so a refund shown as a negative amount is not checked or converted
             // by this class; callers must parse it before doing arithmetic.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -150,9 +127,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         [JsonProperty("jkzt")]
         public string PaymentStatus
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -160,7 +135,6 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// A public parameterless constructor lets a JSON deserializer create the row and then fill
         /// each property through its setter.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DeclarationInfoRow()
         {
         }

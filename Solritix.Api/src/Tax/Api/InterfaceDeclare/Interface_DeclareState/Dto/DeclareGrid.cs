@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
@@ -11,7 +9,6 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 	/// </summary>
 	public class DeclareGrid
 	{
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private List<DeclarationInfoRow> rows;
 
 		/// <summary>
@@ -21,12 +18,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("sbxxGridlb")]
 		public List<DeclarationInfoRow> Rows
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.rows;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.rows = value;

@@ -1,5 +1,3 @@
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
@@ -11,131 +9,86 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 	/// </summary>
 	public class DeclareGridRow
 	{
-		/// <summary>
-		/// Backing fields are hidden from the debugger so that only the JSON-mapped properties show
-		/// when a row is inspected.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string declareInfoUuid;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string declareUuid;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string registrationNo;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string voucherNo;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string voucherDetailNo;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string levyVoucherDetailNo;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string levyItemCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string levyCategoryCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string levySubItemCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxVoucherTypeCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string declarePeriod;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string originalDeclarePeriod;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxDeclareDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPeriodStart;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPeriodEnd;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxableItem;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxBase;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxRate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxPayable;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxDue;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reliefAmount;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string paidTaxAmount;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string registrationTypeCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string industryCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string declareMethodCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string levyMethodCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string levyMajorMethodCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string streetCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reversalDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reversalFlag;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string reversalPersonCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string taxAdministratorCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string responsibleTaxOfficeCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string recognitionVoucherUuid;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string entererCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string entryDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string modifierCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string modifiedDate;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string dataRegion;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string wageTypeCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string declareItemCode;
 
 		/// <summary>
@@ -146,14 +99,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("sbxxuuid")]
 		public string DeclareInfoUuid
 		{
-			// The accessors are marked NoInlining, so each get and set stays a real call. They do
-			// nothing beyond reading or writing the backing field.
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.declareInfoUuid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.declareInfoUuid = value;
@@ -167,12 +116,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("sbuuid")]
 		public string DeclareUuid
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.declareUuid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.declareUuid = value;
@@ -182,12 +129,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("djxh")]
 		public string RegistrationNo
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.registrationNo;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.registrationNo = value;
@@ -202,12 +147,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("pzxh")]
 		public string VoucherNo
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.voucherNo;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.voucherNo = value;
@@ -217,12 +160,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("pzmxxh")]
 		public string VoucherDetailNo
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.voucherDetailNo;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.voucherDetailNo = value;
@@ -232,12 +173,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("zspzmxxh")]
 		public string LevyVoucherDetailNo
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.levyVoucherDetailNo;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.levyVoucherDetailNo = value;
@@ -251,12 +190,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("zsxmDm")]
 		public string LevyItemCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.levyItemCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.levyItemCode = value;
@@ -266,12 +203,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("zspmDm")]
 		public string LevyCategoryCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.levyCategoryCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.levyCategoryCode = value;
@@ -281,12 +216,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("zszmDm")]
 		public string LevySubItemCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.levySubItemCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.levySubItemCode = value;
@@ -296,12 +229,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("yzpzzlDm")]
 		public string TaxVoucherTypeCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxVoucherTypeCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxVoucherTypeCode = value;
@@ -315,12 +246,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("sbqx")]
 		public string DeclarePeriod
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.declarePeriod;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.declarePeriod = value;
@@ -330,12 +259,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("ysbqx")]
 		public string OriginalDeclarePeriod
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.originalDeclarePeriod;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.originalDeclarePeriod = value;
@@ -349,12 +276,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("nssbrq")]
 		public string TaxDeclareDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxDeclareDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxDeclareDate = value;
@@ -368,12 +293,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("skssqq")]
 		public string TaxPeriodStart
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxPeriodStart;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxPeriodStart = value;
@@ -383,12 +306,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("skssqz")]
 		public string TaxPeriodEnd
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxPeriodEnd;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxPeriodEnd = value;
@@ -398,12 +319,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("ysx")]
 		public string TaxableItem
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxableItem;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxableItem = value;
@@ -418,12 +337,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("jsyj")]
 		public string TaxBase
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxBase;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxBase = value;
@@ -437,12 +354,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("sl1")]
 		public string TaxRate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxRate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxRate = value;
@@ -452,12 +367,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("ynse")]
 		public string TaxPayable
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxPayable;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxPayable = value;
@@ -467,12 +380,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("yjse")]
 		public string TaxDue
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxDue;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxDue = value;
@@ -482,12 +393,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("jmse")]
 		public string ReliefAmount
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.reliefAmount;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.reliefAmount = value;
@@ -501,12 +410,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("ybtse")]
 		public string PaidTaxAmount
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.paidTaxAmount;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.paidTaxAmount = value;
@@ -516,12 +423,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("djzclxDm")]
 		public string RegistrationTypeCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.registrationTypeCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.registrationTypeCode = value;
@@ -531,12 +436,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("hyDm")]
 		public string IndustryCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.industryCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.industryCode = value;
@@ -546,12 +449,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("sbfsDm")]
 		public string DeclareMethodCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.declareMethodCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.declareMethodCode = value;
@@ -561,12 +462,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("zsfsDm")]
 		public string LevyMethodCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.levyMethodCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.levyMethodCode = value;
@@ -576,12 +475,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("zsdlfsDm")]
 		public string LevyMajorMethodCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.levyMajorMethodCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.levyMajorMethodCode = value;
@@ -591,12 +488,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("jdxzDm")]
 		public string StreetCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.streetCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.streetCode = value;
@@ -611,12 +506,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("zfrq1")]
 		public string ReversalDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.reversalDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.reversalDate = value;
@@ -626,12 +519,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("zfbz1")]
 		public string ReversalFlag
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.reversalFlag;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.reversalFlag = value;
@@ -641,12 +532,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("zfrDm")]
 		public string ReversalPersonCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.reversalPersonCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.reversalPersonCode = value;
@@ -660,12 +549,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		/// </summary>
 		public string ssglyDm
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.taxAdministratorCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.taxAdministratorCode = value;
@@ -678,12 +565,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("zgswskfjDm")]
 		public string ResponsibleTaxOfficeCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.responsibleTaxOfficeCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.responsibleTaxOfficeCode = value;
@@ -693,12 +578,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("rdpzuuid")]
 		public string RecognitionVoucherUuid
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.recognitionVoucherUuid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.recognitionVoucherUuid = value;
@@ -713,12 +596,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("lrrDm")]
 		public string EntererCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.entererCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.entererCode = value;
@@ -728,12 +609,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("lrrq")]
 		public string EntryDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.entryDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.entryDate = value;
@@ -743,12 +622,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("xgrDm")]
 		public string ModifierCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.modifierCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.modifierCode = value;
@@ -758,12 +635,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("xgrq")]
 		public string ModifiedDate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.modifiedDate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.modifiedDate = value;
@@ -776,12 +651,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("sjgsdq")]
 		public string DataRegion
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.dataRegion;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.dataRegion = value;
@@ -795,12 +668,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("gzlxDm1")]
 		public string WageTypeCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.wageTypeCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.wageTypeCode = value;
@@ -810,12 +681,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("sbsxDm1")]
 		public string DeclareItemCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.declareItemCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.declareItemCode = value;

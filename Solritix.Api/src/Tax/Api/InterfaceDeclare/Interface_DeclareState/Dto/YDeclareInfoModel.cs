@@ -1,5 +1,3 @@
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
@@ -10,13 +8,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 	/// </summary>
 	public class YDeclareInfoModel
 	{
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string returnCode;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string message;
 
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DeclareGrid grid;
 
 		/// <summary>
@@ -25,12 +20,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		/// </summary>
 		public string rtnCode
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.returnCode;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.returnCode = value;
@@ -40,12 +33,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("msg")]
 		public string Message
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.message;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.message = value;
@@ -58,12 +49,10 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		[JsonProperty("sbxxGrid")]
 		public DeclareGrid Grid
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.grid;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.grid = value;
