@@ -40,7 +40,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DelayPay
             };
 
             var responseData = Drarotra_WebApi.PostRequestRaw(Drarotra_InterfacePostUrl.QyzxxCx, Global_Variable.SerializeToJson(agentSend));
-            var agentResult = Global_Variable.DeserializeToObject<AgentChannelResult4>(responseData.data);
+            var agentResult = Global_Variable.DeserializeToObject<CompanyClassificationResult>(responseData.data);
             var result = agentResult.ConvertToResult(responseData);
             if (result.Flag == Enu_Flag.Fail)
             {
@@ -187,7 +187,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DelayPay
     /// <summary>
     /// 企业类型读取
     /// </summary>
-    public class AgentChannelResult4 : AgentChannelResult
+    public class CompanyClassificationResult : AgentChannelResult
     {
         /// <summary>
         /// 上次申报备注 查询申报期限的特殊说明
