@@ -54,7 +54,7 @@ namespace Solritix.Api.Tests
                 var line = ((TaxFeePayBack)OneCompanyOneTacticsInterface.GetTaxFeePay(Nsrsbh, Djxh, Sfxx, Mmxx, "2024-03-31").data).Grid.Lines.Single();
 
                 Assert.Equal(new[] { "320.00", "900.00", "280.00", "250.00" }, new[] { line.ynse_bq, line.ynse_bnlj, line.ynse_hb, line.ynse_tb });
-                Assert.Equal(new[] { "90000.00", "300.00", "20.00", "100.00" }, new[] { line.TaxBaseYearToDate, line.TaxPaidBaseCurrent, line.TaxDueYearToDate, line.ReliefOther });
+                Assert.Equal(new[] { "90000.00", "300.00", "20.00", "100.00" }, new[] { line.TaxBaseYearToDate, line.PayableOrRefundCurrent, line.DiscountYearToDate, line.ArrearsCurrent });
             }
         }
 

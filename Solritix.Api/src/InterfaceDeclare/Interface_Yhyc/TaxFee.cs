@@ -98,62 +98,62 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Yhyc
         /// 不期应退税额本期
         /// </summary>
         [JsonProperty("bqybtse_bq")]
-        public string TaxPaidBaseCurrent { get; set; }
+        public string PayableOrRefundCurrent { get; set; }
         /// <summary>
         /// 不期应退税额本年累计
         /// </summary>
         [JsonProperty("bqybtse_bnlj")]
-        public string TaxPaidYearToDate { get; set; }
+        public string PayableOrRefundYearToDate { get; set; }
         /// <summary>
         /// 已缴税额金额本期
         /// </summary>
         [JsonProperty("yhje_bq")]
-        public string TaxDueCurrent { get; set; }
+        public string DiscountCurrent { get; set; }
         /// <summary>
         /// 已缴税额金额本年累计
         /// </summary>
         [JsonProperty("yhje_bnlj")]
-        public string TaxDueYearToDate { get; set; }
+        public string DiscountYearToDate { get; set; }
         /// <summary>
         /// 已缴税额金额同比
         /// </summary>
         [JsonProperty("yhje_tb")]
-        public string TaxDueAdjust { get; set; }
+        public string DiscountYearOnYear { get; set; }
         /// <summary>
         /// 实缴金额本期
         /// </summary>
         [JsonProperty("sjje_bq")]
-        public string TaxDueOther { get; set; }
+        public string PaidCurrent { get; set; }
         /// <summary>
         /// 实缴金额环比
         /// </summary>
         [JsonProperty("sjje_hb")]
-        public string ReliefBaseCurrent { get; set; }
+        public string PaidMonthOnMonth { get; set; }
         /// <summary>
         /// 实缴金额本年累计
         /// </summary>
         [JsonProperty("sjje_bnlj")]
-        public string ReliefBaseYearToDate { get; set; }
+        public string PaidYearToDate { get; set; }
         /// <summary>
         /// 实缴金额同比
         /// </summary>
         [JsonProperty("sjje_tb")]
-        public string ReliefAdjust { get; set; }
+        public string PaidYearOnYear { get; set; }
         /// <summary>
         /// 欠税额本期
         /// </summary>
         [JsonProperty("qse_bq")]
-        public string ReliefOther { get; set; }
+        public string ArrearsCurrent { get; set; }
         /// <summary>
         /// 欠税额本年累计
         /// </summary>
         [JsonProperty("qse_bnlj")]
-        public string ReliefPaid { get; set; }
+        public string ArrearsYearToDate { get; set; }
         /// <summary>
         /// 欠税额同比
         /// </summary>
         [JsonProperty("qse_tb")]
-        public string ReliefDue { get; set; }
+        public string ArrearsYearOnYear { get; set; }
     }
     #endregion
 
