@@ -39,7 +39,7 @@ namespace Solritix.Api.Tests
                 Assert.Equal("Y", quarter.Status);
                 Assert.Equal(new[] { "2024-03-31", "2024-02-29" }, quarter.Details.Items.ConvertAll(x => x.ActualPeriodEnd));
                 Assert.True(lastYear.success);
-                Assert.Equal("800", JsonConvert.DeserializeObject<AgentHdzsBack>((string)lastYear.data).Details.Items.Find(x => true).TransferTaxAmount);
+                Assert.Equal("800", JsonConvert.DeserializeObject<AgentHdzsBack>((string)lastYear.data).Details.Items.Find(x => true).AssessedTaxAmount);
             }
         }
 

@@ -47,14 +47,14 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Hdzs
         }
 
         [JsonProperty("hdxse")]
-        public string TransferSalesAmount
+        public string AssessedSalesAmount
         {
             get;
             set;
         }
 
         [JsonProperty("hdse")]
-        public string TransferTaxAmount
+        public string AssessedTaxAmount
         {
             get;
             set;
@@ -216,14 +216,14 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Hdzs
         }
 
         [JsonProperty("hdxse")]
-        public string TransferSalesAmount
+        public string AssessedSalesAmount
         {
             get;
             set;
         }
 
         [JsonProperty("hdse")]
-        public string TransferTaxAmount
+        public string AssessedTaxAmount
         {
             get;
             set;
