@@ -26,7 +26,7 @@ namespace Solritix.Core.Helper
         /// <summary>
         /// 以JSON正文向 baseUrl + resource 发送请求
         /// </summary>
-        public ClientResult POST2(Method method, string resource, string jsonBody, string baseUrl)
+        public ClientResult Execute(Method method, string resource, string jsonBody, string baseUrl)
         {
             var request = new RestRequest(resource, method);
             request.AddParameter("application/json", jsonBody, ParameterType.RequestBody);
@@ -65,7 +65,7 @@ namespace Solritix.Core.Helper
         public static Result GetParam(string serviceId, InterfaceParamxxGridlb paramxx)
         {
             var body = new JObject { ["paramxxGrid"] = new JObject { ["paramxxGridlb"] = new JArray(JObject.FromObject(paramxx)) } };
-            ClientResult cr = new RequestFactory().POST2(Method.POST, "interface/" + serviceId, body.ToString(Formatting.None), Solritix.Api.ServiceUrlModel.ServDomain);
+            ClientResult cr = new RequestFactory().Execute(Method.POST, "interface/" + serviceId, body.ToString(Formatting.None), Solritix.Api.ServiceUrlModel.ServDomain);
             if (cr.Code != 200)
             {
                 return new Result { Msg = cr.Msg };

@@ -180,7 +180,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_PayMoney
             // The third argument is the request body as a single compact JSON line and the fourth
             // is the tax office address resolved above, so the call always goes to that taxpayer's
             // own office.
-            ClientResult cr = rf.POST2(RestSharp.Method.POST, "bszm-ggfw-sk/rs/core/payMoneyInterface/nsrwqksjkInterface", para.ToString(Formatting.None), param.Url);
+            ClientResult cr = rf.Execute(RestSharp.Method.POST, "bszm-ggfw-sk/rs/core/payMoneyInterface/nsrwqksjkInterface", para.ToString(Formatting.None), param.Url);
             if (cr.Code != 200)
             {
                 LogWrite.WriteCrash(cr.Msg);
