@@ -13,7 +13,7 @@ namespace Solritix.Api.FrameWork.IEVersionHelper
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BrowserEmulationSet()
         {
-            SetWebBrowserFeatures(GeoEmulationModee(ieVersion()));
+            SetWebBrowserFeatures(GetEmulationMode(ieVersion()));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static int ieVersion()
@@ -50,7 +50,7 @@ namespace Solritix.Api.FrameWork.IEVersionHelper
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static uint GeoEmulationModee(int browserVersion)
+        private static uint GetEmulationMode(int browserVersion)
         {
             // Emulation mode for the installed version; IE7 mode when unknown.
             switch (browserVersion)
