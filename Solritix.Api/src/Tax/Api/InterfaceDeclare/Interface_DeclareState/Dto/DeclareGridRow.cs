@@ -47,11 +47,11 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 
 		private string taxPayable;
 
-		private string taxDue;
+		private string paidTaxAmount;
 
 		private string reliefAmount;
 
-		private string paidTaxAmount;
+		private string payableOrRefundAmount;
 
 		private string registrationTypeCode;
 
@@ -330,7 +330,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		}
 
 		/// <summary>
-		/// TaxBase, TaxRate, TaxPayable, TaxDue, ReliefAmount and PaidTaxAmount are numeric values
+		/// TaxBase, TaxRate, TaxPayable, PaidTaxAmount, ReliefAmount and PayableOrRefundAmount are numeric values
 		/// held as strings. Arithmetic on them needs an explicit parse, and that parse should use a
 		/// fixed culture so the decimal separator is read the same way on every machine.
 		/// </summary>
@@ -378,15 +378,15 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		}
 
 		[JsonProperty("yjse")]
-		public string TaxDue
+		public string PaidTaxAmount
 		{
 			get
 			{
-				return this.taxDue;
+				return this.paidTaxAmount;
 			}
 			set
 			{
-				this.taxDue = value;
+				this.paidTaxAmount = value;
 			}
 		}
 
@@ -408,15 +408,15 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
 		/// mapping.
 		/// </summary>
 		[JsonProperty("ybtse")]
-		public string PaidTaxAmount
+		public string PayableOrRefundAmount
 		{
 			get
 			{
-				return this.paidTaxAmount;
+				return this.payableOrRefundAmount;
 			}
 			set
 			{
-				this.paidTaxAmount = value;
+				this.payableOrRefundAmount = value;
 			}
 		}
 
