@@ -53,7 +53,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_DeclareState.Dto
         /// 纳税期限名称
         /// </summary>
         [JsonProperty("nsqxmc")]
-        public string TaxTypeName
+        public string TaxPeriodName
         {
             get;
             set;
