@@ -94,8 +94,3 @@ namespace Solritix.Core.Helper
         }
     }
 }
-
-namespace Solritix.Core.Helper.File
-{
-    // Imported beside Solritix.Core.Helper, where LogWrite lives.
-}

@@ -32,8 +32,3 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Enums.Dao
         }
     }
 }
-
-namespace Solritix.Core.Configs
-{
-    // Imported by PayMoneyInterface; its base URLs come from solritix.user.cfg (ServiceUrlModel.ServDomain).
-}

@@ -1,7 +1,5 @@
 using Solritix.Api.InterfaceDeclare.Dto;
-using Solritix.Core.Configs;
 using Solritix.Core.Helper;
-using Solritix.Core.Helper.File;
 using Solritix.Core.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
