@@ -56,17 +56,15 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DelayPay
                 // BCB0406 codes are also present.
                 var kjzdqy = new string[] { "BCB0403", "BCB0404", "BCB0105", "BCB0110", "BCB0106" };
                 var xtss = new string[] { "BCB0103", "BCB0104" };
-                var jxqy = data.Where(x => kjzdqy.Contains(x.CategoryCode)).Count() > 0;
-                var zcfw = data.Where(x => xtss.Contains(x.CategoryCode)).Count() > 0;
                 // Each branch stores the classification under "classification" for
                 // SaveDelayPayInfo to read later; when no code matches, nothing is stored.
-                if (jxqy)
+                if (data.Where(x => kjzdqy.Contains(x.CategoryCode)).Count() > 0)
                 {
                     classification.EnterpriseCharacter = "1";
                     P_Js.SetActionData<CompanyClassification>("classification", classification);
                     return result;
                 }
-                if (zcfw)
+                if (data.Where(x => xtss.Contains(x.CategoryCode)).Count() > 0)
                 {
                     classification.EnterpriseCharacter = "2";
                     P_Js.SetActionData<CompanyClassification>("classification", classification);
@@ -74,8 +72,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DelayPay
                 }
                 // BCB0406 is checked only after both earlier lists fail, so it gives "3" only when
                 // no code for "1" or "2" is present.
-                var hcqyldw = data.Where(x => "BCB0406".Equals(x.CategoryCode)).Count() > 0;
-                if (hcqyldw)
+                if (data.Where(x => "BCB0406".Equals(x.CategoryCode)).Count() > 0)
                 {
                     classification.EnterpriseCharacter = "3";
                     P_Js.SetActionData<CompanyClassification>("classification", classification);
