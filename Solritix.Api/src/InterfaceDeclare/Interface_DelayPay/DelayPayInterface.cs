@@ -164,9 +164,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DelayPay
             var agentPostData = Drarotra_WebApi.PostRequestRaw(Drarotra_InterfacePostUrl.ApiLocalCollection,
               Global_Variable.SerializeToJson(billsSetting));
 
-            var agentResult = Global_Variable.GetChannelResult2(agentPostData);
-
-            return agentResult;
+            return Global_Variable.GetChannelResult2(agentPostData);
         }
 
         /// <summary>
@@ -176,8 +174,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DelayPay
         {
             // Adds one to the numeric character, for example "2" becomes "3"; int.Parse throws if
             // EnterpriseCharacter is null or not a number.
-            var result = (int.Parse(classification.EnterpriseCharacter) + 1).ToString();
-            return result;
+            return (int.Parse(classification.EnterpriseCharacter) + 1).ToString();
         }
     }
 
