@@ -153,13 +153,8 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DelayPay
                 },
             };
 
-            var request = "bscj_api_local_collection.xinjian_lfdxx_GZYXGS";
-
-            var version = "2.19.3";
-
-            // This call is routed by the request name and version given here instead of the
-            // F_Drarotra_InterfaceApi and P_BsdtVersion values used by the save above.
-            billsSetting.SetAgentSend(billsSetting, request, version);
+            // Unlike the save above, this call is routed by a request name that F_Drarotra_InterfaceApi does not hold.
+            billsSetting.SetAgentSend(billsSetting, "bscj_api_local_collection.xinjian_lfdxx_GZYXGS", P_BsdtVersion.AgentCollectionVersion);
 
             var agentPostData = Drarotra_WebApi.PostRequestRaw(Drarotra_InterfacePostUrl.ApiLocalCollection,
               Global_Variable.SerializeToJson(billsSetting));
