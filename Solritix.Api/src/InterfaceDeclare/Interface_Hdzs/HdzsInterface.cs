@@ -49,15 +49,15 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Hdzs
             };
 
             //    获取定期定额户情况综合信息查询接口
-            var agentResponse2Data = Drarotra_WebApi.PostRequestRaw(
+            var agentResponseData = Drarotra_WebApi.PostRequestRaw(
             Drarotra_InterfacePostUrl.GetHdzsInfo,
             Global_Variable.SerializeToJson(agentHdzsInfoGet)
             );
             var agentChannelResult = Global_Variable.DeserializeToObject<AgentChannelResult3>(
-            agentResponse2Data.data
+            agentResponseData.data
             );
 
-            return agentChannelResult.ConvertToResult(agentResponse2Data, false);
+            return agentChannelResult.ConvertToResult(agentResponseData, false);
         }
 
         /// <summary>
@@ -87,15 +87,15 @@ namespace Solritix.Api.InterfaceDeclare.Interface_Hdzs
             };
 
             //    获取定期定额户情况综合信息查询接口
-            var agentResponse2Data = Drarotra_WebApi.PostRequestRaw(
+            var agentResponseData = Drarotra_WebApi.PostRequestRaw(
             Drarotra_InterfacePostUrl.GetHdzsInfo,
             Global_Variable.SerializeToJson(agentHdzsInfoGet)
             );
             var agentChannelResult = Global_Variable.DeserializeToObject<AgentChannelResult3>(
-            agentResponse2Data.data
+            agentResponseData.data
             );
 
-            return agentChannelResult.ConvertToResult(agentResponse2Data, false);
+            return agentChannelResult.ConvertToResult(agentResponseData, false);
         }
     }
 }
