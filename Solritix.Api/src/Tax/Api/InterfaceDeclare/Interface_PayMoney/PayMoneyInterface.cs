@@ -187,10 +187,8 @@ namespace Tax.Api.InterfaceDeclare.Interface_PayMoney
                     Msg = cr.Msg
                 };
             }
-            //Result返回的Data
-            string strRequesrResponse = cr.Data;
             //把返回的[]<>一起包含到Data中返回处理类
-            cr.Data = "{\"data\":" + strRequesrResponse + "}";
+            cr.Data = "{\"data\":" + cr.Data + "}";
             //接口解析结果
             Result getJkxmResult = GetInterfaceInfo.GetResponseInfo(cr);
             if (!getJkxmResult.Success)
