@@ -40,7 +40,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DelayPay
             };
 
             var responseData = Drarotra_WebApi.PostRequestRaw(Drarotra_InterfacePostUrl.QyzxxCx, Global_Variable.SerializeToJson(agentSend));
-            var agentResult = Global_Variable.DeserializeToObject<AgentChannelResult4>(responseData.data);
+            var agentResult = Global_Variable.DeserializeToObject<CompanyClassificationResult>(responseData.data);
             var result = agentResult.ConvertToResult(responseData);
             if (result.Flag == Enu_Flag.Fail)
             {
@@ -56,17 +56,15 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DelayPay
                 // BCB0406 codes are also present.
                 var kjzdqy = new string[] { "BCB0403", "BCB0404", "BCB0105", "BCB0110", "BCB0106" };
                 var xtss = new string[] { "BCB0103", "BCB0104" };
-                var jxqy = data.Where(x => kjzdqy.Contains(x.CategoryCode)).Count() > 0;
-                var zcfw = data.Where(x => xtss.Contains(x.CategoryCode)).Count() > 0;
                 // Each branch stores the classification under "classification" for
                 // SaveDelayPayInfo to read later; when no code matches, nothing is stored.
-                if (jxqy)
+                if (data.Where(x => kjzdqy.Contains(x.CategoryCode)).Count() > 0)
                 {
                     classification.EnterpriseCharacter = "1";
                     P_Js.SetActionData<CompanyClassification>("classification", classification);
                     return result;
                 }
-                if (zcfw)
+                if (data.Where(x => xtss.Contains(x.CategoryCode)).Count() > 0)
                 {
                     classification.EnterpriseCharacter = "2";
                     P_Js.SetActionData<CompanyClassification>("classification", classification);
@@ -74,8 +72,7 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DelayPay
                 }
                 // BCB0406 is checked only after both earlier lists fail, so it gives "3" only when
                 // no code for "1" or "2" is present.
-                var hcqyldw = data.Where(x => "BCB0406".Equals(x.CategoryCode)).Count() > 0;
-                if (hcqyldw)
+                if (data.Where(x => "BCB0406".Equals(x.CategoryCode)).Count() > 0)
                 {
                     classification.EnterpriseCharacter = "3";
                     P_Js.SetActionData<CompanyClassification>("classification", classification);
@@ -156,20 +153,13 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DelayPay
                 },
             };
 
-            var request = "bscj_api_local_collection.xinjian_lfdxx_GZYXGS";
-
-            var version = "2.19.3";
-
-            // This call is routed by the request name and version given here instead of the
-            // F_Drarotra_InterfaceApi and P_BsdtVersion values used by the save above.
-            billsSetting.SetAgentSend(billsSetting, request, version);
+            // Unlike the save above, this call is routed by a request name that F_Drarotra_InterfaceApi does not hold.
+            billsSetting.SetAgentSend(billsSetting, "bscj_api_local_collection.xinjian_lfdxx_GZYXGS", P_BsdtVersion.AgentCollectionVersion);
 
             var agentPostData = Drarotra_WebApi.PostRequestRaw(Drarotra_InterfacePostUrl.ApiLocalCollection,
               Global_Variable.SerializeToJson(billsSetting));
 
-            var agentResult = Global_Variable.GetChannelResult2(agentPostData);
-
-            return agentResult;
+            return Global_Variable.GetChannelResult2(agentPostData);
         }
 
         /// <summary>
@@ -179,15 +169,14 @@ namespace Solritix.Api.InterfaceDeclare.Interface_DelayPay
         {
             // Adds one to the numeric character, for example "2" becomes "3"; int.Parse throws if
             // EnterpriseCharacter is null or not a number.
-            var result = (int.Parse(classification.EnterpriseCharacter) + 1).ToString();
-            return result;
+            return (int.Parse(classification.EnterpriseCharacter) + 1).ToString();
         }
     }
 
     /// <summary>
     /// 企业类型读取
     /// </summary>
-    public class AgentChannelResult4 : AgentChannelResult
+    public class CompanyClassificationResult : AgentChannelResult
     {
         /// <summary>
         /// 上次申报备注 查询申报期限的特殊说明

@@ -1,7 +1,5 @@
 using Solritix.Api.InterfaceDeclare.Dto;
-using Solritix.Core.Configs;
 using Solritix.Core.Helper;
-using Solritix.Core.Helper.File;
 using Solritix.Core.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -180,7 +178,7 @@ namespace Tax.Api.InterfaceDeclare.Interface_PayMoney
             // The third argument is the request body as a single compact JSON line and the fourth
             // is the tax office address resolved above, so the call always goes to that taxpayer's
             // own office.
-            ClientResult cr = rf.POST2(RestSharp.Method.POST, "bszm-ggfw-sk/rs/core/payMoneyInterface/nsrwqksjkInterface", para.ToString(Formatting.None), param.Url);
+            ClientResult cr = rf.Execute(RestSharp.Method.POST, "bszm-ggfw-sk/rs/core/payMoneyInterface/nsrwqksjkInterface", para.ToString(Formatting.None), param.Url);
             if (cr.Code != 200)
             {
                 LogWrite.WriteCrash(cr.Msg);
@@ -189,10 +187,8 @@ namespace Tax.Api.InterfaceDeclare.Interface_PayMoney
                     Msg = cr.Msg
                 };
             }
-            //Result返回的Data
-            string strRequesrResponse = cr.Data;
             //把返回的[]<>一起包含到Data中返回处理类
-            cr.Data = "{\"data\":" + strRequesrResponse + "}";
+            cr.Data = "{\"data\":" + cr.Data + "}";
             //接口解析结果
             Result getJkxmResult = GetInterfaceInfo.GetResponseInfo(cr);
             if (!getJkxmResult.Success)
