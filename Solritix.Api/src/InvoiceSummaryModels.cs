@@ -17,40 +17,40 @@ namespace Solritix.Api
     public class InvoiceGridRow
     {
         /// <summary>
-        /// Properties are named by position only; the JSON key on each attribute decides which
+        /// Each name tells its key (Spe 专票/Gen 普票, Goods/Ser, rate); the key decides which
         /// reply field fills it, so reordering or renaming a property changes nothing on the wire,
         /// but editing a key string does.
         /// </summary>
         [JsonProperty("hwzp3")]
-        public string Column1 { get; set; }
+        public string SpeInvoiceGoods3 { get; set; }
         [JsonProperty("fwpp3")]
-        public string Column2 { get; set; }
+        public string GenInvoiceSer3 { get; set; }
 
         [JsonProperty("hwzp1")]
-        public string Column3 { get; set; }
+        public string SpeInvoiceGoods1 { get; set; }
         [JsonProperty("fwpp1")]
-        public string Column4 { get; set; }
+        public string GenInvoiceSer1 { get; set; }
         [JsonProperty("fwpp5")]
-        public string Column5 { get; set; }
+        public string GenInvoiceSer5 { get; set; }
 
         [JsonProperty("fwzp1")]
-        public string Column6 { get; set; }
+        public string SpeInvoiceSer1 { get; set; }
         [JsonProperty("hwpp3")]
-        public string Column7 { get; set; }
+        public string GenInvoiceGoods3 { get; set; }
         [JsonProperty("fwzp5")]
-        public string Column8 { get; set; }
+        public string SpeInvoiceSer5 { get; set; }
         [JsonProperty("hwpp1")]
-        public string Column9 { get; set; }
+        public string GenInvoiceGoods1 { get; set; }
         [JsonProperty("fwzp3")]
-        public string Column10 { get; set; }
+        public string SpeInvoiceSer3 { get; set; }
         [JsonProperty("hwpp0")]
-        public string Column11 { get; set; }
+        public string GenInvoiceGoods0 { get; set; }
         [JsonProperty("fwpp0")]
-        public string Column12 { get; set; }
+        public string GenInvoiceSer0 { get; set; }
         [JsonProperty("fwzp0")]
-        public string Column13 { get; set; }
+        public string SpeInvoiceSer0 { get; set; }
         [JsonProperty("hwzp0")]
-        public string Column14 { get; set; }
+        public string SpeInvoiceGoods0 { get; set; }
     }
 
     public class InvoiceInfoBackDto

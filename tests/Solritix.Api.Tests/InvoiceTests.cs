@@ -47,7 +47,7 @@ namespace Solritix.Api.Tests
                 var row = (InvoiceGridRow)SaleAndIncomeInvoiceInterface.GetXgmSaleInvoice(Small, "2024-04-01", "2024-06-30").obj;
 
                 // hwzp3, fwpp3, hwpp1, fwzp3 (the voided 20000004 left out)
-                Assert.Equal(new[] { "2000.00", "3000.00", "1500.00", "0.00" }, new[] { row.Column1, row.Column2, row.Column9, row.Column10 });
+                Assert.Equal(new[] { "2000.00", "3000.00", "1500.00", "0.00" }, new[] { row.SpeInvoiceGoods3, row.GenInvoiceSer3, row.GenInvoiceGoods1, row.SpeInvoiceSer3 });
             }
         }
 
@@ -61,7 +61,7 @@ namespace Solritix.Api.Tests
 #pragma warning restore 618
 
                 // fwzp3, fwzp5, hwpp1 (the voided 30000004 left out)
-                Assert.Equal(new[] { "4000.00", "6000.00", "0.00" }, new[] { row.Column10, row.Column8, row.Column9 });
+                Assert.Equal(new[] { "4000.00", "6000.00", "0.00" }, new[] { row.SpeInvoiceSer3, row.SpeInvoiceSer5, row.GenInvoiceGoods1 });
             }
         }
 
