@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace Solritix.Api
 {
-    #region ÊûÑÈÄ†ÂÆû‰Ωì.  ======================================================================================
+    #region 构造实体.  ======================================================================================
     public class InvoiceGridRow
     {
         /// <summary>
@@ -61,7 +61,7 @@ namespace Solritix.Api
         /// </summary>
         public string rtnCode { get; set; }
         /// <summary>
-        /// ‰ø°ÊÅØ
+        /// 信息
         /// </summary>
         public string msg { get; set; }
         /// <summary>
