@@ -71,16 +71,16 @@ namespace Solritix.Api
         [JsonProperty("zkfpxxGrid")]
         public SpecialInvoiceGrid SpecialGrid { get; set; }
         [JsonProperty("dkfpxxGrid")]
-        public dkfpxxRealGrid RealGrid { get; set; }
+        public AgentInvoiceGrid AgentGrid { get; set; }
     }
 
-    public class dkfpxxRealGrid
+    public class AgentInvoiceGrid
     {
         /// <summary>
         /// Items stays null, not empty, when the key is absent; summing code must allow for that.
         /// </summary>
         [JsonProperty("dkfpxxGridlb")]
-        public List<RealInvoiceItem> Items { get; set; }
+        public List<AgentInvoiceItem> Items { get; set; }
     }
 
     public class SpecialInvoiceGrid
@@ -103,7 +103,7 @@ namespace Solritix.Api
     }
 
 
-    public class RealInvoiceItem
+    public class AgentInvoiceItem
     {
         [JsonProperty("kprq")]
         public string IssueDate { get; set; }

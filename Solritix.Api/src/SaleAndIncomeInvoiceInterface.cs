@@ -134,7 +134,7 @@ namespace Solritix.Api
             var result = Call<InvoiceInfoBackDto>(Drarotra_InterfacePostUrl.DkfpxxCx, new { nsrsbh, djxh, ssyfq, ssyfz });
             if (!result.success)
                 throw new Exception(result.Msg);
-            var items = ((InvoiceInfoBackDto)result.data).RealGrid?.Items ?? new List<RealInvoiceItem>();
+            var items = ((InvoiceInfoBackDto)result.data).AgentGrid?.Items ?? new List<AgentInvoiceItem>();
             return items.Sum(e => Amount(e.InvoiceAmount)).ToString("0.00", CultureInfo.InvariantCulture);
         }
         
