@@ -122,7 +122,7 @@ namespace Solritix.Api
     }
 
 
-    public class InvoiceInfoBackDto2 : CommonRes
+    public class AgentInvoiceBackDto : CommonRes
     {
         public ResultGRID resultGRID { get; set; }
     }
