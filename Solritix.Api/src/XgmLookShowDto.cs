@@ -48,7 +48,7 @@ namespace Solritix.Api
         }
     }
 
-    public class TaxItemGrid2
+    public class TaxRateItemGrid
     {
         public string ItemUuid
         {
@@ -215,7 +215,7 @@ namespace Solritix.Api
         public string EffectiveStart { get; set; }
         public string EffectiveEnd { get; set; }
         /// <summary>
-        /// TaxPayable is the one field this row has that TaxItemGrid2 lacks.
+        /// TaxPayable is the one field this row has that TaxRateItemGrid lacks.
         /// </summary>
         public string TaxPayable { get; set; }
 
