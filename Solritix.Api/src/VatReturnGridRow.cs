@@ -26,12 +26,8 @@ namespace Solritix.Api
         [JsonProperty("hyDm")]
         public string IndustryCode { get; set; }
 
-        /// <summary>
-        /// The property name differs from the wire key's meaning; go by the key "nsqxDm" when
-        /// matching service fields, not by this name.
-        /// </summary>
         [JsonProperty("nsqxDm")]
-        public string TaxpayerNatureCode { get; set; }
+        public string TaxPeriodCode { get; set; }
 
         [JsonProperty("zsdlfsDm")]
         public string TaxAgencyMethodCode { get; set; }
