@@ -259,7 +259,7 @@ namespace Solritix.Api
 
         public static GetInComeInvoiceBack GetInComeInvoiceData(string taxNo, string skssqq, string skssqz)
         {
-            var ret2 = HttpResponseUtility.GetApply(new GetHttpParam()
+            var ret = HttpResponseUtility.GetApply(new GetHttpParam()
             {
                 code = "CW_XX_Invoice",
                 paramjson = new
@@ -272,7 +272,7 @@ namespace Solritix.Api
             });
 
 
-            var inComes = ret2.ToMyObject<GetInComeInvoiceBack>();
+            var inComes = ret.ToMyObject<GetInComeInvoiceBack>();
 
             // Only a failed call throws. An empty purchase-invoice list is returned as it is,
             // unlike the sales path.
