@@ -671,9 +671,7 @@ namespace Solritix.Api
                 paramjson = getQc,
             });
             this.postCount = count;
-            var qc = qcBack.ToMyObject<ReceiveYhInfo>();
-
-            return qc;
+            return qcBack.ToMyObject<ReceiveYhInfo>();
         }
 
 
