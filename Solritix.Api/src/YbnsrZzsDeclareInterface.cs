@@ -989,43 +989,43 @@ namespace Solritix.Api
         private SurchargeDeclareSaveModel fjsDataToSaveModel(string nsrsbh, string djxh,
             string skssqq, string skssqz, AttMateriaFivePostData data, YbnsrMainTbPostData zzsData)
         {
-            var result5 = new SurchargeDeclareSaveModel(productId);
-            result5.nsrsbh = nsrsbh;
-            result5.djxh = djxh;
-            result5.zzsfplx = zzsData.z_fhzfpbzzsjsfjsbbbx_zzsfplx;
-            result5.jsfs = zzsData.z_fhzfpbzzsjsfjsbbbx_jsfs;
+            var result = new SurchargeDeclareSaveModel(productId);
+            result.nsrsbh = nsrsbh;
+            result.djxh = djxh;
+            result.zzsfplx = zzsData.z_fhzfpbzzsjsfjsbbbx_zzsfplx;
+            result.jsfs = zzsData.z_fhzfpbzzsjsfjsbbbx_jsfs;
 
             // A null period bound stays null instead of going through toint.
-            result5.skssqq = skssqq == null ? null : skssqq.toint();
-            result5.skssqz = skssqz == null ? null : skssqz.toint();
+            result.skssqq = skssqq == null ? null : skssqq.toint();
+            result.skssqz = skssqz == null ? null : skssqz.toint();
             // These grids are cleared here, so the empty-check branches below always run and
             // refill them from the schedule-five data.
-            result5.fjsjsyytjbcfjsqcxx1gridlb = null;
-            result5.fjsjsyytjbcfjsqcxx2gridlb = null;
-            result5.ybnsrztjmxxb2gridlb = null;
+            result.fjsjsyytjbcfjsqcxx1gridlb = null;
+            result.fjsjsyytjbcfjsqcxx2gridlb = null;
+            result.ybnsrztjmxxb2gridlb = null;
 
-            result5.blzt = 1;
+            result.blzt = 1;
 
-            result5.cjlc1 = data.cjlc1;
-            result5.tbbz = data.tbbz;
-            result5.tbr = data.tbr;
+            result.cjlc1 = data.cjlc1;
+            result.tbbz = data.tbbz;
+            result.tbr = data.tbr;
 
 
-            result5.oldData = JsonConvert.SerializeObject(zzsData);
-            result5.oldDataName = "";
+            result.oldData = JsonConvert.SerializeObject(zzsData);
+            result.oldDataName = "";
             // Writes the rate both into the save model and into the instance-level
             // vatRateVariable, which changes state shared with later calls.
-            result5.flhslqd = qcInfo.vatRate.toMyString();
+            result.flhslqd = qcInfo.vatRate.toMyString();
             vatRateVariable = qcInfo.vatRate.toMyString();
 
-            if (result5.fjsjsyytjbcfjsqcxx1gridlb == null || result5.fjsjsyytjbcfjsqcxx1gridlb.Count() == 0)
+            if (result.fjsjsyytjbcfjsqcxx1gridlb == null || result.fjsjsyytjbcfjsqcxx1gridlb.Count() == 0)
             {
                 var qcFjs1 = data.z_fjsjsyytjbcfjsqcxx1gridlb;
 
                 // With no source rows, a single all-zero row is used so the grid is never empty.
                 if (qcFjs1.Count > 0)
                 {
-                    result5.fjsjsyytjbcfjsqcxx1gridlb =
+                    result.fjsjsyytjbcfjsqcxx1gridlb =
                     qcFjs1.Select(s => new zzsfjssb_fjsqcbcbq()
                     {
                         je = s.je,
@@ -1039,20 +1039,20 @@ namespace Solritix.Api
                 else
                 {
 
-                    result5.fjsjsyytjbcfjsqcxx1gridlb = new List<zzsfjssb_fjsqcbcbq>() {
+                    result.fjsjsyytjbcfjsqcxx1gridlb = new List<zzsfjssb_fjsqcbcbq>() {
                     new zzsfjssb_fjsqcbcbq() { hsbz="0",je="0",se="0",sl="0",xsewxmse="0",yzffxsewxmse="0"}
                 };
                 }
             }
 
 
-            if (result5.fjsjsyytjbcfjsqcxx2gridlb == null || result5.fjsjsyytjbcfjsqcxx2gridlb.Count() == 0)
+            if (result.fjsjsyytjbcfjsqcxx2gridlb == null || result.fjsjsyytjbcfjsqcxx2gridlb.Count() == 0)
             {
                 var qcFjs2 = data.z_fjsjsyytjbcfjsqcxx2gridlb;
 
                 if (qcFjs2.Count > 0)
                 {
-                    result5.fjsjsyytjbcfjsqcxx2gridlb = qcFjs2.Select(s => new zzsfjssb_fjsqcbcbq()
+                    result.fjsjsyytjbcfjsqcxx2gridlb = qcFjs2.Select(s => new zzsfjssb_fjsqcbcbq()
                     {
                         je = s.je,
                         se = s.se,
@@ -1064,18 +1064,18 @@ namespace Solritix.Api
                 }
                 else
                 {
-                    result5.fjsjsyytjbcfjsqcxx2gridlb = new List<zzsfjssb_fjsqcbcbq>() {
+                    result.fjsjsyytjbcfjsqcxx2gridlb = new List<zzsfjssb_fjsqcbcbq>() {
                     new zzsfjssb_fjsqcbcbq() { hsbz="0",je="0",se="0",sl="0",xsewxmse="0",yzffxsewxmse="0"}
                 };
                 }
             }
-            if (result5.ybnsrztjmxxb2gridlb == null || result5.ybnsrztjmxxb2gridlb.Count() == 0)
+            if (result.ybnsrztjmxxb2gridlb == null || result.ybnsrztjmxxb2gridlb.Count() == 0)
             {
                 // A copy of the rows from data, so the Add below leaves data.z_ybnsrztjmxxb2gridlb as it is.
-                result5.ybnsrztjmxxb2gridlb = data.z_ybnsrztjmxxb2gridlb?.ToList() ?? new List<zzsfjssb_ybnsrztjmxxb2_grid>();
+                result.ybnsrztjmxxb2gridlb = data.z_ybnsrztjmxxb2gridlb?.ToList() ?? new List<zzsfjssb_ybnsrztjmxxb2_grid>();
             }
 
-            result5.dsre = null;
+            result.dsre = null;
             // A fixed relief row with name code "7" and code "711" is appended every time, after
             // any rows copied from the data.
             var item = new zzsfjssb_ybnsrztjmxxb2_grid()
@@ -1092,8 +1092,8 @@ namespace Solritix.Api
 
             };
 
-            result5.ybnsrztjmxxb2gridlb.Add(item);
-            return result5;
+            result.ybnsrztjmxxb2gridlb.Add(item);
+            return result;
         }
 
         /// <summary>
