@@ -914,33 +914,33 @@ namespace Solritix.Api
              string nsrsbh, NsrRecrodDto nsrRecrod,
              string skssqq, string skssqz)
         {
-            var result3 = new DeclarationSectionThree();
-            result3.nsrsbh = nsrsbh;
-            result3.nsrmc = nsrRecrod.nsrmc;
-            result3.skssqq = skssqq.toint();
-            result3.skssqz = skssqz.toint();
+            var result = new DeclarationSectionThree();
+            result.nsrsbh = nsrsbh;
+            result.nsrmc = nsrRecrod.nsrmc;
+            result.skssqq = skssqq.toint();
+            result.skssqz = skssqz.toint();
 
-            result3.yshwywfw_kcxmGridData = data.yshwywfw_kcxmGridData;
-            result3.xtdk_dqzsklj = data.xtdk_dqzsklj;
-            result3.xtdk_byqzsk = data.xtdk_byqzsk;
-            result3.xtdk_dqsjzsklj = data.xtdk_dqsjzsklj;
-            result3.xtdk_sqssljzsk = data.xtdk_sqssljzsk;
-            result3.xtdk_sqlxssljzsk = data.xtdk_sqlxssljzsk;
-            result3.bdcxmkc_dqybdcxmkclj = data.bdcxmkc_dqybdcxmkclj;
-            result3.bdcxmkc_dqyzsklj = data.bdcxmkc_dqyzsklj;
-            result3.bdcxmkc_dqzsklj = data.bdcxmkc_dqzsklj;
-            result3.bdcxmkc_byqzsk = data.bdcxmkc_byqzsk;
+            result.yshwywfw_kcxmGridData = data.yshwywfw_kcxmGridData;
+            result.xtdk_dqzsklj = data.xtdk_dqzsklj;
+            result.xtdk_byqzsk = data.xtdk_byqzsk;
+            result.xtdk_dqsjzsklj = data.xtdk_dqsjzsklj;
+            result.xtdk_sqssljzsk = data.xtdk_sqssljzsk;
+            result.xtdk_sqlxssljzsk = data.xtdk_sqlxssljzsk;
+            result.bdcxmkc_dqybdcxmkclj = data.bdcxmkc_dqybdcxmkclj;
+            result.bdcxmkc_dqyzsklj = data.bdcxmkc_dqyzsklj;
+            result.bdcxmkc_dqzsklj = data.bdcxmkc_dqzsklj;
+            result.bdcxmkc_byqzsk = data.bdcxmkc_byqzsk;
 
-            result3.szhdcsy_xmGridData = data.szhdcsy_xmGridData;
-            result3.dqzsqjxjlj = data.dqzsqjxjlj;
-            result3.dqsjzsqjxjlj = data.dqsjzsqjxjlj;
-            result3.byqzskxjlj = data.byqzskxjlj;
-            result3.sqssqjxjlj = data.sqssqjxjlj;
-            result3.sqlxssljzsk = data.sqlxssljzsk;
+            result.szhdcsy_xmGridData = data.szhdcsy_xmGridData;
+            result.dqzsqjxjlj = data.dqzsqjxjlj;
+            result.dqsjzsqjxjlj = data.dqsjzsqjxjlj;
+            result.byqzskxjlj = data.byqzskxjlj;
+            result.sqssqjxjlj = data.sqssqjxjlj;
+            result.sqlxssljzsk = data.sqlxssljzsk;
 
-            result3.b_xw_heji = null;
+            result.b_xw_heji = null;
 
-            return result3;
+            return result;
         }
 
         /// <summary>
