@@ -956,24 +956,24 @@ namespace Solritix.Api
              string nsrsbh, NsrRecrodDto nsrRecrod,
              string skssqq, string skssqz)
         {
-            var result4 = new VatSheet04SaveModel();
+            var result = new VatSheet04SaveModel();
 
-            result4.nsrsbh = nsrsbh;
-            result4.nsrmc = nsrRecrod.nsrmc;
-            result4.skssqq = skssqq.toint();
-            result4.skssqz = skssqz.toint();
+            result.nsrsbh = nsrsbh;
+            result.nsrmc = nsrRecrod.nsrmc;
+            result.skssqq = skssqq.toint();
+            result.skssqz = skssqz.toint();
 
-            result4.jxsemxb_grid_lb = data.jxsemxb_grid_lb;
+            result.jxsemxb_grid_lb = data.jxsemxb_grid_lb;
 
-            result4.ybse13 = data.ybse13;
-            result4.xczsq_dkkjjxszejj = data.xczsq_dkkjjxszejj;
-            result4.xczsq_yybkjjxse = data.xczsq_yybkjjxse;
-            result4.xczsq_jyflxse = data.xczsq_jyflxse;
+            result.ybse13 = data.ybse13;
+            result.xczsq_dkkjjxszejj = data.xczsq_dkkjjxszejj;
+            result.xczsq_yybkjjxse = data.xczsq_yybkjjxse;
+            result.xczsq_jyflxse = data.xczsq_jyflxse;
 
-            result4.xczsq_dkkjjejj = data.xczsq_dkkjjejj;
-            result4.xczsq_yybkjjse = data.xczsq_yybkjjse;
+            result.xczsq_dkkjjejj = data.xczsq_dkkjjejj;
+            result.xczsq_yybkjjse = data.xczsq_yybkjjse;
 
-            return result4;
+            return result;
         }
 
         /// <summary>
