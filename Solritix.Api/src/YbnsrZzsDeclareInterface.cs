@@ -688,78 +688,78 @@ namespace Solritix.Api
             string nsrsbh, NsrRecrodDto nsrRecrod,
             string skssqq, string skssqz)
         {
-            var result1 = new DeclarationSectionOne();
+            var result = new DeclarationSectionOne();
 
-            result1.nsrsbh = nsrsbh;
-            result1.nsrmc = nsrRecrod.nsrmc;
-            result1.skssqq = skssqq.toint();
-            result1.skssqz = skssqz.toint();
+            result.nsrsbh = nsrsbh;
+            result.nsrmc = nsrRecrod.nsrmc;
+            result.skssqq = skssqq.toint();
+            result.skssqz = skssqz.toint();
 
-            result1.zti_sl17_bqyshwywfwjxse = data.zti_sl17_bqyshwywfwjxse;
-            result1.zti_slt7_bqyshwywfwxxse = data.zti_slt7_bqyshwywfwxxse;
-            result1.zti_sl17_bqdkdxykce = data.zti_sl17_bqdkdxykce;
-            result1.zti_slt7_bqdkdxykce = data.zti_slt7_bqdkdxykce;
-            result1.zti_sls_dzfpxse = data.zti_sls_dzfpxse;
-            result1.zti_sls_wkpcy = data.zti_sls_wkpcy;
+            result.zti_sl17_bqyshwywfwjxse = data.zti_sl17_bqyshwywfwjxse;
+            result.zti_slt7_bqyshwywfwxxse = data.zti_slt7_bqyshwywfwxxse;
+            result.zti_sl17_bqdkdxykce = data.zti_sl17_bqdkdxykce;
+            result.zti_slt7_bqdkdxykce = data.zti_slt7_bqdkdxykce;
+            result.zti_sls_dzfpxse = data.zti_sls_dzfpxse;
+            result.zti_sls_wkpcy = data.zti_sls_wkpcy;
 
-            result1.zti_sl13_bqyshwywfwjxse = data.zti_sl13_bqyshwywfwjxse;
-            result1.zti_sl10_bqyshwywfwjxse = data.zti_sl10_bqyshwywfwjxse;
-            result1.zti_sl09_bqyshwywfwjxse = data.zti_sl09_bqyshwywfwjxse;
-            result1.zti_sl06_bqyshwywfwjxse = data.zti_sl06_bqyshwywfwjxse;
-            result1.zti_sl05_bqyshwywfwjxse = data.zti_sl05_bqyshwywfwjxse;
-            result1.zti_sl03_bqyshwywfwjxse = data.zti_sl03_bqyshwywfwjxse;
-            result1.zti_sl_qt_bqyshwywfwjxse = data.zti_sl_qt_bqyshwywfwjxse;
-            result1.zti_sl135_bqyshwywfwjxse = data.zti_sl135_bqyshwywfwjxse;
-            result1.zti_sl136_bqyshwywfwjxse = data.zti_sl136_bqyshwywfwjxse;
-            result1.zti_sl16_bqyshwywfwjxse = data.zti_sl16_bqyshwywfwjxse;
-            result1.zti_sl_xg_bqyshwywfwjxse = data.zti_sl_xg_bqyshwywfwjxse;
+            result.zti_sl13_bqyshwywfwjxse = data.zti_sl13_bqyshwywfwjxse;
+            result.zti_sl10_bqyshwywfwjxse = data.zti_sl10_bqyshwywfwjxse;
+            result.zti_sl09_bqyshwywfwjxse = data.zti_sl09_bqyshwywfwjxse;
+            result.zti_sl06_bqyshwywfwjxse = data.zti_sl06_bqyshwywfwjxse;
+            result.zti_sl05_bqyshwywfwjxse = data.zti_sl05_bqyshwywfwjxse;
+            result.zti_sl03_bqyshwywfwjxse = data.zti_sl03_bqyshwywfwjxse;
+            result.zti_sl_qt_bqyshwywfwjxse = data.zti_sl_qt_bqyshwywfwjxse;
+            result.zti_sl135_bqyshwywfwjxse = data.zti_sl135_bqyshwywfwjxse;
+            result.zti_sl136_bqyshwywfwjxse = data.zti_sl136_bqyshwywfwjxse;
+            result.zti_sl16_bqyshwywfwjxse = data.zti_sl16_bqyshwywfwjxse;
+            result.zti_sl_xg_bqyshwywfwjxse = data.zti_sl_xg_bqyshwywfwjxse;
 
-            result1.zti_slt3_bqyshwywfwxxse = data.zti_slt3_bqyshwywfwxxse;
-            result1.zti_slt6_bqyshwywfwxxse = data.zti_slt6_bqyshwywfwxxse;
-            result1.zti_slt5_bqyshwywfwxxse = data.zti_slt5_bqyshwywfwxxse;
-            result1.zti_slt1_bqyshwywfwxxse = data.zti_slt1_bqyshwywfwxxse;
-            result1.zti_slt_qt_bqyshwywfwxxse = data.zti_slt_qt_bqyshwywfwxxse;
-            result1.zti_slt135_bqyshwywfwxxse = data.zti_slt135_bqyshwywfwxxse;
-            result1.zti_slt136_bqyshwywfwxxse = data.zti_slt136_bqyshwywfwxxse;
-            result1.zti_slt16_bqyshwywfwxxse = data.zti_slt16_bqyshwywfwxxse;
-            result1.zti_slt_xg_bqyshwywfwxxse = data.zti_slt_xg_bqyshwywfwxxse;
+            result.zti_slt3_bqyshwywfwxxse = data.zti_slt3_bqyshwywfwxxse;
+            result.zti_slt6_bqyshwywfwxxse = data.zti_slt6_bqyshwywfwxxse;
+            result.zti_slt5_bqyshwywfwxxse = data.zti_slt5_bqyshwywfwxxse;
+            result.zti_slt1_bqyshwywfwxxse = data.zti_slt1_bqyshwywfwxxse;
+            result.zti_slt_qt_bqyshwywfwxxse = data.zti_slt_qt_bqyshwywfwxxse;
+            result.zti_slt135_bqyshwywfwxxse = data.zti_slt135_bqyshwywfwxxse;
+            result.zti_slt136_bqyshwywfwxxse = data.zti_slt136_bqyshwywfwxxse;
+            result.zti_slt16_bqyshwywfwxxse = data.zti_slt16_bqyshwywfwxxse;
+            result.zti_slt_xg_bqyshwywfwxxse = data.zti_slt_xg_bqyshwywfwxxse;
 
-            result1.solritix_data_yshwywfw_bqjyqy_ylz = data.solritix_data_yshwywfw_bqjyqy_ylz;
-            result1.solritix_data_yshwywfw_bqjyqy_yddhys = data.solritix_data_yshwywfw_bqjyqy_yddhys;
-            result1.solritix_data_yshwywfw_bqjyqy_gpyjj = data.solritix_data_yshwywfw_bqjyqy_gpyjj;
-            result1.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkphjsr = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkphjsr;
-            result1.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkpjxse = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkpjxse;
-            result1.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpsr = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpsr;
-            result1.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpjxse = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpjxse;
-            result1.solritix_data_yshwywfw_jsxm_ylz = data.solritix_data_yshwywfw_jsxm_ylz;
-            result1.solritix_data_yshwywfw_jsxm_qt = data.solritix_data_yshwywfw_jsxm_qt;
-            result1.solritix_data_yshwywfw_jsxm_gpyjj = data.solritix_data_yshwywfw_jsxm_gpyjj;
-            result1.solritix_data_yshwywfw_jsxm_qtkp = data.solritix_data_yshwywfw_jsxm_qtkp;
+            result.solritix_data_yshwywfw_bqjyqy_ylz = data.solritix_data_yshwywfw_bqjyqy_ylz;
+            result.solritix_data_yshwywfw_bqjyqy_yddhys = data.solritix_data_yshwywfw_bqjyqy_yddhys;
+            result.solritix_data_yshwywfw_bqjyqy_gpyjj = data.solritix_data_yshwywfw_bqjyqy_gpyjj;
+            result.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkphjsr = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkphjsr;
+            result.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkpjxse = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkpjxse;
+            result.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpsr = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpsr;
+            result.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpjxse = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpjxse;
+            result.solritix_data_yshwywfw_jsxm_ylz = data.solritix_data_yshwywfw_jsxm_ylz;
+            result.solritix_data_yshwywfw_jsxm_qt = data.solritix_data_yshwywfw_jsxm_qt;
+            result.solritix_data_yshwywfw_jsxm_gpyjj = data.solritix_data_yshwywfw_jsxm_gpyjj;
+            result.solritix_data_yshwywfw_jsxm_qtkp = data.solritix_data_yshwywfw_jsxm_qtkp;
 
-            result1.zti_sl13_dkxx = data.zti_sl13_dkxx;
-            result1.zti_sl11_dkxx = data.zti_sl11_dkxx;
-            result1.zti_sl09_dkxx = data.zti_sl09_dkxx;
-            result1.zti_sl10_dkxx = data.zti_sl10_dkxx;
-            result1.zti_sl06_dkxx = data.zti_sl06_dkxx;
-            result1.zti_sl05_dkxx = data.zti_sl05_dkxx;
-            result1.zti_sl03_dkxx = data.zti_sl03_dkxx;
+            result.zti_sl13_dkxx = data.zti_sl13_dkxx;
+            result.zti_sl11_dkxx = data.zti_sl11_dkxx;
+            result.zti_sl09_dkxx = data.zti_sl09_dkxx;
+            result.zti_sl10_dkxx = data.zti_sl10_dkxx;
+            result.zti_sl06_dkxx = data.zti_sl06_dkxx;
+            result.zti_sl05_dkxx = data.zti_sl05_dkxx;
+            result.zti_sl03_dkxx = data.zti_sl03_dkxx;
 
-            result1.solritix_data_shfw = data.solritix_data_shfw;
-            result1.solritix_data_shfw_bqjzfslhj = data.solritix_data_shfw_bqjzfslhj;
-            result1.zti_slt13_dkxx = data.zti_slt13_dkxx;
-            result1.zti_slt11_dkxx = data.zti_slt11_dkxx;
-            result1.zti_slt9_dkxx = data.zti_slt9_dkxx;
-            result1.zti_slt10_dkxx = data.zti_slt10_dkxx;
-            result1.zti_slt6_dkxx = data.zti_slt6_dkxx;
-            result1.zti_slt5_dkxx = data.zti_slt5_dkxx;
-            result1.zti_slt3_dkxx = data.zti_slt3_dkxx;
+            result.solritix_data_shfw = data.solritix_data_shfw;
+            result.solritix_data_shfw_bqjzfslhj = data.solritix_data_shfw_bqjzfslhj;
+            result.zti_slt13_dkxx = data.zti_slt13_dkxx;
+            result.zti_slt11_dkxx = data.zti_slt11_dkxx;
+            result.zti_slt9_dkxx = data.zti_slt9_dkxx;
+            result.zti_slt10_dkxx = data.zti_slt10_dkxx;
+            result.zti_slt6_dkxx = data.zti_slt6_dkxx;
+            result.zti_slt5_dkxx = data.zti_slt5_dkxx;
+            result.zti_slt3_dkxx = data.zti_slt3_dkxx;
 
-            result1.zti_slt07_xtdk = data.zti_slt07_xtdk;
-            result1.zti_sl07_xtdk = data.zti_sl07_xtdk;
+            result.zti_slt07_xtdk = data.zti_slt07_xtdk;
+            result.zti_sl07_xtdk = data.zti_sl07_xtdk;
 
             // The total field is always sent as an empty string.
-            result1.zti_xw_heji = "";
-            return result1;
+            result.zti_xw_heji = "";
+            return result;
         }
 
         /// <summary>
