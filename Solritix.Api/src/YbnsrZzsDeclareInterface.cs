@@ -259,7 +259,7 @@ namespace Solritix.Api
 
         public static GetInComeInvoiceBack GetInComeInvoiceData(string taxNo, string skssqq, string skssqz)
         {
-            var ret2 = HttpResponseUtility.GetApply(new GetHttpParam()
+            var ret = HttpResponseUtility.GetApply(new GetHttpParam()
             {
                 code = "CW_XX_Invoice",
                 paramjson = new
@@ -272,7 +272,7 @@ namespace Solritix.Api
             });
 
 
-            var inComes = ret2.ToMyObject<GetInComeInvoiceBack>();
+            var inComes = ret.ToMyObject<GetInComeInvoiceBack>();
 
             // Only a failed call throws. An empty purchase-invoice list is returned as it is,
             // unlike the sales path.
@@ -671,9 +671,7 @@ namespace Solritix.Api
                 paramjson = getQc,
             });
             this.postCount = count;
-            var qc = qcBack.ToMyObject<ReceiveYhInfo>();
-
-            return qc;
+            return qcBack.ToMyObject<ReceiveYhInfo>();
         }
 
 
@@ -690,78 +688,78 @@ namespace Solritix.Api
             string nsrsbh, NsrRecrodDto nsrRecrod,
             string skssqq, string skssqz)
         {
-            var result1 = new DeclarationSectionOne();
+            var result = new DeclarationSectionOne();
 
-            result1.nsrsbh = nsrsbh;
-            result1.nsrmc = nsrRecrod.nsrmc;
-            result1.skssqq = skssqq.toint();
-            result1.skssqz = skssqz.toint();
+            result.nsrsbh = nsrsbh;
+            result.nsrmc = nsrRecrod.nsrmc;
+            result.skssqq = skssqq.toint();
+            result.skssqz = skssqz.toint();
 
-            result1.zti_sl17_bqyshwywfwjxse = data.zti_sl17_bqyshwywfwjxse;
-            result1.zti_slt7_bqyshwywfwxxse = data.zti_slt7_bqyshwywfwxxse;
-            result1.zti_sl17_bqdkdxykce = data.zti_sl17_bqdkdxykce;
-            result1.zti_slt7_bqdkdxykce = data.zti_slt7_bqdkdxykce;
-            result1.zti_sls_dzfpxse = data.zti_sls_dzfpxse;
-            result1.zti_sls_wkpcy = data.zti_sls_wkpcy;
+            result.zti_sl17_bqyshwywfwjxse = data.zti_sl17_bqyshwywfwjxse;
+            result.zti_slt7_bqyshwywfwxxse = data.zti_slt7_bqyshwywfwxxse;
+            result.zti_sl17_bqdkdxykce = data.zti_sl17_bqdkdxykce;
+            result.zti_slt7_bqdkdxykce = data.zti_slt7_bqdkdxykce;
+            result.zti_sls_dzfpxse = data.zti_sls_dzfpxse;
+            result.zti_sls_wkpcy = data.zti_sls_wkpcy;
 
-            result1.zti_sl13_bqyshwywfwjxse = data.zti_sl13_bqyshwywfwjxse;
-            result1.zti_sl10_bqyshwywfwjxse = data.zti_sl10_bqyshwywfwjxse;
-            result1.zti_sl09_bqyshwywfwjxse = data.zti_sl09_bqyshwywfwjxse;
-            result1.zti_sl06_bqyshwywfwjxse = data.zti_sl06_bqyshwywfwjxse;
-            result1.zti_sl05_bqyshwywfwjxse = data.zti_sl05_bqyshwywfwjxse;
-            result1.zti_sl03_bqyshwywfwjxse = data.zti_sl03_bqyshwywfwjxse;
-            result1.zti_sl_qt_bqyshwywfwjxse = data.zti_sl_qt_bqyshwywfwjxse;
-            result1.zti_sl135_bqyshwywfwjxse = data.zti_sl135_bqyshwywfwjxse;
-            result1.zti_sl136_bqyshwywfwjxse = data.zti_sl136_bqyshwywfwjxse;
-            result1.zti_sl16_bqyshwywfwjxse = data.zti_sl16_bqyshwywfwjxse;
-            result1.zti_sl_xg_bqyshwywfwjxse = data.zti_sl_xg_bqyshwywfwjxse;
+            result.zti_sl13_bqyshwywfwjxse = data.zti_sl13_bqyshwywfwjxse;
+            result.zti_sl10_bqyshwywfwjxse = data.zti_sl10_bqyshwywfwjxse;
+            result.zti_sl09_bqyshwywfwjxse = data.zti_sl09_bqyshwywfwjxse;
+            result.zti_sl06_bqyshwywfwjxse = data.zti_sl06_bqyshwywfwjxse;
+            result.zti_sl05_bqyshwywfwjxse = data.zti_sl05_bqyshwywfwjxse;
+            result.zti_sl03_bqyshwywfwjxse = data.zti_sl03_bqyshwywfwjxse;
+            result.zti_sl_qt_bqyshwywfwjxse = data.zti_sl_qt_bqyshwywfwjxse;
+            result.zti_sl135_bqyshwywfwjxse = data.zti_sl135_bqyshwywfwjxse;
+            result.zti_sl136_bqyshwywfwjxse = data.zti_sl136_bqyshwywfwjxse;
+            result.zti_sl16_bqyshwywfwjxse = data.zti_sl16_bqyshwywfwjxse;
+            result.zti_sl_xg_bqyshwywfwjxse = data.zti_sl_xg_bqyshwywfwjxse;
 
-            result1.zti_slt3_bqyshwywfwxxse = data.zti_slt3_bqyshwywfwxxse;
-            result1.zti_slt6_bqyshwywfwxxse = data.zti_slt6_bqyshwywfwxxse;
-            result1.zti_slt5_bqyshwywfwxxse = data.zti_slt5_bqyshwywfwxxse;
-            result1.zti_slt1_bqyshwywfwxxse = data.zti_slt1_bqyshwywfwxxse;
-            result1.zti_slt_qt_bqyshwywfwxxse = data.zti_slt_qt_bqyshwywfwxxse;
-            result1.zti_slt135_bqyshwywfwxxse = data.zti_slt135_bqyshwywfwxxse;
-            result1.zti_slt136_bqyshwywfwxxse = data.zti_slt136_bqyshwywfwxxse;
-            result1.zti_slt16_bqyshwywfwxxse = data.zti_slt16_bqyshwywfwxxse;
-            result1.zti_slt_xg_bqyshwywfwxxse = data.zti_slt_xg_bqyshwywfwxxse;
+            result.zti_slt3_bqyshwywfwxxse = data.zti_slt3_bqyshwywfwxxse;
+            result.zti_slt6_bqyshwywfwxxse = data.zti_slt6_bqyshwywfwxxse;
+            result.zti_slt5_bqyshwywfwxxse = data.zti_slt5_bqyshwywfwxxse;
+            result.zti_slt1_bqyshwywfwxxse = data.zti_slt1_bqyshwywfwxxse;
+            result.zti_slt_qt_bqyshwywfwxxse = data.zti_slt_qt_bqyshwywfwxxse;
+            result.zti_slt135_bqyshwywfwxxse = data.zti_slt135_bqyshwywfwxxse;
+            result.zti_slt136_bqyshwywfwxxse = data.zti_slt136_bqyshwywfwxxse;
+            result.zti_slt16_bqyshwywfwxxse = data.zti_slt16_bqyshwywfwxxse;
+            result.zti_slt_xg_bqyshwywfwxxse = data.zti_slt_xg_bqyshwywfwxxse;
 
-            result1.solritix_data_yshwywfw_bqjyqy_ylz = data.solritix_data_yshwywfw_bqjyqy_ylz;
-            result1.solritix_data_yshwywfw_bqjyqy_yddhys = data.solritix_data_yshwywfw_bqjyqy_yddhys;
-            result1.solritix_data_yshwywfw_bqjyqy_gpyjj = data.solritix_data_yshwywfw_bqjyqy_gpyjj;
-            result1.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkphjsr = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkphjsr;
-            result1.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkpjxse = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkpjxse;
-            result1.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpsr = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpsr;
-            result1.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpjxse = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpjxse;
-            result1.solritix_data_yshwywfw_jsxm_ylz = data.solritix_data_yshwywfw_jsxm_ylz;
-            result1.solritix_data_yshwywfw_jsxm_qt = data.solritix_data_yshwywfw_jsxm_qt;
-            result1.solritix_data_yshwywfw_jsxm_gpyjj = data.solritix_data_yshwywfw_jsxm_gpyjj;
-            result1.solritix_data_yshwywfw_jsxm_qtkp = data.solritix_data_yshwywfw_jsxm_qtkp;
+            result.solritix_data_yshwywfw_bqjyqy_ylz = data.solritix_data_yshwywfw_bqjyqy_ylz;
+            result.solritix_data_yshwywfw_bqjyqy_yddhys = data.solritix_data_yshwywfw_bqjyqy_yddhys;
+            result.solritix_data_yshwywfw_bqjyqy_gpyjj = data.solritix_data_yshwywfw_bqjyqy_gpyjj;
+            result.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkphjsr = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkphjsr;
+            result.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkpjxse = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwkpjxse;
+            result.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpsr = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpsr;
+            result.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpjxse = data.solritix_data_yshwywfw_bqjyqy_hjfybtwfwwkpjxse;
+            result.solritix_data_yshwywfw_jsxm_ylz = data.solritix_data_yshwywfw_jsxm_ylz;
+            result.solritix_data_yshwywfw_jsxm_qt = data.solritix_data_yshwywfw_jsxm_qt;
+            result.solritix_data_yshwywfw_jsxm_gpyjj = data.solritix_data_yshwywfw_jsxm_gpyjj;
+            result.solritix_data_yshwywfw_jsxm_qtkp = data.solritix_data_yshwywfw_jsxm_qtkp;
 
-            result1.zti_sl13_dkxx = data.zti_sl13_dkxx;
-            result1.zti_sl11_dkxx = data.zti_sl11_dkxx;
-            result1.zti_sl09_dkxx = data.zti_sl09_dkxx;
-            result1.zti_sl10_dkxx = data.zti_sl10_dkxx;
-            result1.zti_sl06_dkxx = data.zti_sl06_dkxx;
-            result1.zti_sl05_dkxx = data.zti_sl05_dkxx;
-            result1.zti_sl03_dkxx = data.zti_sl03_dkxx;
+            result.zti_sl13_dkxx = data.zti_sl13_dkxx;
+            result.zti_sl11_dkxx = data.zti_sl11_dkxx;
+            result.zti_sl09_dkxx = data.zti_sl09_dkxx;
+            result.zti_sl10_dkxx = data.zti_sl10_dkxx;
+            result.zti_sl06_dkxx = data.zti_sl06_dkxx;
+            result.zti_sl05_dkxx = data.zti_sl05_dkxx;
+            result.zti_sl03_dkxx = data.zti_sl03_dkxx;
 
-            result1.solritix_data_shfw = data.solritix_data_shfw;
-            result1.solritix_data_shfw_bqjzfslhj = data.solritix_data_shfw_bqjzfslhj;
-            result1.zti_slt13_dkxx = data.zti_slt13_dkxx;
-            result1.zti_slt11_dkxx = data.zti_slt11_dkxx;
-            result1.zti_slt9_dkxx = data.zti_slt9_dkxx;
-            result1.zti_slt10_dkxx = data.zti_slt10_dkxx;
-            result1.zti_slt6_dkxx = data.zti_slt6_dkxx;
-            result1.zti_slt5_dkxx = data.zti_slt5_dkxx;
-            result1.zti_slt3_dkxx = data.zti_slt3_dkxx;
+            result.solritix_data_shfw = data.solritix_data_shfw;
+            result.solritix_data_shfw_bqjzfslhj = data.solritix_data_shfw_bqjzfslhj;
+            result.zti_slt13_dkxx = data.zti_slt13_dkxx;
+            result.zti_slt11_dkxx = data.zti_slt11_dkxx;
+            result.zti_slt9_dkxx = data.zti_slt9_dkxx;
+            result.zti_slt10_dkxx = data.zti_slt10_dkxx;
+            result.zti_slt6_dkxx = data.zti_slt6_dkxx;
+            result.zti_slt5_dkxx = data.zti_slt5_dkxx;
+            result.zti_slt3_dkxx = data.zti_slt3_dkxx;
 
-            result1.zti_slt07_xtdk = data.zti_slt07_xtdk;
-            result1.zti_sl07_xtdk = data.zti_sl07_xtdk;
+            result.zti_slt07_xtdk = data.zti_slt07_xtdk;
+            result.zti_sl07_xtdk = data.zti_sl07_xtdk;
 
             // The total field is always sent as an empty string.
-            result1.zti_xw_heji = "";
-            return result1;
+            result.zti_xw_heji = "";
+            return result;
         }
 
         /// <summary>
@@ -916,33 +914,33 @@ namespace Solritix.Api
              string nsrsbh, NsrRecrodDto nsrRecrod,
              string skssqq, string skssqz)
         {
-            var result3 = new DeclarationSectionThree();
-            result3.nsrsbh = nsrsbh;
-            result3.nsrmc = nsrRecrod.nsrmc;
-            result3.skssqq = skssqq.toint();
-            result3.skssqz = skssqz.toint();
+            var result = new DeclarationSectionThree();
+            result.nsrsbh = nsrsbh;
+            result.nsrmc = nsrRecrod.nsrmc;
+            result.skssqq = skssqq.toint();
+            result.skssqz = skssqz.toint();
 
-            result3.yshwywfw_kcxmGridData = data.yshwywfw_kcxmGridData;
-            result3.xtdk_dqzsklj = data.xtdk_dqzsklj;
-            result3.xtdk_byqzsk = data.xtdk_byqzsk;
-            result3.xtdk_dqsjzsklj = data.xtdk_dqsjzsklj;
-            result3.xtdk_sqssljzsk = data.xtdk_sqssljzsk;
-            result3.xtdk_sqlxssljzsk = data.xtdk_sqlxssljzsk;
-            result3.bdcxmkc_dqybdcxmkclj = data.bdcxmkc_dqybdcxmkclj;
-            result3.bdcxmkc_dqyzsklj = data.bdcxmkc_dqyzsklj;
-            result3.bdcxmkc_dqzsklj = data.bdcxmkc_dqzsklj;
-            result3.bdcxmkc_byqzsk = data.bdcxmkc_byqzsk;
+            result.yshwywfw_kcxmGridData = data.yshwywfw_kcxmGridData;
+            result.xtdk_dqzsklj = data.xtdk_dqzsklj;
+            result.xtdk_byqzsk = data.xtdk_byqzsk;
+            result.xtdk_dqsjzsklj = data.xtdk_dqsjzsklj;
+            result.xtdk_sqssljzsk = data.xtdk_sqssljzsk;
+            result.xtdk_sqlxssljzsk = data.xtdk_sqlxssljzsk;
+            result.bdcxmkc_dqybdcxmkclj = data.bdcxmkc_dqybdcxmkclj;
+            result.bdcxmkc_dqyzsklj = data.bdcxmkc_dqyzsklj;
+            result.bdcxmkc_dqzsklj = data.bdcxmkc_dqzsklj;
+            result.bdcxmkc_byqzsk = data.bdcxmkc_byqzsk;
 
-            result3.szhdcsy_xmGridData = data.szhdcsy_xmGridData;
-            result3.dqzsqjxjlj = data.dqzsqjxjlj;
-            result3.dqsjzsqjxjlj = data.dqsjzsqjxjlj;
-            result3.byqzskxjlj = data.byqzskxjlj;
-            result3.sqssqjxjlj = data.sqssqjxjlj;
-            result3.sqlxssljzsk = data.sqlxssljzsk;
+            result.szhdcsy_xmGridData = data.szhdcsy_xmGridData;
+            result.dqzsqjxjlj = data.dqzsqjxjlj;
+            result.dqsjzsqjxjlj = data.dqsjzsqjxjlj;
+            result.byqzskxjlj = data.byqzskxjlj;
+            result.sqssqjxjlj = data.sqssqjxjlj;
+            result.sqlxssljzsk = data.sqlxssljzsk;
 
-            result3.b_xw_heji = null;
+            result.b_xw_heji = null;
 
-            return result3;
+            return result;
         }
 
         /// <summary>
@@ -958,24 +956,24 @@ namespace Solritix.Api
              string nsrsbh, NsrRecrodDto nsrRecrod,
              string skssqq, string skssqz)
         {
-            var result4 = new VatSheet04SaveModel();
+            var result = new VatSheet04SaveModel();
 
-            result4.nsrsbh = nsrsbh;
-            result4.nsrmc = nsrRecrod.nsrmc;
-            result4.skssqq = skssqq.toint();
-            result4.skssqz = skssqz.toint();
+            result.nsrsbh = nsrsbh;
+            result.nsrmc = nsrRecrod.nsrmc;
+            result.skssqq = skssqq.toint();
+            result.skssqz = skssqz.toint();
 
-            result4.jxsemxb_grid_lb = data.jxsemxb_grid_lb;
+            result.jxsemxb_grid_lb = data.jxsemxb_grid_lb;
 
-            result4.ybse13 = data.ybse13;
-            result4.xczsq_dkkjjxszejj = data.xczsq_dkkjjxszejj;
-            result4.xczsq_yybkjjxse = data.xczsq_yybkjjxse;
-            result4.xczsq_jyflxse = data.xczsq_jyflxse;
+            result.ybse13 = data.ybse13;
+            result.xczsq_dkkjjxszejj = data.xczsq_dkkjjxszejj;
+            result.xczsq_yybkjjxse = data.xczsq_yybkjjxse;
+            result.xczsq_jyflxse = data.xczsq_jyflxse;
 
-            result4.xczsq_dkkjjejj = data.xczsq_dkkjjejj;
-            result4.xczsq_yybkjjse = data.xczsq_yybkjjse;
+            result.xczsq_dkkjjejj = data.xczsq_dkkjjejj;
+            result.xczsq_yybkjjse = data.xczsq_yybkjjse;
 
-            return result4;
+            return result;
         }
 
         /// <summary>
@@ -991,43 +989,43 @@ namespace Solritix.Api
         private SurchargeDeclareSaveModel fjsDataToSaveModel(string nsrsbh, string djxh,
             string skssqq, string skssqz, AttMateriaFivePostData data, YbnsrMainTbPostData zzsData)
         {
-            var result5 = new SurchargeDeclareSaveModel(productId);
-            result5.nsrsbh = nsrsbh;
-            result5.djxh = djxh;
-            result5.zzsfplx = zzsData.z_fhzfpbzzsjsfjsbbbx_zzsfplx;
-            result5.jsfs = zzsData.z_fhzfpbzzsjsfjsbbbx_jsfs;
+            var result = new SurchargeDeclareSaveModel(productId);
+            result.nsrsbh = nsrsbh;
+            result.djxh = djxh;
+            result.zzsfplx = zzsData.z_fhzfpbzzsjsfjsbbbx_zzsfplx;
+            result.jsfs = zzsData.z_fhzfpbzzsjsfjsbbbx_jsfs;
 
             // A null period bound stays null instead of going through toint.
-            result5.skssqq = skssqq == null ? null : skssqq.toint();
-            result5.skssqz = skssqz == null ? null : skssqz.toint();
+            result.skssqq = skssqq == null ? null : skssqq.toint();
+            result.skssqz = skssqz == null ? null : skssqz.toint();
             // These grids are cleared here, so the empty-check branches below always run and
             // refill them from the schedule-five data.
-            result5.fjsjsyytjbcfjsqcxx1gridlb = null;
-            result5.fjsjsyytjbcfjsqcxx2gridlb = null;
-            result5.ybnsrztjmxxb2gridlb = null;
+            result.fjsjsyytjbcfjsqcxx1gridlb = null;
+            result.fjsjsyytjbcfjsqcxx2gridlb = null;
+            result.ybnsrztjmxxb2gridlb = null;
 
-            result5.blzt = 1;
+            result.blzt = 1;
 
-            result5.cjlc1 = data.cjlc1;
-            result5.tbbz = data.tbbz;
-            result5.tbr = data.tbr;
+            result.cjlc1 = data.cjlc1;
+            result.tbbz = data.tbbz;
+            result.tbr = data.tbr;
 
 
-            result5.oldData = JsonConvert.SerializeObject(zzsData);
-            result5.oldDataName = "";
+            result.oldData = JsonConvert.SerializeObject(zzsData);
+            result.oldDataName = "";
             // Writes the rate both into the save model and into the instance-level
             // vatRateVariable, which changes state shared with later calls.
-            result5.flhslqd = qcInfo.vatRate.toMyString();
+            result.flhslqd = qcInfo.vatRate.toMyString();
             vatRateVariable = qcInfo.vatRate.toMyString();
 
-            if (result5.fjsjsyytjbcfjsqcxx1gridlb == null || result5.fjsjsyytjbcfjsqcxx1gridlb.Count() == 0)
+            if (result.fjsjsyytjbcfjsqcxx1gridlb == null || result.fjsjsyytjbcfjsqcxx1gridlb.Count() == 0)
             {
                 var qcFjs1 = data.z_fjsjsyytjbcfjsqcxx1gridlb;
 
                 // With no source rows, a single all-zero row is used so the grid is never empty.
                 if (qcFjs1.Count > 0)
                 {
-                    result5.fjsjsyytjbcfjsqcxx1gridlb =
+                    result.fjsjsyytjbcfjsqcxx1gridlb =
                     qcFjs1.Select(s => new zzsfjssb_fjsqcbcbq()
                     {
                         je = s.je,
@@ -1041,20 +1039,20 @@ namespace Solritix.Api
                 else
                 {
 
-                    result5.fjsjsyytjbcfjsqcxx1gridlb = new List<zzsfjssb_fjsqcbcbq>() {
+                    result.fjsjsyytjbcfjsqcxx1gridlb = new List<zzsfjssb_fjsqcbcbq>() {
                     new zzsfjssb_fjsqcbcbq() { hsbz="0",je="0",se="0",sl="0",xsewxmse="0",yzffxsewxmse="0"}
                 };
                 }
             }
 
 
-            if (result5.fjsjsyytjbcfjsqcxx2gridlb == null || result5.fjsjsyytjbcfjsqcxx2gridlb.Count() == 0)
+            if (result.fjsjsyytjbcfjsqcxx2gridlb == null || result.fjsjsyytjbcfjsqcxx2gridlb.Count() == 0)
             {
                 var qcFjs2 = data.z_fjsjsyytjbcfjsqcxx2gridlb;
 
                 if (qcFjs2.Count > 0)
                 {
-                    result5.fjsjsyytjbcfjsqcxx2gridlb = qcFjs2.Select(s => new zzsfjssb_fjsqcbcbq()
+                    result.fjsjsyytjbcfjsqcxx2gridlb = qcFjs2.Select(s => new zzsfjssb_fjsqcbcbq()
                     {
                         je = s.je,
                         se = s.se,
@@ -1066,18 +1064,18 @@ namespace Solritix.Api
                 }
                 else
                 {
-                    result5.fjsjsyytjbcfjsqcxx2gridlb = new List<zzsfjssb_fjsqcbcbq>() {
+                    result.fjsjsyytjbcfjsqcxx2gridlb = new List<zzsfjssb_fjsqcbcbq>() {
                     new zzsfjssb_fjsqcbcbq() { hsbz="0",je="0",se="0",sl="0",xsewxmse="0",yzffxsewxmse="0"}
                 };
                 }
             }
-            if (result5.ybnsrztjmxxb2gridlb == null || result5.ybnsrztjmxxb2gridlb.Count() == 0)
+            if (result.ybnsrztjmxxb2gridlb == null || result.ybnsrztjmxxb2gridlb.Count() == 0)
             {
                 // A copy of the rows from data, so the Add below leaves data.z_ybnsrztjmxxb2gridlb as it is.
-                result5.ybnsrztjmxxb2gridlb = data.z_ybnsrztjmxxb2gridlb?.ToList() ?? new List<zzsfjssb_ybnsrztjmxxb2_grid>();
+                result.ybnsrztjmxxb2gridlb = data.z_ybnsrztjmxxb2gridlb?.ToList() ?? new List<zzsfjssb_ybnsrztjmxxb2_grid>();
             }
 
-            result5.dsre = null;
+            result.dsre = null;
             // A fixed relief row with name code "7" and code "711" is appended every time, after
             // any rows copied from the data.
             var item = new zzsfjssb_ybnsrztjmxxb2_grid()
@@ -1094,8 +1092,8 @@ namespace Solritix.Api
 
             };
 
-            result5.ybnsrztjmxxb2gridlb.Add(item);
-            return result5;
+            result.ybnsrztjmxxb2gridlb.Add(item);
+            return result;
         }
 
         /// <summary>
