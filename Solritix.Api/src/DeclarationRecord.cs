@@ -29,7 +29,7 @@ namespace Solritix.Api
     [JsonProperty("xzqhszDm")]
     public string RegionCode { get; set; }
     [JsonProperty("jdxzDm")]
-    public string EconomicTypeCode { get; set; }
+    public string StreetCode { get; set; }
     [JsonProperty("zgswskfjDm")]
     public string TaxBureauCode { get; set; }
     [JsonProperty("djxh")]

@@ -155,10 +155,10 @@ namespace Solritix.Api
                 return result.Fail(qc_res.RetMsg);
 
             // ResultContent is converted to bytes and then to a string before it is deserialized
-            // into ReturnBundle2.
+            // into YbnsrQcData.
             var qc = qc_res.ResultContent.ToMyBytes().ToMyString();
 
-            return result.Success(qc.ToJsonString<ReturnBundle2>());
+            return result.Success(qc.ToJsonString<YbnsrQcData>());
         }
 
         protected override string getDeclareSourceData(string taxNo, string skssqq, string skssqz)
@@ -177,16 +177,16 @@ namespace Solritix.Api
                 return result.Fail(qc_res.Msg).ToJsonString();
             }
 
-            // Content is parsed back into ReturnBundle2 so the schedule builders get the typed
+            // Content is parsed back into YbnsrQcData so the schedule builders get the typed
             // opening data.
-            var qcBack = qcData.ToJsonString<ReturnBundle2>();
+            var qcBack = qcData.ToJsonString<YbnsrQcData>();
 
             var data = this.GetYbnsrDeclareData(taxNo, skssqq, skssqz, qcBack);
 
             return result.Success(data).ToJsonString();
         }
 
-        private YbnsrDeclareDataBack GetYbnsrDeclareData(string taxNo, string skssqq, string skssqz, ReturnBundle2 qcBack)
+        private YbnsrDeclareDataBack GetYbnsrDeclareData(string taxNo, string skssqq, string skssqz, YbnsrQcData qcBack)
         {
             // Purchase invoices are fetched first. GetInComeInvoiceData throws on a failed call,
             // and GetSaleInvoiceData also throws when there are no sales invoices, so an error
@@ -348,7 +348,7 @@ namespace Solritix.Api
         /// checks whether mainQcData is null. All of these must be filled here before those methods
         /// run.
         /// </summary>
-        public void GetInitData(ReturnBundle2 qcData)
+        public void GetInitData(YbnsrQcData qcData)
         {
             // 三栏要用的
             this.mainQcData = qcData.mainQcData;
@@ -399,23 +399,23 @@ namespace Solritix.Api
             return new DeclareYbnsrFlzlbTwo().getData(new List<AbstractReportInterface>() { this }, inComeInvoices);
         }
 
-        private AttMateriaThreePostData getDataToReportFlzlbThree(ReturnBundle2 ybnsrQc, InvoiceMainDto invoiceMain)
+        private AttMateriaThreePostData getDataToReportFlzlbThree(YbnsrQcData ybnsrQc, InvoiceMainDto invoiceMain)
         {
             return new DeclareYbnsrFlzlbThree().getData(new List<AbstractReportInterface>() { this }, ybnsrQc, invoiceMain);
         }
 
-        private AttMateriaFourPostData getDataToReportFlzlbFour(ReturnBundle2 ybnsrQc, InvoiceMainDto invoiceMain)
+        private AttMateriaFourPostData getDataToReportFlzlbFour(YbnsrQcData ybnsrQc, InvoiceMainDto invoiceMain)
         {
             return new DeclareYbnsrFlzlbFour().getData(new List<AbstractReportInterface>() { this }, ybnsrQc, invoiceMain);
         }
 
-        private AttMateriaFivePostData getDataToReportFlzlbFive(string nsrsbh, string djxh, ReturnBundle2 qcData, YbnsrMainTbPostData mainData)
+        private AttMateriaFivePostData getDataToReportFlzlbFive(string nsrsbh, string djxh, YbnsrQcData qcData, YbnsrMainTbPostData mainData)
         {
 
             return new DeclareYbnsrFlzlbFive().getData(new List<AbstractReportInterface>() { this }, nsrsbh, djxh, qcData, mainData);
         }
 
-        private YbnsrDeduceOrFreePostData getDataToReportDeclareOrFree(ReturnBundle2 ybnsrQc, InvoiceMainDto invoiceMain)
+        private YbnsrDeduceOrFreePostData getDataToReportDeclareOrFree(YbnsrQcData ybnsrQc, InvoiceMainDto invoiceMain)
         {
             return new DeclareYbnsrJmss().getData(new List<AbstractReportInterface>() { this }, ybnsrQc, invoiceMain);
         }

@@ -220,7 +220,7 @@ namespace Solritix.Api
     /// </summary>
     internal class DeclareYbnsrFlzlbThree
     {
-        public AttMateriaThreePostData getData(List<AbstractReportInterface> reports, ReturnBundle2 ybnsrQc, InvoiceMainDto invoiceMain)
+        public AttMateriaThreePostData getData(List<AbstractReportInterface> reports, YbnsrQcData ybnsrQc, InvoiceMainDto invoiceMain)
         {
             var three = new AttMateriaThreePostData();
             for (int group = 6; group <= 13; group++)
@@ -241,7 +241,7 @@ namespace Solritix.Api
     {
         internal const string TaxControlCode = "0001129914";
 
-        public AttMateriaFourPostData getData(List<AbstractReportInterface> reports, ReturnBundle2 ybnsrQc, InvoiceMainDto invoiceMain)
+        public AttMateriaFourPostData getData(List<AbstractReportInterface> reports, YbnsrQcData ybnsrQc, InvoiceMainDto invoiceMain)
         {
             var four = new AttMateriaFourPostData();
             for (int section = 6; section <= 10; section++)
@@ -264,7 +264,7 @@ namespace Solritix.Api
     {
         private static readonly decimal[] DefaultRates = { 0.07m, 0.03m, 0.02m };
 
-        public AttMateriaFivePostData getData(List<AbstractReportInterface> reports, string nsrsbh, string djxh, ReturnBundle2 qcData, YbnsrMainTbPostData mainData)
+        public AttMateriaFivePostData getData(List<AbstractReportInterface> reports, string nsrsbh, string djxh, YbnsrQcData qcData, YbnsrMainTbPostData mainData)
         {
             var grid = qcData.typeOne?.fjsqcxxGridlbUntil;
             var rows = string.IsNullOrWhiteSpace(grid) ? new JArray() : JArray.Parse(grid);
@@ -308,14 +308,14 @@ namespace Solritix.Api
     /// </summary>
     internal class DeclareYbnsrJmss
     {
-        internal static IEnumerable<JObject> OpeningRows(ReturnBundle2 qc)
+        internal static IEnumerable<JObject> OpeningRows(YbnsrQcData qc)
         {
             var grid = qc.typeOne?.jmsbmxb_grid_lb;
             var rows = grid == null ? new JArray() : grid as JArray ?? JArray.Parse(grid as string ?? grid.ToJsonString());
             return rows.OfType<JObject>();
         }
 
-        public YbnsrDeduceOrFreePostData getData(List<AbstractReportInterface> reports, ReturnBundle2 ybnsrQc, InvoiceMainDto invoiceMain)
+        public YbnsrDeduceOrFreePostData getData(List<AbstractReportInterface> reports, YbnsrQcData ybnsrQc, InvoiceMainDto invoiceMain)
         {
             var data = new YbnsrDeduceOrFreePostData
             {

@@ -1,7 +1,7 @@
 // Stand-in for the product backend of the VAT general-taxpayer return (gap map 001-vat §3.A): the library
 // posts {code, paramjson} to defaultServiceUrl + "GetApply" (paramjson a JSON text or object). Answered
 // from the taxpayer's seeded state:
-//   taxpayers.<nsrsbh>.periods.<skssqq>.ybnsrQc   opening data of the period (the ReturnBundle2 JSON),
+//   taxpayers.<nsrsbh>.periods.<skssqq>.ybnsrQc   opening data of the period (the YbnsrQcData JSON),
 //                                                 handed back Base64-encoded in ResultContent
 //   taxpayers.<nsrsbh>.ybnsr.sales[]              sales invoices {id, kprq, SpecialVatSales, SpecialVatTax,
 //                                                 OtherVatSales, OtherVatTax, ItemName, Quantity, ...}

@@ -42,7 +42,7 @@ namespace Solritix.Api.Tests
                 Result missing = vat.GetYbnsrQcData(Nsrsbh, null, "20240601", "20240630");
 
                 Assert.Equal(1, found.Status);
-                Assert.Equal("12.50", found.Content.ToJsonString<ReturnBundle2>().mainQcData.qmwjhxejlkhje);
+                Assert.Equal("12.50", found.Content.ToJsonString<YbnsrQcData>().mainQcData.qmwjhxejlkhje);
                 Assert.Equal(0, missing.Status);
                 Assert.Equal("未找到20240601的期初数据", missing.Msg);
             }
@@ -124,7 +124,7 @@ namespace Solritix.Api.Tests
             using (new TaxStand(Seed))
             {
                 var vat = new YbnsrZzsDeclare();
-                ReturnBundle2 qc = vat.GetYbnsrQcData(Nsrsbh, null, "20240501", "20240531").Content.ToJsonString<ReturnBundle2>();
+                YbnsrQcData qc = vat.GetYbnsrQcData(Nsrsbh, null, "20240501", "20240531").Content.ToJsonString<YbnsrQcData>();
 
                 vat.GetInitData(qc);
 

@@ -30,9 +30,9 @@ namespace Solritix.Api
 	/// Each property is one part of the return, matched to the service's JSON by its JsonProperty
 	/// key; parts absent from the JSON stay null.
 	/// </summary>
-	public class ReturnBundle2
+	public class YbnsrQcData
 	{
-		public ReturnBundle2()
+		public YbnsrQcData()
 		{
 		}
 
