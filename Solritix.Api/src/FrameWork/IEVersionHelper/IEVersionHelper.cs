@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using System.Runtime.CompilerServices;
 using Microsoft.Win32;
 namespace Solritix.Api.FrameWork.IEVersionHelper
 {
@@ -10,12 +9,10 @@ namespace Solritix.Api.FrameWork.IEVersionHelper
     /// </summary>
     public class IEVersionHelper
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BrowserEmulationSet()
         {
             SetWebBrowserFeatures(GetEmulationMode(ieVersion()));
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static int ieVersion()
         {
             // Installed IE's major version; 0 when no IE is registered (e.g. under Mono).
@@ -26,12 +23,10 @@ namespace Solritix.Api.FrameWork.IEVersionHelper
                 return version != null && int.TryParse(version.Split('.')[0], out major) ? major : 0;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static int ieVersionEmulation(int ieVersion)
         {
             return 0;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void BrowserEmulationSetIe11()
         {
             SetWebBrowserFeatures(11001u);
@@ -40,7 +35,6 @@ namespace Solritix.Api.FrameWork.IEVersionHelper
         /// The mode arrives as uint while the version helpers return int, so values pass through a
         /// signed-to-unsigned conversion.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void SetWebBrowserFeatures(uint ieMode)
         {
             string app = System.Diagnostics.Process.GetCurrentProcess().ProcessName + ".exe";
@@ -49,7 +43,6 @@ namespace Solritix.Api.FrameWork.IEVersionHelper
                 key.SetValue(app, ieMode, RegistryValueKind.DWord);
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static uint GetEmulationMode(int browserVersion)
         {
             // Emulation mode for the installed version; IE7 mode when unknown.
@@ -62,7 +55,6 @@ namespace Solritix.Api.FrameWork.IEVersionHelper
                 default: return 7000u;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public IEVersionHelper()
         {
         }
